@@ -1,0 +1,34 @@
+using UnityEngine;
+
+public class SpriteRendererFullScreen : MonoBehaviour
+{
+	public SpriteRendererFullScreen()
+	{
+	}
+
+	private void OnEnable()
+	{
+		base.enabled = false;
+		float num = NGUITools.screenSize.x / NGUITools.screenSize.y;
+		float num2 = (float)this.root.activeHeight / this.imageHeight * (float)this.scale;
+		float x = (float)this.scale;
+		bool flag = num2 <= (float)this.scale;
+		if (flag)
+		{
+			// E.g. 1920x1080 screen, activeHeight 800: y = 100, x = 800*1.78/1280*100 ≈ 111,
+			// widening the image to the screen.
+			x = this.imageHeight * num / this.imageWidth * (float)this.scale;
+		}
+		base.transform.localScale = new Vector3(x, num2, 1f);
+	}
+
+	public SpriteRenderer spriteRenderer;
+
+	public UIRoot root;
+
+	public float imageWidth = 1280f;
+
+	public float imageHeight = 800f;
+
+	public int scale = 100;
+}
