@@ -1,0 +1,177 @@
+// Stand-in for Unity's UnityWebRequest with its upload and download handlers (real HTTP, see WWW.cs), and AudioType.
+using System;
+using System.Collections.Generic;
+
+namespace UnityEngine.Networking
+{
+    /// <summary>
+    /// isError and error report failures to transfer only (as in Unity 5); an HTTP error status is
+    /// a finished request whose body reaches the download handler.
+    /// </summary>
+    public class UnityWebRequest : IDisposable
+    {
+        public const string kHttpVerbGET = "GET";
+        public const string kHttpVerbPOST = "POST";
+
+        readonly Dictionary<string, string> headers = new Dictionary<string, string>();
+        Transfer transfer;
+        bool delivered;
+
+        public string url { get; set; }
+        public string method { get; set; }
+        /// <summary>
+        /// Seconds; 0 waits for ever.
+        /// </summary>
+        public int timeout { get; set; }
+        public DownloadHandler downloadHandler { get; set; }
+        public UploadHandler uploadHandler { get; set; }
+
+        public UnityWebRequest(string url, string method)
+        {
+            this.url = url;
+            this.method = method;
+        }
+
+        public static UnityWebRequest Post(string uri, WWWForm formData)
+        {
+            UnityWebRequest request = new UnityWebRequest(uri, kHttpVerbPOST);
+            request.uploadHandler = new UploadHandlerRaw(formData.data);
+            request.downloadHandler = new DownloadHandlerBuffer();
+            foreach (KeyValuePair<string, string> h in formData.headers)
+            {
+                request.SetRequestHeader(h.Key, h.Value);
+            }
+            return request;
+        }
+
+        public void SetRequestHeader(string name, string value)
+        {
+            headers[name] = value;
+        }
+
+        public AsyncOperation Send()
+        {
+            byte[] body = uploadHandler != null ? uploadHandler.data : null;
+            transfer = new Transfer(url, method, body ?? (method == kHttpVerbPOST ? new byte[0] : null), headers, timeout);
+            return new Operation { request = this };
+        }
+
+        public bool isDone
+        {
+            get
+            {
+                if (transfer == null || !transfer.done)
+                {
+                    return false;
+                }
+                if (!delivered)
+                {
+                    delivered = true;
+                    if (downloadHandler != null)
+                    {
+                        downloadHandler.received = transfer.body;
+                    }
+                }
+                return true;
+            }
+        }
+
+        public bool isError
+        {
+            get { return isDone && transfer.systemError != null; }
+        }
+
+        /// <summary>
+        /// "Request timeout" after timeout seconds; "Request aborted" after Abort.
+        /// </summary>
+        public string error
+        {
+            get { return isDone ? transfer.systemError : null; }
+        }
+
+        public void Abort()
+        {
+            if (transfer != null)
+            {
+                transfer.Cancel();
+            }
+        }
+
+        public void Dispose()
+        {
+            Abort();
+        }
+
+        sealed class Operation : AsyncOperation
+        {
+            public UnityWebRequest request;
+
+            public override bool isDone
+            {
+                get { return request.isDone; }
+            }
+
+            public override float progress
+            {
+                get { return request.transfer.progress; }
+            }
+        }
+    }
+
+    public class DownloadHandler
+    {
+        internal byte[] received;
+
+        public byte[] data
+        {
+            get { return received; }
+        }
+
+        public string text
+        {
+            get { return received != null ? Transfer.Decode(received) : null; }
+        }
+    }
+
+    public sealed class DownloadHandlerBuffer : DownloadHandler
+    {
+    }
+
+    public class UploadHandler
+    {
+        internal byte[] body;
+
+        public byte[] data
+        {
+            get { return body; }
+        }
+    }
+
+    public sealed class UploadHandlerRaw : UploadHandler
+    {
+        public UploadHandlerRaw(byte[] data)
+        {
+            body = data;
+        }
+    }
+}
+
+namespace UnityEngine
+{
+    public enum AudioType
+    {
+        UNKNOWN = 0,
+        ACC = 1,
+        AIFF = 2,
+        IT = 10,
+        MOD = 12,
+        MPEG = 13,
+        OGGVORBIS = 14,
+        S3M = 17,
+        WAV = 20,
+        XM = 21,
+        XMA = 22,
+        VAG = 23,
+        AUDIOQUEUE = 24
+    }
+}
