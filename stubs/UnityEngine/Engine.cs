@@ -344,6 +344,7 @@ namespace UnityEngine
             Time.frameCount = 0;
             PlayerPrefs.DeleteAll();
             SceneManagement.SceneManager.Reset();
+            Resources.Clear();
         }
 
         internal static GameObject[] AllGameObjects()
