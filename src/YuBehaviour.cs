@@ -6,6 +6,7 @@ using UnityEngine;
 public class YuBehaviour : MonoBehaviour
 {
     Transform _transform;
+    MeshFilter _cachedMeshFilter;
     MeshRenderer _cachedMeshRenderer;
     Renderer _renderer;
     Rigidbody _rigidbody;
@@ -26,6 +27,11 @@ public class YuBehaviour : MonoBehaviour
             }
             return _transform;
         }
+    }
+
+    public MeshFilter cachedMeshFilter
+    {
+        get { return Cached(ref _cachedMeshFilter); }
     }
 
     public MeshRenderer cachedMeshRenderer
