@@ -11,14 +11,25 @@ public static class LuaBinder
         L.BeginModule(null);
         UnityEngine_Experimental_Director_DirectorPlayerWrap.Register(L);
         // Global wraps go here, base classes before the classes that derive from them.
+        YuBehaviourWrap.Register(L);
+        SystemInfoViewControllerWrap.Register(L);
+        MobileToolsControllerWrap.Register(L);
+        AndroidToolsHandlerWrap.Register(L);
+        IOSToolsHandlerWrap.Register(L);
 
         L.BeginModule("LuaFramework");
         LuaFramework_LuaBindingManagerWrap.Register(L);
         // LuaFramework.* wraps go here.
+        LuaFramework_LuaPanelWrap.Register(L);
         L.EndModule();
 
         // DragonBones.* wraps: L.BeginModule("DragonBones"); ... L.EndModule();
-        // UIBasicSprite enums: L.BeginModule("UIBasicSprite"); UIBasicSprite_TypeWrap.Register(L); ... L.EndModule();
+        L.BeginModule("UIBasicSprite");
+        UIBasicSprite_TypeWrap.Register(L);
+        UIBasicSprite_FillDirectionWrap.Register(L);
+        UIBasicSprite_AdvancedTypeWrap.Register(L);
+        UIBasicSprite_FlipWrap.Register(L);
+        L.EndModule();
         L.EndModule();
     }
 }

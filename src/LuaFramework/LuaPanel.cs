@@ -262,7 +262,7 @@ namespace LuaFramework
                 {
                     // A "~~" object adds no segment, which mirrors how SetUnityObject builds keys,
                     // so the path produced here matches the cached key.
-                    return GetUnityObjectPath(go.transform.parent.gameObject, (childPath != string.Empty) ? "/" + childPath : string.Empty);
+                    return GetUnityObjectPath(go.transform.parent.gameObject, childPath);
                 }
 
                 return ((childPath != string.Empty) ? childPath : string.Empty);

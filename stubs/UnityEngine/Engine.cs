@@ -347,6 +347,20 @@ namespace UnityEngine
             Resources.Clear();
         }
 
+        /// <summary>
+        /// The app goes to the background or comes back: OnApplicationPause on every active behaviour.
+        /// </summary>
+        public static void ApplicationPause(bool paused)
+        {
+            foreach (MonoBehaviour mb in LiveBehaviours())
+            {
+                if (mb.isActiveAndEnabled)
+                {
+                    CallByName(mb, "OnApplicationPause", paused, true);
+                }
+            }
+        }
+
         internal static GameObject[] AllGameObjects()
         {
             return gameObjects.ToArray();
