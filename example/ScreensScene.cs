@@ -1,0 +1,108 @@
+// The host's part of scene MainLoading for the screens: a Lua panel, click and trigger objects, the status bar and NGUI visuals.
+using LuaFramework;
+using UnityEngine;
+
+public static class ScreensScene
+{
+    /// <summary>
+    /// Builds the objects with their inspector values; atlases and fonts are registered as Resources assets.
+    /// The panel starts inactive: Lua opens it once it runs.
+    /// </summary>
+    public static void Build()
+    {
+        UIAtlas atlas = Asset("CommonAtlas").AddComponent<UIAtlas>();
+        for (int i = 0; i < 5; i++)
+        {
+            atlas.spriteList.Add(new UISpriteData { name = "wifi_" + i, width = 24, height = 18 });
+            atlas.spriteList.Add(new UISpriteData { name = "signal_" + i, width = 30, height = 20 });
+        }
+        atlas.spriteList.Add(new UISpriteData { name = "battery", width = 40, height = 16 });
+        UIFont mainFont = Asset("MainFont").AddComponent<UIFont>();
+        UIFont titleFont = Asset("TitleFont").AddComponent<UIFont>();
+
+        GameObject root = new GameObject("UI Root");
+        UIRoot uiRoot = root.AddComponent<UIRoot>();
+        uiRoot.activeHeight = 800;
+
+        // Children named by LuaPanel's rules: "!" not cached, "!~" cached with all children, "~~" no path
+        // segment, ":Comp" also caches the component.
+        GameObject panel = Child(root, "LoginPanel");
+        panel.SetActive(false);
+        UILabel title = Child(panel, "Title:UILabel").AddComponent<UILabel>();
+        title.bitmapFont = titleFont;
+        title.text = "Mahjong";
+        Sprite(Child(Child(panel, "!Frame"), "Logo:UISprite"), atlas, "wifi_0");
+        GameObject buttons = Child(panel, "!~Buttons");
+        Sprite(Child(buttons, "Start"), atlas, "wifi_1");
+        Child(Child(buttons, "~~Row"), "Guest");
+        UITexture avatar = Child(Child(panel, "~~Group"), "Avatar:UITexture").AddComponent<UITexture>();
+        avatar.mainTexture = new Texture2D(64, 64) { name = "avatar" };
+        LuaPanel luaPanel = panel.AddComponent<LuaPanel>();
+        luaPanel.luaModelName = "LoginPanel";
+
+        new GameObject("Tile").AddComponent<MahjongClickEvent>();
+
+        GameObject trigger = new GameObject("Trigger");
+        UIEventTrigger eventTrigger = trigger.AddComponent<UIEventTrigger>();
+        eventTrigger.onClick.Add(new EventDelegate(luaPanel, "InitLua"));
+        trigger.AddComponent<NGUIEventHandler>();
+
+        GameObject bar = Child(root, "StatusBar");
+        SystemInfoViewController info = bar.AddComponent<SystemInfoViewController>();
+        info.timeLabel = Child(bar, "Time").AddComponent<UILabel>();
+        info.timeFormat = "HH:mm";
+        info.networkStateSprite = Sprite(Child(bar, "Network"), atlas, "");
+        info.networkStateSprite.depth = 3;
+        info.isMakePixelPerfect = true;
+        info.wifiPowerSpriteName = new[] { "wifi_0", "wifi_1", "wifi_2", "wifi_3" };
+        info.signalLevelSpriteName = new[] { "signal_0", "signal_1", "signal_2", "signal_3", "signal_4" };
+        info.batteryPowerSprite = Sprite(Child(bar, "Battery"), atlas, "battery");
+        info.timeUpdateInterval = 1f;
+        info.networkUpdateInterval = 2f;
+        info.batteryPowerUpdateInterval = 10f;
+        info.testLabel = Child(bar, "Test").AddComponent<UILabel>();
+
+        SwitchFontController fontSwitch = Child(root, "FontSwitch").AddComponent<SwitchFontController>();
+        fontSwitch.labels = new[] { title, info.timeLabel };
+        fontSwitch.fonts = new[] { mainFont, titleFont };
+        fontSwitch.colors = new[] { Color.white, new Color(1f, 0.8f, 0f) };
+
+        GameObject effect = new GameObject("TileEffect");
+        MeshRenderer renderer = effect.AddComponent<MeshRenderer>();
+        renderer.sharedMaterial = new Material(Shader.Find("Particles/Additive")) { name = "Glow" };
+        MaterialRenderSetting setting = effect.AddComponent<MaterialRenderSetting>();
+        setting.widget = info.networkStateSprite;
+        setting.cachedRenderers = new Renderer[] { renderer };
+        setting.renderQueue = 2;
+
+        // Inspector values are in place before OnEnable, which scales it once.
+        GameObject background = new GameObject("Background");
+        background.SetActive(false);
+        SpriteRendererFullScreen fullScreen = background.AddComponent<SpriteRendererFullScreen>();
+        fullScreen.spriteRenderer = background.AddComponent<SpriteRenderer>();
+        fullScreen.root = uiRoot;
+        background.SetActive(true);
+    }
+
+    static GameObject Asset(string name)
+    {
+        GameObject go = new GameObject(name);
+        Resources.Register(name, go);
+        return go;
+    }
+
+    static GameObject Child(GameObject parent, string name)
+    {
+        GameObject go = new GameObject(name);
+        go.transform.SetParent(parent.transform, false);
+        return go;
+    }
+
+    static UISprite Sprite(GameObject go, UIAtlas atlas, string spriteName)
+    {
+        UISprite sprite = go.AddComponent<UISprite>();
+        sprite.atlas = atlas;
+        sprite.spriteName = spriteName;
+        return sprite;
+    }
+}
