@@ -278,7 +278,8 @@ namespace LuaInterface
             object value;
             if (!TryGet(l, LuaState.Get(L), stackPos, type, out value))
             {
-                throw ArgError(l, stackPos, type.FullName);
+                string expected = type == typeof(LuaFunction) ? "function" : type == typeof(LuaTable) ? "table" : type.FullName;
+                throw ArgError(l, stackPos, expected);
             }
             return value;
         }
