@@ -1,0 +1,68 @@
+// Stand-in for the MiniJSON parser (MiniJSONTool.Json); the parsing is done by System.Text.Json.
+using System.Collections.Generic;
+using System.Text.Json;
+
+namespace MiniJSONTool
+{
+    public static class Json
+    {
+        /// <summary>
+        /// JSON text to Dictionary&lt;string, object&gt;, List&lt;object&gt;, string, long or double, bool or null.
+        /// Text that is not JSON gives null.
+        /// </summary>
+        public static object Deserialize(string json)
+        {
+            if (json == null)
+            {
+                return null;
+            }
+            try
+            {
+                using (JsonDocument doc = JsonDocument.Parse(json))
+                {
+                    return ToObject(doc.RootElement);
+                }
+            }
+            catch (JsonException)
+            {
+                return null;
+            }
+        }
+
+        static object ToObject(JsonElement e)
+        {
+            switch (e.ValueKind)
+            {
+                case JsonValueKind.Object:
+                    Dictionary<string, object> dict = new Dictionary<string, object>();
+                    foreach (JsonProperty p in e.EnumerateObject())
+                    {
+                        dict[p.Name] = ToObject(p.Value);
+                    }
+                    return dict;
+                case JsonValueKind.Array:
+                    List<object> list = new List<object>();
+                    foreach (JsonElement item in e.EnumerateArray())
+                    {
+                        list.Add(ToObject(item));
+                    }
+                    return list;
+                case JsonValueKind.String:
+                    return e.GetString();
+                case JsonValueKind.Number:
+                    long l;
+                    if (e.TryGetInt64(out l))
+                    {
+                        return l;
+                    }
+                    return e.GetDouble();
+                case JsonValueKind.True:
+                    return true;
+                case JsonValueKind.False:
+                    return false;
+                default:
+                    return null;
+            }
+        }
+    }
+}

@@ -1,0 +1,68 @@
+// Stand-in for the game's pay server (/pay/appPay, /pay/payStatus), on 127.0.0.1: every order stays unpaid.
+using System.Collections.Generic;
+
+namespace LocalServers
+{
+    public class PayServer : LocalHttpServer
+    {
+        public class Order
+        {
+            public string orderid;
+            public string gid;
+            public string pid;
+            public string tokenId;
+            public bool paid;
+        }
+
+        readonly List<Order> orders = new List<Order>();
+
+        /// <summary>
+        /// The orders placed so far, oldest first.
+        /// </summary>
+        public Order[] Orders
+        {
+            get
+            {
+                lock (this)
+                {
+                    return orders.ToArray();
+                }
+            }
+        }
+
+        /// <summary>
+        /// Marks an order paid, as the pay provider's notice would; only a test calls this.
+        /// </summary>
+        public void SetPaid(string orderid)
+        {
+            lock (this)
+            {
+                orders.Find(o => o.orderid == orderid).paid = true;
+            }
+        }
+
+        protected override string Answer(string path, Dictionary<string, string> args)
+        {
+            string value;
+            switch (path)
+            {
+                case "/pay/appPay":
+                    Order order = new Order();
+                    order.orderid = "order-" + (orders.Count + 1);
+                    order.gid = args.TryGetValue("gid", out value) ? value : string.Empty;
+                    order.pid = args.TryGetValue("pid", out value) ? value : string.Empty;
+                    order.tokenId = "token-" + (orders.Count + 1);
+                    orders.Add(order);
+                    return "{\"retcode\":0,\"msg\":\"ok\",\"tokenId\":" + Quote(order.tokenId) + ",\"orderid\":" + Quote(order.orderid) + "}";
+                case "/pay/payStatus":
+                    Order found = orders.Find(o => args.TryGetValue("orderid", out value) && o.orderid == value);
+                    if (found == null)
+                    {
+                        return "{\"retcode\":2,\"msg\":\"no such order\"}";
+                    }
+                    return found.paid ? "{\"retcode\":0,\"msg\":\"paid\"}" : "{\"retcode\":1,\"msg\":\"unpaid\"}";
+            }
+            return null;
+        }
+    }
+}
