@@ -31,11 +31,9 @@ public static class PhoneScene
         if (SignIn == null)
         {
             SignIn = new SignInServer(AppId, AppSecret);
-            SignIn.Start();
             Pay = new PayServer();
-            Pay.Start();
         }
-        WWW.hostRemap["api.weixin.qq.com"] = "127.0.0.1:" + SignIn.Port;
-        PayManager.ServerIP = Pay.Url;
+        WWW.hostRemap["api.weixin.qq.com"] = SignIn.Host;
+        PayManager.ServerIP = "http://" + Pay.Host;
     }
 }

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 
 namespace LocalServers
 {
-    public class PayServer : LocalHttpServer
+    public class PayServer : ServiceServer
     {
         public class Order
         {
@@ -43,19 +43,18 @@ namespace LocalServers
 
         protected override string Answer(string path, Dictionary<string, string> args)
         {
-            string value;
             switch (path)
             {
                 case "/pay/appPay":
                     Order order = new Order();
                     order.orderid = "order-" + (orders.Count + 1);
-                    order.gid = args.TryGetValue("gid", out value) ? value : string.Empty;
-                    order.pid = args.TryGetValue("pid", out value) ? value : string.Empty;
+                    order.gid = Arg(args, "gid");
+                    order.pid = Arg(args, "pid");
                     order.tokenId = "token-" + (orders.Count + 1);
                     orders.Add(order);
                     return "{\"retcode\":0,\"msg\":\"ok\",\"tokenId\":" + Quote(order.tokenId) + ",\"orderid\":" + Quote(order.orderid) + "}";
                 case "/pay/payStatus":
-                    Order found = orders.Find(o => args.TryGetValue("orderid", out value) && o.orderid == value);
+                    Order found = orders.Find(o => o.orderid == Arg(args, "orderid"));
                     if (found == null)
                     {
                         return "{\"retcode\":2,\"msg\":\"no such order\"}";

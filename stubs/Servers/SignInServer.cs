@@ -3,7 +3,7 @@ using System.Collections.Generic;
 
 namespace LocalServers
 {
-    public class SignInServer : LocalHttpServer
+    public class SignInServer : ServiceServer
     {
         public class User
         {
@@ -82,12 +82,6 @@ namespace LocalServers
                         + ",\"headimgurl\":" + Quote(user.headimgurl) + ",\"privilege\":[],\"unionid\":" + Quote(user.unionid) + "}";
             }
             return null;
-        }
-
-        static string Arg(Dictionary<string, string> args, string name)
-        {
-            string value;
-            return args.TryGetValue(name, out value) ? value : string.Empty;
         }
 
         static string Error(int code, string message)
