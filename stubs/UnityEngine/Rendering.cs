@@ -146,6 +146,14 @@ namespace UnityEngine
         internal Sprite()
         {
         }
+
+        /// <summary>
+        /// A sprite showing the rect of the texture; it takes the texture's name.
+        /// </summary>
+        public static Sprite Create(Texture2D texture, Rect rect, Vector2 pivot)
+        {
+            return new Sprite { name = texture.name };
+        }
     }
 
     public class SpriteRenderer : Renderer

@@ -152,6 +152,26 @@ namespace UnityEngine
             return asset as T;
         }
 
+        public string[] GetAllAssetNames()
+        {
+            return new List<string>(assets.Keys).ToArray();
+        }
+
+        /// <summary>
+        /// The bundle's first asset.
+        /// </summary>
+        public Object mainAsset
+        {
+            get
+            {
+                foreach (Object asset in assets.Values)
+                {
+                    return asset;
+                }
+                return null;
+            }
+        }
+
         /// <summary>
         /// The bundle can no longer load; with true, the assets loaded from it are destroyed too.
         /// </summary>

@@ -22,6 +22,7 @@ namespace UnityEngine
 
         readonly Transfer transfer;
         readonly string requestUrl;
+        AssetBundle bundle;
 
         public WWW(string url) : this(url, null, null)
         {
@@ -76,6 +77,57 @@ namespace UnityEngine
         public string text
         {
             get { return Transfer.Decode(bytes); }
+        }
+
+        /// <summary>
+        /// The bundle when the data is one (AssetBundle's text format), else null; the same one each time.
+        /// </summary>
+        public AssetBundle assetBundle
+        {
+            get
+            {
+                if (bundle == null && transfer.done && IsBundle(text))
+                {
+                    string path = Path.GetTempFileName();
+                    File.WriteAllBytes(path, bytes);
+                    bundle = AssetBundle.LoadFromFile(path);
+                    File.Delete(path);
+                }
+                return bundle;
+            }
+        }
+
+        static bool IsBundle(string data)
+        {
+            int assets = 0;
+            foreach (string raw in data.Split('\n'))
+            {
+                string line = raw.Trim();
+                if (line.Length == 0 || line.StartsWith("#"))
+                {
+                    continue;
+                }
+                string[] parts = line.Split(new char[] { ' ', '\t' }, StringSplitOptions.RemoveEmptyEntries);
+                if (parts.Length < 2 || (parts[1] != "Texture2D" && parts[1] != "GameObject"))
+                {
+                    return false;
+                }
+                assets++;
+            }
+            return assets > 0;
+        }
+
+        /// <summary>
+        /// The downloaded image as a texture of its size.
+        /// </summary>
+        public Texture2D texture
+        {
+            get
+            {
+                Texture2D tex = new Texture2D(2, 2);
+                tex.LoadImage(bytes);
+                return tex;
+            }
         }
 
         public void Dispose()
