@@ -122,4 +122,47 @@ public class WebTests : IDisposable
         Engine.Step(0.5f);
         Assert.Equal(99999, Convert.ToInt32(mgr.GetVariable("failed")));
     }
+
+    [Fact]
+    public void WebRequestGetGivesTheTextCallback()
+    {
+        LuaUnityWebRequest get = new LuaUnityWebRequest(mono, 0, Url("/echo"), "a=1", fail);
+        get.RegisterTextCallback(ok);
+        get.StartService();
+        Assert.Equal("GET ?a=1|||", Got());
+        Assert.Same(get, mgr.GetVariable("gotSvc"));
+    }
+
+    [Fact]
+    public void WebRequestBuildFormDataPutsTheFormBeforeTheUploadData()
+    {
+        LuaUnityWebRequest post = new LuaUnityWebRequest(mono, fail);
+        post.CreatePostOnly(Url("/echo"));
+        post.AddRequestHeader("X-Token", "t2");
+        post.AddUploadData(System.Text.Encoding.UTF8.GetBytes("RAW"));
+        post.AddStringFormData("a", "1");
+        post.AddIntFormData("b", 2);
+        post.AddStringFormDataByEncoding("c", "\u4e2d", 936);
+        post.BuildFormData();
+        post.RegisterBufferCallback(ok);
+        post.StartService();
+        Assert.Equal("POST |application/x-www-form-urlencoded|t2|a=1&b=2&c=%d6%d0RAW", Got());
+    }
+
+    [Fact]
+    public void WebRequestAbortCallsNoCallback()
+    {
+        LuaUnityWebRequest get = new LuaUnityWebRequest(mono, Url("/hang"), fail);
+        get.RegisterTextCallback(ok);
+        get.StartService();
+        Engine.Step(0.02f);
+        get.Abort();
+        for (int i = 0; i < 20; i++)
+        {
+            Engine.Step(0.02f);
+            Thread.Sleep(5);
+        }
+        Assert.Null(mgr.GetVariable("got"));
+        Assert.Null(mgr.GetVariable("failed"));
+    }
 }

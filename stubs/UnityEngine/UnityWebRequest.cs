@@ -1,6 +1,7 @@
 // Stand-in for Unity's UnityWebRequest with its upload and download handlers (real HTTP, see WWW.cs), and AudioType.
 using System;
 using System.Collections.Generic;
+using System.Text;
 
 namespace UnityEngine.Networking
 {
@@ -135,6 +136,71 @@ namespace UnityEngine.Networking
 
     public sealed class DownloadHandlerBuffer : DownloadHandler
     {
+    }
+
+    public sealed class DownloadHandlerTexture : DownloadHandler
+    {
+        public DownloadHandlerTexture(bool readable)
+        {
+        }
+
+        /// <summary>
+        /// The downloaded PNG or JPEG as a texture of its size.
+        /// </summary>
+        public static Texture2D GetContent(UnityWebRequest www)
+        {
+            Texture2D tex = new Texture2D(2, 2);
+            tex.LoadImage(www.downloadHandler.data);
+            return tex;
+        }
+    }
+
+    /// <summary>
+    /// Decodes 16-bit PCM WAV data; other data gives no clip.
+    /// </summary>
+    public sealed class DownloadHandlerAudioClip : DownloadHandler
+    {
+        readonly string clipName;
+
+        public DownloadHandlerAudioClip(string url, AudioType audioType)
+        {
+            clipName = url != null ? System.IO.Path.GetFileNameWithoutExtension(url.Split('?')[0]) : "";
+        }
+
+        public static AudioClip GetContent(UnityWebRequest www)
+        {
+            byte[] d = www.downloadHandler.data;
+            if (d == null || d.Length < 12 || Encoding.ASCII.GetString(d, 0, 4) != "RIFF" || Encoding.ASCII.GetString(d, 8, 4) != "WAVE")
+            {
+                return null;
+            }
+            int channels = 0, rate = 0, bits = 0;
+            for (int pos = 12; pos + 8 <= d.Length;)
+            {
+                string id = Encoding.ASCII.GetString(d, pos, 4);
+                int size = BitConverter.ToInt32(d, pos + 4);
+                int start = pos + 8;
+                if (id == "fmt ")
+                {
+                    channels = BitConverter.ToInt16(d, start + 2);
+                    rate = BitConverter.ToInt32(d, start + 4);
+                    bits = BitConverter.ToInt16(d, start + 14);
+                }
+                else if (id == "data" && channels > 0 && bits == 16)
+                {
+                    float[] samples = new float[Math.Min(size, d.Length - start) / 2];
+                    for (int i = 0; i < samples.Length; i++)
+                    {
+                        samples[i] = BitConverter.ToInt16(d, start + 2 * i) / 32768f;
+                    }
+                    AudioClip clip = AudioClip.Create(((DownloadHandlerAudioClip)www.downloadHandler).clipName, samples.Length / channels, channels, rate, false);
+                    clip.SetData(samples, 0);
+                    return clip;
+                }
+                pos = start + size + (size & 1);
+            }
+            return null;
+        }
     }
 
     public class UploadHandler

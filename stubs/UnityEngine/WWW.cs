@@ -234,7 +234,9 @@ namespace UnityEngine
         public volatile string statusError;
         public byte[] body;
 
+#pragma warning disable CA2255
         [System.Runtime.CompilerServices.ModuleInitializer]
+#pragma warning restore CA2255
         internal static void RegisterCodePages()
         {
             // Unity's runtime has the code-page encodings built in.
