@@ -38,6 +38,11 @@ public static class Host
         for (int i = 0; i < maxFrames && !LuaBindingManager.Instance.IsInit; i++)
         {
             Engine.Step(FrameTime);
+            if (Scenes.updateFolder != null)
+            {
+                // The update's downloads take real time.
+                System.Threading.Thread.Sleep(5);
+            }
         }
         return LuaBindingManager.Instance.IsInit;
     }

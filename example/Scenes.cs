@@ -17,7 +17,7 @@ public static class Scenes
 
     static void BuildFirst()
     {
-        SceneManager.LoadScene(MainLoading);
+        UpdateScene.Build();
     }
 
     static void BuildMainLoading()

@@ -32,6 +32,7 @@ namespace LocalServers
         /// </summary>
         public static HttpServer ServeFolder(string folder)
         {
+            folder = Path.GetFullPath(folder);
             return new HttpServer(ctx =>
             {
                 string path = Path.Combine(folder, Uri.UnescapeDataString(ctx.Request.Url.AbsolutePath).TrimStart('/'));

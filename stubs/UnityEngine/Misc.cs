@@ -213,7 +213,7 @@ namespace UnityEngine.SceneManagement
             }
             foreach (GameObject go in Engine.AllGameObjects())
             {
-                if (go.transform.parent == null && !go.dontDestroyOnLoad)
+                if (go && go.transform.parent == null && !go.dontDestroyOnLoad)
                 {
                     go.DestroyNow();
                 }
