@@ -98,7 +98,7 @@ public class EventDelegate
     }
 
     /// <summary>
-    /// Calls the method unless its target is gone or disabled.
+    /// Calls the method; false when its target is gone.
     /// </summary>
     public bool Execute()
     {
@@ -107,7 +107,7 @@ public class EventDelegate
             callback();
             return true;
         }
-        if (target != null && target.isActiveAndEnabled && !string.IsNullOrEmpty(methodName))
+        if (target != null && !string.IsNullOrEmpty(methodName))
         {
             return Engine.CallByName(target, methodName, null, false);
         }

@@ -1,0 +1,270 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using Android;
+using LuaFramework;
+using UnityEngine;
+using Xunit;
+
+/// <summary>
+/// Jobs 4, 5, 14 and the NGUI parts of 11: scene MainLoading's Main and screens part (example/ScreensScene),
+/// with the example's Lua modules.
+/// </summary>
+public class ScreensTests : IDisposable
+{
+    readonly string dir;
+    readonly List<string> logs = new List<string>();
+    readonly LuaBindingManager mgr = LuaBindingManager.Instance;
+    readonly GameObject panel;
+    readonly LuaPanel luaPanel;
+
+    public ScreensTests()
+    {
+        Engine.Reset();
+        Main.useBundle = false;
+        Screen.width = 1920;
+        Screen.height = 1080;
+        dir = Path.Combine(Path.GetTempPath(), "screens-" + Guid.NewGuid().ToString("N"));
+        Directory.CreateDirectory(Path.Combine(dir, "lua"));
+        foreach (string file in Directory.GetFiles(Path.Combine(AppContext.BaseDirectory, "lua"), "*.lua"))
+        {
+            File.Copy(file, Path.Combine(dir, "lua", Path.GetFileName(file)));
+        }
+        File.WriteAllText(Path.Combine(dir, "lua", "Main.lua"), "");
+        Application.dataPath = dir;
+        Application.persistentDataPath = dir;
+        Application.logMessageReceived += OnLog;
+        new GameObject("Main").AddComponent<Main>();
+        ScreensScene.Build();
+        Engine.Step(0.02f);
+        panel = GameObject.Find("UI Root").transform.Find("LoginPanel").gameObject;
+        luaPanel = panel.GetComponent<LuaPanel>();
+        mgr.getLuaState()["panel"] = luaPanel;
+    }
+
+    public void Dispose()
+    {
+        Application.logMessageReceived -= OnLog;
+        Main.useBundle = false;
+        mgr.Close();
+        Directory.Delete(dir, true);
+    }
+
+    void OnLog(string condition, string stackTrace, LogType type)
+    {
+        logs.Add(type + ": " + condition);
+    }
+
+    object[] Lua(string chunk)
+    {
+        return mgr.DoString(chunk);
+    }
+
+    string Received(string module)
+    {
+        return (string)Lua("return table.concat(" + module + ".received, ';')")[0];
+    }
+
+    string KeyOf(UnityEngine.Object obj)
+    {
+        return luaPanel.unityObjects.keys[Array.IndexOf(luaPanel.unityObjects.values, obj)];
+    }
+
+    // Job 4: Lua panels
+
+    [Fact]
+    public void PanelLifecycleReachesItsLuaModule()
+    {
+        panel.SetActive(true);
+        Engine.Step(0.02f);
+        panel.SetActive(false);
+        UnityEngine.Object.Destroy(panel);
+        Engine.Step(0.02f);
+        string go = " LoginPanel (UnityEngine.GameObject)";
+        Assert.Equal("Awake" + go + ";OnEnable" + go + ";Start" + go + ";OnDisable" + go + ";OnDestroy" + go, Received("LoginPanel"));
+    }
+
+    [Fact]
+    public void LoadAllObjectsKeysChildrenByThePathRules()
+    {
+        GameObject tip = new GameObject("Tip:UISprite");
+        tip.transform.SetParent(panel.transform, false);
+        Lua("panel:LoadAllObjects()");
+        Assert.Equal(new[] { "Title", "Title:UILabel", "Frame/Logo", "Frame/Logo:UISprite", "Buttons/Start", "Buttons/Guest",
+            "Buttons/Row", "Buttons", "Avatar", "Avatar:UITexture", "Group", "Tip" }, luaPanel.unityObjects.keys);
+        Assert.Same(panel.transform.Find("Title:UILabel").GetComponent<UILabel>(), luaPanel.unityObjects["Title:UILabel"]);
+        Assert.Contains(logs, l => l.StartsWith("Error: 组件 UISprite 不存在"));
+    }
+
+    [Fact]
+    public void GetUnityObjectPathMatchesTheCachedKey()
+    {
+        Lua("panel:LoadAllObjects()");
+        foreach (string path in new[] { "!Frame/Logo:UISprite", "!~Buttons/Start", "!~Buttons/~~Row/Guest", "~~Group/Avatar:UITexture" })
+        {
+            GameObject go = panel.transform.Find(path).gameObject;
+            mgr.getLuaState()["go"] = go;
+            Assert.Equal(KeyOf(go), Lua("return panel:GetUnityObjectPath(go, '')")[0]);
+        }
+    }
+
+    [Fact]
+    public void InitLuaCallsInitPanelOnce()
+    {
+        Lua("panel:InitLua() panel:InitLua()");
+        Assert.Equal("InitPanel LoginPanel UnityObjectDictionary", Received("LuaPanelManager"));
+    }
+
+    [Fact]
+    public void CollectThenReplaceAtlasesAndFonts()
+    {
+        UIAtlas hdAtlas = new GameObject("HDAtlas").AddComponent<UIAtlas>();
+        UIFont hdFont = new GameObject("HDFont").AddComponent<UIFont>();
+        mgr.getLuaState()["hdAtlas"] = hdAtlas;
+        mgr.getLuaState()["hdFont"] = hdFont;
+        object[] r = Lua(@"
+            panel:CollectAtlasAndFonts(panel.transform)
+            panel:ReplaceAtlasInChildren(panel.transform, panel.allAtlas[1], hdAtlas)
+            panel:ReplaceFontAtlasInChildren(panel.transform, panel.allFonts[1], hdFont)
+            return #panel.allAtlas, #panel.allFonts, panel.allTextureName[1]");
+        Assert.Equal(new object[] { 1.0, 1.0, "avatar" }, r);
+        Assert.Same(hdAtlas, panel.transform.Find("!Frame/Logo:UISprite").GetComponent<UISprite>().atlas);
+        Assert.Same(hdAtlas, panel.transform.Find("!~Buttons/Start").GetComponent<UISprite>().atlas);
+        Assert.Same(hdFont, panel.transform.Find("Title:UILabel").GetComponent<UILabel>().bitmapFont);
+    }
+
+    [Fact]
+    public void WithBundlesOnEnableReloadsReplacementsAndTexturesByName()
+    {
+        string folder = Path.Combine(dir, "AssetBundles", "android");
+        Directory.CreateDirectory(folder);
+        File.WriteAllText(Path.Combine(folder, "ui"), "CommonAtlas GameObject UIAtlas\nTitleFont GameObject UIFont\navatar Texture2D 128 128\n");
+        Main.useBundle = true;
+        ResourceManager.LoadAssetBundle("UI");
+        panel.SetActive(true);
+        Lua("panel:CollectAtlasAndFonts(panel.transform) panel:ReplaceUITextures()");
+        UITexture avatar = panel.transform.Find("~~Group/Avatar:UITexture").GetComponent<UITexture>();
+        Assert.Null(avatar.mainTexture);
+        panel.SetActive(false);
+        panel.SetActive(true);
+        Assert.Equal(128, avatar.mainTexture.width);
+        Assert.Equal("CommonAtlas", luaPanel.allAtlas[0].replacement.name);
+        Assert.NotSame(luaPanel.allAtlas[0], luaPanel.allAtlas[0].replacement);
+        Assert.Equal("TitleFont", luaPanel.allFonts[0].replacement.name);
+    }
+
+    // Job 5: input to Lua
+
+    [Fact]
+    public void HostSentPressClickAndDoubleClickReachTheLuaModule()
+    {
+        GameObject tile = GameObject.Find("Tile");
+        tile.SendMessage("OnPress", true);
+        tile.SendMessage("OnClick");
+        tile.SendMessage("OnDoubleClick");
+        string go = " Tile (UnityEngine.GameObject)";
+        Assert.Equal("OnPress" + go + " true;OnClick" + go + ";OnDoubleClick" + go, Received("MahjongClickEventManager"));
+    }
+
+    [Fact]
+    public void NGUIEventHandlerRunsTheTriggersLists()
+    {
+        GameObject trigger = GameObject.Find("Trigger");
+        UIEventTrigger lists = trigger.GetComponent<UIEventTrigger>();
+        List<string> ran = new List<string>();
+        lists.onPress.Add(new EventDelegate(() => ran.Add("press")));
+        lists.onRelease.Add(new EventDelegate(() => ran.Add("release")));
+        lists.onDrag.Add(new EventDelegate(() => ran.Add("drag")));
+        trigger.SendMessage("OnPress", true);
+        trigger.SendMessage("OnDrag", Vector2.one);
+        trigger.SendMessage("OnPress", false);
+        trigger.SendMessage("OnClick");
+        Assert.Equal(new[] { "press", "drag", "release" }, ran);
+        Assert.Equal("InitPanel LoginPanel UnityObjectDictionary", Received("LuaPanelManager"));
+    }
+
+    // Job 14: status bar
+
+    [Fact]
+    public void StatusBarShowsClockWifiAndBattery()
+    {
+        UnityPlayer.currentActivity.wifiStrength = 2;
+        UnityPlayer.currentActivity.batteryPower = 0.4f;
+        string before = DateTime.Now.ToString("HH:mm");
+        Engine.Step(10f);
+        Transform bar = GameObject.Find("StatusBar").transform;
+        Assert.Contains(bar.Find("Time").GetComponent<UILabel>().text, new[] { before, DateTime.Now.ToString("HH:mm") });
+        UISprite network = bar.Find("Network").GetComponent<UISprite>();
+        Assert.Equal("wifi_2", network.spriteName);
+        Assert.Equal(24, network.width);
+        Assert.Equal(0.4f, bar.Find("Battery").GetComponent<UISprite>().fillAmount);
+    }
+
+    [Fact]
+    public void WithoutWifiTheSignalLevelShowsClamped()
+    {
+        UnityPlayer.currentActivity.wifiStrength = -1;
+        UnityPlayer.currentActivity.signalLevel = 3;
+        Engine.Step(2f);
+        UISprite network = GameObject.Find("UI Root/StatusBar/Network").GetComponent<UISprite>();
+        Assert.Equal("signal_3", network.spriteName);
+        Assert.Equal(30, network.width);
+        UnityPlayer.currentActivity.signalLevel = 9;
+        Engine.Step(2f);
+        Assert.Equal("signal_4", network.spriteName);
+    }
+
+    [Fact]
+    public void ResumingRefreshesBeforeTheInterval()
+    {
+        UnityPlayer.currentActivity.batteryPower = 0.4f;
+        Engine.Step(10f);
+        UnityPlayer.currentActivity.batteryPower = 0.9f;
+        Engine.Step(1f);
+        UISprite battery = GameObject.Find("UI Root/StatusBar/Battery").GetComponent<UISprite>();
+        Assert.Equal(0.4f, battery.fillAmount);
+        Engine.ApplicationPause(true);
+        Engine.ApplicationPause(false);
+        Engine.Step(0.02f);
+        Assert.Equal(0.9f, battery.fillAmount);
+    }
+
+    // Job 11, NGUI parts
+
+    [Fact]
+    public void SwitchFontAndColourOfEveryLabel()
+    {
+        SwitchFontController fontSwitch = GameObject.Find("FontSwitch").GetComponent<SwitchFontController>();
+        fontSwitch.Switch(0);
+        fontSwitch.SwitchColor(1);
+        foreach (UILabel label in fontSwitch.labels)
+        {
+            Assert.Equal("MainFont", label.bitmapFont.name);
+            Assert.Equal(new Color(1f, 0.8f, 0f), label.color);
+        }
+    }
+
+    [Fact]
+    public void RenderQueueFollowsTheWidgetsDrawCallOnAnInstance()
+    {
+        Renderer renderer = GameObject.Find("TileEffect").GetComponent<Renderer>();
+        Material glow = renderer.sharedMaterial;
+        Assert.Equal(2000, glow.renderQueue);
+        Engine.Step(0.02f);
+        Assert.Equal(UIWidget.startingRenderQueue + 3 + 2, renderer.sharedMaterial.renderQueue);
+        Assert.Equal("Glow (Instance)", renderer.sharedMaterial.name);
+        Assert.Equal(2000, glow.renderQueue);
+    }
+
+    [Fact]
+    public void FullScreenSpriteScalesToTheScreenOnce()
+    {
+        GameObject background = GameObject.Find("Background");
+        SpriteRendererFullScreen fullScreen = background.GetComponent<SpriteRendererFullScreen>();
+        Assert.Equal(new Vector3(800f * 1920f / 1080f / 1280f * 100f, 100f, 1f), background.transform.localScale);
+        Assert.False(fullScreen.enabled);
+        fullScreen.root.activeHeight = 1000;
+        fullScreen.enabled = true;
+        Assert.Equal(new Vector3(100f, 125f, 1f), background.transform.localScale);
+    }
+}
