@@ -2,6 +2,52 @@
 using LuaFramework;
 using UnityEngine;
 
+/// <summary>
+/// The host's reach into the screens once Lua runs: the panel becomes the Lua global loginPanel; a second later the
+/// user's part is played (the panel opens, the tile gets press, click and double-click, the trigger a click, sent as
+/// NGUI's camera sends them), and the status bar is printed whenever it changes.
+/// </summary>
+public class ScreensHost : MonoBehaviour
+{
+    public LuaPanel panel;
+    public SystemInfoViewController statusBar;
+    LuaInterface.LuaState exposedTo;
+    bool played;
+    string shown;
+
+    void Update()
+    {
+        LuaInterface.LuaState lua = LuaBindingManager.Instance.getLuaState();
+        if (lua == null)
+        {
+            return;
+        }
+        if (lua != exposedTo)
+        {
+            exposedTo = lua;
+            lua["loginPanel"] = panel;
+        }
+        if (!played && Time.time >= 1f)
+        {
+            played = true;
+            panel.gameObject.SetActive(true);
+            GameObject tile = GameObject.Find("Tile");
+            tile.SendMessage("OnPress", true);
+            tile.SendMessage("OnPress", false);
+            tile.SendMessage("OnClick");
+            tile.SendMessage("OnDoubleClick");
+            GameObject.Find("Trigger").SendMessage("OnClick");
+        }
+        string now = "status bar: " + statusBar.timeLabel.text + " " + statusBar.networkStateSprite.spriteName
+            + " battery " + statusBar.batteryPowerSprite.fillAmount;
+        if (now != shown)
+        {
+            shown = now;
+            Debug.Log(now);
+        }
+    }
+}
+
 public static class ScreensScene
 {
     /// <summary>
@@ -82,6 +128,10 @@ public static class ScreensScene
         fullScreen.spriteRenderer = background.AddComponent<SpriteRenderer>();
         fullScreen.root = uiRoot;
         background.SetActive(true);
+
+        ScreensHost host = new GameObject("ScreensHost").AddComponent<ScreensHost>();
+        host.panel = luaPanel;
+        host.statusBar = info;
     }
 
     static GameObject Asset(string name)

@@ -7,8 +7,8 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// Jobs 4, 5, 14 and the NGUI parts of 11: scene MainLoading's Main and screens part (example/ScreensScene),
-/// with the example's Lua modules.
+/// Jobs 4, 5, 14 and the NGUI parts of 11, from the host's start: scene MainLoading with its screens part
+/// (example/ScreensScene) and the example's Lua modules.
 /// </summary>
 public class ScreensTests : IDisposable
 {
@@ -24,19 +24,13 @@ public class ScreensTests : IDisposable
         Main.useBundle = false;
         Screen.width = 1920;
         Screen.height = 1080;
-        dir = Path.Combine(Path.GetTempPath(), "screens-" + Guid.NewGuid().ToString("N"));
-        Directory.CreateDirectory(Path.Combine(dir, "lua"));
-        foreach (string file in Directory.GetFiles(Path.Combine(AppContext.BaseDirectory, "lua"), "*.lua"))
-        {
-            File.Copy(file, Path.Combine(dir, "lua", Path.GetFileName(file)));
-        }
-        File.WriteAllText(Path.Combine(dir, "lua", "Main.lua"), "");
-        Application.dataPath = dir;
-        Application.persistentDataPath = dir;
         Application.logMessageReceived += OnLog;
-        new GameObject("Main").AddComponent<Main>();
-        ScreensScene.Build();
-        Engine.Step(0.02f);
+        Host.Start(null);
+        Assert.True(Host.StepUntilLuaStarted(10));
+        // The tests play the user's part themselves.
+        UnityEngine.Object.DestroyImmediate(GameObject.Find("ScreensHost"));
+        dir = Path.Combine(Path.GetTempPath(), "screens-" + Guid.NewGuid().ToString("N"));
+        Application.persistentDataPath = dir;
         panel = GameObject.Find("UI Root").transform.Find("LoginPanel").gameObject;
         luaPanel = panel.GetComponent<LuaPanel>();
         mgr.getLuaState()["panel"] = luaPanel;
@@ -47,7 +41,10 @@ public class ScreensTests : IDisposable
         Application.logMessageReceived -= OnLog;
         Main.useBundle = false;
         mgr.Close();
-        Directory.Delete(dir, true);
+        if (Directory.Exists(dir))
+        {
+            Directory.Delete(dir, true);
+        }
     }
 
     void OnLog(string condition, string stackTrace, LogType type)
@@ -205,12 +202,12 @@ public class ScreensTests : IDisposable
     {
         UnityPlayer.currentActivity.wifiStrength = -1;
         UnityPlayer.currentActivity.signalLevel = 3;
-        Engine.Step(2f);
+        Engine.Step(2.5f);
         UISprite network = GameObject.Find("UI Root/StatusBar/Network").GetComponent<UISprite>();
         Assert.Equal("signal_3", network.spriteName);
         Assert.Equal(30, network.width);
         UnityPlayer.currentActivity.signalLevel = 9;
-        Engine.Step(2f);
+        Engine.Step(2.5f);
         Assert.Equal("signal_4", network.spriteName);
     }
 
@@ -247,12 +244,18 @@ public class ScreensTests : IDisposable
     [Fact]
     public void RenderQueueFollowsTheWidgetsDrawCallOnAnInstance()
     {
-        Renderer renderer = GameObject.Find("TileEffect").GetComponent<Renderer>();
-        Material glow = renderer.sharedMaterial;
-        Assert.Equal(2000, glow.renderQueue);
-        Engine.Step(0.02f);
+        GameObject effect = GameObject.Find("TileEffect");
+        Renderer renderer = effect.GetComponent<Renderer>();
         Assert.Equal(UIWidget.startingRenderQueue + 3 + 2, renderer.sharedMaterial.renderQueue);
         Assert.Equal("Glow (Instance)", renderer.sharedMaterial.name);
+        Material glow = new Material(Shader.Find("Particles/Additive"));
+        renderer.sharedMaterial = glow;
+        Host.Frames(1);
+        Assert.Equal(2000, renderer.sharedMaterial.renderQueue);
+        effect.SetActive(false);
+        effect.SetActive(true);
+        Host.Frames(1);
+        Assert.Equal(UIWidget.startingRenderQueue + 3 + 2, renderer.sharedMaterial.renderQueue);
         Assert.Equal(2000, glow.renderQueue);
     }
 
