@@ -226,6 +226,39 @@ public class ScreensTests : IDisposable
         Assert.Equal(0.9f, battery.fillAmount);
     }
 
+    [Fact]
+    public void TestModeSetFromLuaShowsTheReadingsWhenNoClockTakesTheInterval()
+    {
+        UnityPlayer.currentActivity.wifiStrength = 2;
+        UnityPlayer.currentActivity.signalLevel = 4;
+        UnityPlayer.currentActivity.batteryPower = 0.5f;
+        SystemInfoViewController info = GameObject.Find("UI Root/StatusBar").GetComponent<SystemInfoViewController>();
+        mgr.getLuaState()["statusBar"] = info;
+        Lua("statusBar.isTestMode = true");
+        Engine.Step(10f);
+        Assert.Equal("", info.testLabel.text);
+        Lua("statusBar.timeLabel = nil");
+        Engine.Step(1.5f);
+        Assert.EndsWith("\nWIFI Level : 2\nSignal Level : 4\nBatteryPower : 0.5", info.testLabel.text);
+    }
+
+    [Fact]
+    public void AnIOSHandlerSetFromLuaFeedsTheStatusBar()
+    {
+        MobileToolsHandler android = MobileToolsController.Instance.handler;
+        try
+        {
+            Lua("MobileToolsController.Instance.handler = IOSToolsHandler.New()");
+            Engine.Step(10f);
+            Assert.Equal("wifi_0", GameObject.Find("UI Root/StatusBar/Network").GetComponent<UISprite>().spriteName);
+            Assert.Equal(0f, GameObject.Find("UI Root/StatusBar/Battery").GetComponent<UISprite>().fillAmount);
+        }
+        finally
+        {
+            MobileToolsController.Instance.handler = android;
+        }
+    }
+
     // Job 11, NGUI parts
 
     [Fact]
