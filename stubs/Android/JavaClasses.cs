@@ -129,5 +129,13 @@ namespace Android
             }
             return found;
         }
+
+        /// <summary>
+        /// The object of a stand-in Java class, for the host and tests.
+        /// </summary>
+        public static T Get<T>() where T : JavaObject
+        {
+            return (T)Find(typeof(T).GetCustomAttribute<JavaClassAttribute>().name);
+        }
     }
 }
