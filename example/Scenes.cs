@@ -23,5 +23,6 @@ public static class Scenes
     static void BuildMainLoading()
     {
         new GameObject("Main").AddComponent<Main>();
+        ScreensScene.Build();
     }
 }
