@@ -16,6 +16,10 @@ public static class LuaBinder
         MobileToolsControllerWrap.Register(L);
         AndroidToolsHandlerWrap.Register(L);
         IOSToolsHandlerWrap.Register(L);
+        IOSWXHandlerWrap.Register(L);
+        AndroidOpenUrlHandlerWrap.Register(L);
+        IOSOpenUrlHandlerWrap.Register(L);
+        AndroidGWToolsWrap.Register(L);
 
         L.BeginModule("LuaFramework");
         LuaFramework_LuaBindingManagerWrap.Register(L);
