@@ -24,5 +24,6 @@ public static class Scenes
     {
         new GameObject("Main").AddComponent<Main>();
         ScreensScene.Build();
+        PhoneScene.Build();
     }
 }
