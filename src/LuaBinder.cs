@@ -11,6 +11,13 @@ public static class LuaBinder
         L.BeginModule(null);
         UnityEngine_Experimental_Director_DirectorPlayerWrap.Register(L);
         // Global wraps go here, base classes before the classes that derive from them.
+        MahjongCardControllerWrap.Register(L);
+        FZMahjongCardControllerWrap.Register(L);
+        MahjongHandAnimControllerWrap.Register(L);
+        MahjongSeaControllerWrap.Register(L);
+        MahjongMaterialControllerWrap.Register(L);
+        MahjongCentralControllerWrap.Register(L);
+        MahjongCentralVer1ControllerWrap.Register(L);
 
         L.BeginModule("LuaFramework");
         LuaFramework_LuaBindingManagerWrap.Register(L);
