@@ -1,0 +1,356 @@
+using System.Collections.Generic;
+using UnityEngine;
+
+/// <summary>
+/// The table part of scene MainLoading: the tile prefabs, both hands, the discards, the compass, the tile
+/// visuals, the Spine seats and the sounds, with the inspector values the scene gives them.
+/// </summary>
+public static class TableScene
+{
+    public static readonly string[] CardNames = MakeCardNames();
+
+    /// <summary>
+    /// Objects built under the inactive root get their fields before Awake, as loaded scene objects do.
+    /// </summary>
+    public static void Build()
+    {
+        RegisterTiles("Mahjong/Card1", "Normal");
+        RegisterTiles("Mahjong/Card5", "Second");
+        RegisterTiles("Mahjong/Card7", "Ting");
+
+        GameObject table = new GameObject("Table");
+        table.SetActive(false);
+        BuildHand(table.transform);
+        BuildFZHand(table.transform);
+        BuildSea(table.transform);
+        BuildCompass(table.transform);
+        BuildVisuals(table.transform);
+        BuildSpineSeats(table.transform);
+        BuildAudio(table.transform);
+        table.SetActive(true);
+    }
+
+    static string[] MakeCardNames()
+    {
+        List<string> names = new List<string>();
+        foreach (string suit in new[] { "W", "T", "B" })
+        {
+            for (int i = 1; i <= 9; i++)
+            {
+                names.Add(suit + i);
+            }
+        }
+        names.AddRange(new[] { "H_D", "H_N", "H_X", "H_B", "H_Z", "H_F", "H_BB" });
+        for (int i = 1; i <= 8; i++)
+        {
+            names.Add("F" + i);
+        }
+        return names.ToArray();
+    }
+
+    /// <summary>
+    /// One prefab a tile: a collider (off until the own hand turns it on), a renderer with body and face
+    /// materials, and three material sets of two: normal, highlighted, darkened.
+    /// </summary>
+    static void RegisterTiles(string folder, string look)
+    {
+        Material[] sets = new Material[6];
+        string[] setNames = { "", "_Highlight", "_Dark" };
+        for (int i = 0; i < sets.Length; i++)
+        {
+            sets[i] = NewMaterial("Tile" + look + (i % 2 == 0 ? "Body" : "Face") + setNames[i / 2]);
+        }
+        foreach (string card in CardNames)
+        {
+            GameObject tile = new GameObject(card);
+            tile.AddComponent<BoxCollider>().enabled = false;
+            tile.GetComponent<BoxCollider>().size = new Vector3(0.028f, 0.04f, 0.02f);
+            MeshRenderer renderer = tile.AddComponent<MeshRenderer>();
+            renderer.materials = new[] { sets[0], sets[1] };
+            MahjongMaterialController mats = tile.AddComponent<MahjongMaterialController>();
+            mats.meshRenderer = renderer;
+            mats.materials = sets;
+            Resources.Register(folder + "/" + card, tile);
+        }
+    }
+
+    static Material NewMaterial(string name)
+    {
+        Material m = new Material(Shader.Find("Mahjong/Tile"));
+        m.name = name;
+        return m;
+    }
+
+    static GameObject Child(Transform parent, string name, Vector3 localPosition)
+    {
+        GameObject go = new GameObject(name);
+        go.transform.parent = parent;
+        go.transform.localPosition = localPosition;
+        return go;
+    }
+
+    static Animation AddAnimation(GameObject go, params object[] clipsAndLengths)
+    {
+        Animation anim = go.AddComponent<Animation>();
+        for (int i = 0; i < clipsAndLengths.Length; i += 2)
+        {
+            AnimationClip clip = new AnimationClip();
+            clip.name = (string)clipsAndLengths[i];
+            clip.length = (float)clipsAndLengths[i + 1];
+            anim.AddClip(clip, clip.name);
+        }
+        return anim;
+    }
+
+    /// <summary>
+    /// The objects a hand animates: set animation and its parent, set places, flower slots and their
+    /// animation, small-win parent and arms. They are the hand's siblings, since clearing a hand destroys
+    /// its children.
+    /// </summary>
+    class Rig
+    {
+        public Transform operateAnimationTransform, operateVirtualParent, huaParent, huaPaiVirtualParent, xiaoHuVirtualParent;
+        public Animation operateAnimation, buHuaAnim, leftArmAnim, rightArmAnim;
+        public ParticleSystem operateParticle, buHuaParticle;
+        public Transform[] operateParents = new Transform[4];
+        public Transform[] huaTransform = new Transform[8];
+    }
+
+    static Rig BuildRig(Transform parent, float left, float z)
+    {
+        Rig r = new Rig();
+        r.operateAnimationTransform = Child(parent, "OperateAnim", Vector3.zero).transform;
+        r.operateAnimation = AddAnimation(r.operateAnimationTransform.gameObject, "Peng", 0.6f, "GaiPai", 0.5f);
+        r.operateVirtualParent = Child(r.operateAnimationTransform, "OperateVirtual", Vector3.zero).transform;
+        r.operateParticle = Child(parent, "OperateParticle", Vector3.zero).AddComponent<ParticleSystem>();
+        for (int i = 0; i < r.operateParents.Length; i++)
+        {
+            r.operateParents[i] = Child(parent, "Operate" + (i + 1), new Vector3(-left + 0.1f + 0.11f * i, 0f, z)).transform;
+        }
+        r.huaParent = Child(parent, "Hua", new Vector3(left, 0f, z + 0.06f)).transform;
+        for (int i = 0; i < r.huaTransform.Length; i++)
+        {
+            r.huaTransform[i] = Child(r.huaParent, (i + 1).ToString(), new Vector3(0.03f * i, 0f, 0f)).transform;
+        }
+        r.buHuaAnim = AddAnimation(Child(parent, "BuHuaAnim", Vector3.zero), "GaiPai", 0.5f);
+        r.huaPaiVirtualParent = Child(r.buHuaAnim.transform, "HuaVirtual", Vector3.zero).transform;
+        r.buHuaParticle = Child(parent, "BuHuaParticle", Vector3.zero).AddComponent<ParticleSystem>();
+        r.xiaoHuVirtualParent = Child(parent, "XiaoHuVirtual", new Vector3(0f, 0f, z)).transform;
+        r.leftArmAnim = AddAnimation(Child(parent, "LeftArm", Vector3.zero), "HuPai", 1f);
+        r.rightArmAnim = AddAnimation(Child(parent, "RightArm", Vector3.zero), "HuPai", 1f);
+        r.leftArmAnim.gameObject.SetActive(false);
+        r.rightArmAnim.gameObject.SetActive(false);
+        return r;
+    }
+
+    /// <summary>
+    /// The own hand at the front edge: 14 slots 0.03 apart, the drawn slot 0.01 further out.
+    /// </summary>
+    static void BuildHand(Transform table)
+    {
+        MahjongCardController c = Child(table, "MyHand", Vector3.zero).AddComponent<MahjongCardController>();
+        c.isMine = true;
+        for (int i = 0; i < 14; i++)
+        {
+            c.cardPosition[i] = new Vector3(-0.2f + 0.03f * i + (i == 13 ? 0.01f : 0f), 0f, -0.3f);
+        }
+        for (int i = 0; i < c.operateOffset.Length; i++)
+        {
+            c.operateOffset[i] = new Vector3(0.02f * i, 0f, 0f);
+        }
+        GameObject rigObject = Child(table, "MyHandRig", Vector3.zero);
+        Rig r = BuildRig(rigObject.transform, -0.2f, -0.3f);
+        c.orginParent = rigObject.transform;
+        c.operateAnimationTransform = r.operateAnimationTransform;
+        c.operateAnimation = r.operateAnimation;
+        c.operateVirtualParent = r.operateVirtualParent;
+        c.operateParticle = r.operateParticle;
+        c.operateParents = r.operateParents;
+        c.huaParent = r.huaParent;
+        c.huaTransform = r.huaTransform;
+        c.buHuaAnim = r.buHuaAnim;
+        c.huaPaiVirtualParent = r.huaPaiVirtualParent;
+        c.buHuaParticle = r.buHuaParticle;
+        c.xiaoHuVirtualParent = r.xiaoHuVirtualParent;
+        c.leftArmAnim = r.leftArmAnim;
+        c.rightArmAnim = r.rightArmAnim;
+        Child(rigObject.transform, "XiaoHuAnim", Vector3.zero).AddComponent<MahjongXiaoHuAnimController>().mahjongCardController = c;
+    }
+
+    /// <summary>
+    /// The 17-tile hand across the table.
+    /// </summary>
+    static void BuildFZHand(Transform table)
+    {
+        FZMahjongCardController c = Child(table, "FZHand", Vector3.zero).AddComponent<FZMahjongCardController>();
+        c.isMine = true;
+        for (int i = 0; i < 17; i++)
+        {
+            c.cardPosition[i] = new Vector3(-0.26f + 0.03f * i + (i == 16 ? 0.01f : 0f), 0f, 0.3f);
+        }
+        for (int i = 0; i < c.operateOffset.Length; i++)
+        {
+            c.operateOffset[i] = new Vector3(0.02f * i, 0f, 0f);
+        }
+        GameObject rigObject = Child(table, "FZHandRig", Vector3.zero);
+        Rig r = BuildRig(rigObject.transform, -0.26f, 0.3f);
+        c.orginParent = rigObject.transform;
+        c.operateAnimationTransform = r.operateAnimationTransform;
+        c.operateAnimation = r.operateAnimation;
+        c.operateVirtualParent = r.operateVirtualParent;
+        c.operateParticle = r.operateParticle;
+        c.operateParents = r.operateParents;
+        c.huaParent = r.huaParent;
+        c.huaTransform = r.huaTransform;
+        c.buHuaAnim = r.buHuaAnim;
+        c.huaPaiVirtualParent = r.huaPaiVirtualParent;
+        c.buHuaParticle = r.buHuaParticle;
+        c.xiaoHuVirtualParent = r.xiaoHuVirtualParent;
+        c.leftArmAnim = r.leftArmAnim;
+        c.rightArmAnim = r.rightArmAnim;
+    }
+
+    /// <summary>
+    /// The discards: the hand that places them, with its three clips, and the arrow over the last one.
+    /// The hand's tile parent carries the pose the clips end in: 0.01 up, face up.
+    /// </summary>
+    static void BuildSea(Transform table)
+    {
+        MahjongHandAnimController handAnim = Child(table, "SeaHand", Vector3.zero).AddComponent<MahjongHandAnimController>();
+        GameObject hand = Child(table, "ChuPaiHand", handAnim.resetPosition);
+        handAnim.handTransform = hand.transform;
+        handAnim.handAnim = AddAnimation(hand, "DaPai01", 0.8f, "DaPai02", 0.7f, "DaPai03", 0.6f);
+        handAnim.virtualParent = Child(hand.transform, "CardPoint", handAnim.setCardOffset).transform;
+        handAnim.virtualParent.localEulerAngles = new Vector3(0f, 0f, 180f);
+        handAnim.arrowTrans = Child(table, "Arrow", handAnim.resetPosition).transform;
+
+        MahjongSeaController sea = Child(table, "Sea", Vector3.zero).AddComponent<MahjongSeaController>();
+        sea.handAnim = handAnim;
+    }
+
+    /// <summary>
+    /// Both compasses: four wind labels with their materials (east, south, west, north), seat lights,
+    /// light bars and two countdown digits drawn from the sprites "0".."9".
+    /// </summary>
+    static void BuildCompass(Transform table)
+    {
+        Sprite[] digits = new Sprite[10];
+        for (int i = 0; i < 10; i++)
+        {
+            digits[i] = (Sprite)System.Activator.CreateInstance(typeof(Sprite), true); // TEMP until Sprite.Create
+            digits[i].name = i.ToString();
+        }
+        MahjongCentralController central = Child(table, "Compass", new Vector3(0f, 0.01f, 0f)).AddComponent<MahjongCentralController>();
+        FillCompass(central, digits, "");
+        MahjongCentralVer1Controller ver1 = Child(table, "CompassVer1", new Vector3(0f, 0.01f, 0f)).AddComponent<MahjongCentralVer1Controller>();
+        FillCompass(ver1, digits, "Ver1");
+        ver1.centerTextHighlightMats = new Material[4];
+        for (int i = 0; i < 4; i++)
+        {
+            ver1.centerTextHighlightMats[i] = NewMaterial(Winds[i] + "Highlight");
+        }
+    }
+
+    static readonly string[] Winds = { "Dong", "Nan", "Xi", "Bei" };
+
+    static void FillCompass(MahjongCentralController c, Sprite[] digits, string look)
+    {
+        c.textTexutres = digits;
+        c.textRenders = new MeshRenderer[4];
+        c.centerTextObjs = new Transform[4];
+        c.centerBgObjs = new Transform[4];
+        c.centerFlashObjs = new Transform[4];
+        c.centerTextMats = new Material[4];
+        c.centerLightingBarMats = new Material[4];
+        c.centerLightingMats = new Material[4];
+        for (int i = 0; i < 4; i++)
+        {
+            Transform seat = Child(c.transform, "Seat" + (i + 1), Vector3.zero).transform;
+            seat.localEulerAngles = new Vector3(0f, 90f * i, 0f);
+            c.centerTextObjs[i] = Child(seat, "Text", new Vector3(0f, 0f, -0.04f)).transform;
+            c.textRenders[i] = c.centerTextObjs[i].gameObject.AddComponent<MeshRenderer>();
+            c.centerBgObjs[i] = Child(seat, "Bg", new Vector3(0f, 0f, -0.05f)).transform;
+            c.centerFlashObjs[i] = Child(seat, "Flash", new Vector3(0f, 0f, -0.05f)).transform;
+            c.centerBgObjs[i].gameObject.AddComponent<MeshRenderer>().sharedMaterial = c.centerLightingBarMats[i] = NewMaterial("Bar" + look + (i + 1));
+            c.centerFlashObjs[i].gameObject.AddComponent<MeshRenderer>().sharedMaterial = c.centerLightingMats[i] = NewMaterial("Light" + look + (i + 1));
+            c.centerTextMats[i] = NewMaterial(Winds[i] + look);
+            c.centerTextMats[i].SetColor("_DecalColor", Color.white);
+            c.centerLightingBarMats[i].SetColor("_GlowColor", new Color(1f, 0.9f, 0.5f, 0f));
+            c.centerLightingMats[i].SetColor("_TintColor", c.whiteClear);
+            c.textRenders[i].sharedMaterial = c.centerTextMats[i];
+        }
+        c.countdownRenderers = new SpriteRenderer[2];
+        for (int i = 0; i < 2; i++)
+        {
+            c.countdownRenderers[i] = Child(c.transform, "Digit" + (i + 1), new Vector3(-0.01f + 0.02f * i, 0f, 0f)).AddComponent<SpriteRenderer>();
+            c.countdownRenderers[i].sprite = digits[0];
+        }
+    }
+
+    /// <summary>
+    /// A tile face drawn from three meshes, and the flash that fades out two seconds after the scene
+    /// starts and then shows the table light.
+    /// </summary>
+    static void BuildVisuals(Transform table)
+    {
+        GameObject face = Child(table, "CardSprite", Vector3.zero);
+        face.AddComponent<MeshFilter>();
+        face.AddComponent<MeshRenderer>().sharedMaterial = NewMaterial("CardSprite");
+        MahjongCardSprite sprite = face.AddComponent<MahjongCardSprite>();
+        sprite.meshSprites = new Mesh[3];
+        for (int i = 0; i < 3; i++)
+        {
+            sprite.meshSprites[i] = new Mesh();
+            sprite.meshSprites[i].name = "CardSprite" + i;
+        }
+
+        GameObject light = Child(table, "TableLight", Vector3.zero);
+        light.SetActive(false);
+        GameObject flash = Child(table, "StartFlash", new Vector3(0f, 0.02f, 0f));
+        SpriteRendererAlphaTween tween = flash.AddComponent<SpriteRendererAlphaTween>();
+        tween.spriteRenderer = flash.AddComponent<SpriteRenderer>();
+        tween.activeObjs = new[] { light };
+    }
+
+    /// <summary>
+    /// Three seats of four Spine characters.
+    /// </summary>
+    static void BuildSpineSeats(Transform table)
+    {
+        SpineAnimController spine = Child(table, "SpineSeats", Vector3.zero).AddComponent<SpineAnimController>();
+        spine.skeletonAnim1 = Seat(spine.transform, 1);
+        spine.skeletonAnim2 = Seat(spine.transform, 2);
+        spine.skeletonAnim3 = Seat(spine.transform, 3);
+    }
+
+    static SkeletonAnimation[] Seat(Transform parent, int seat)
+    {
+        SkeletonAnimation[] seats = new SkeletonAnimation[4];
+        for (int i = 0; i < 4; i++)
+        {
+            seats[i] = Child(parent, "Seat" + seat + "_" + i, Vector3.zero).AddComponent<SkeletonAnimation>();
+        }
+        return seats;
+    }
+
+    /// <summary>
+    /// Sound sources by clip: the music tagged BGM, the effects tagged Audio.
+    /// </summary>
+    static void BuildAudio(Transform table)
+    {
+        AudioDictionaries audio = Child(table, "Audio", Vector3.zero).AddComponent<AudioDictionaries>();
+        string[] clips = { "bgm_game", "chupai", "peng", "gang", "hu", "click" };
+        float[] lengths = { 30f, 0.5f, 0.8f, 0.8f, 1.5f, 0.2f };
+        audio.audioClips = new AudioClip[clips.Length];
+        audio.audioSources = new AudioSource[clips.Length];
+        for (int i = 0; i < clips.Length; i++)
+        {
+            audio.audioClips[i] = AudioClip.Create(clips[i], (int)(lengths[i] * 8000), 1, 8000, false);
+            GameObject go = Child(audio.transform, clips[i], Vector3.zero);
+            go.tag = i == 0 ? audio.bgmTag : audio.audioTag;
+            audio.audioSources[i] = go.AddComponent<AudioSource>();
+            audio.audioSources[i].clip = audio.audioClips[i];
+            audio.audioSources[i].playOnAwake = false;
+        }
+    }
+}
