@@ -20,6 +20,13 @@ public static class LuaBinder
         AndroidOpenUrlHandlerWrap.Register(L);
         IOSOpenUrlHandlerWrap.Register(L);
         AndroidGWToolsWrap.Register(L);
+        MahjongCardControllerWrap.Register(L);
+        FZMahjongCardControllerWrap.Register(L);
+        MahjongHandAnimControllerWrap.Register(L);
+        MahjongSeaControllerWrap.Register(L);
+        MahjongMaterialControllerWrap.Register(L);
+        MahjongCentralControllerWrap.Register(L);
+        MahjongCentralVer1ControllerWrap.Register(L);
 
         L.BeginModule("LuaFramework");
         LuaFramework_LuaBindingManagerWrap.Register(L);
