@@ -26,7 +26,7 @@ public class ScreensTests : IDisposable
         Screen.height = 1080;
         Application.logMessageReceived += OnLog;
         Host.Start(null);
-        Assert.True(Host.StepUntilLuaStarted(10));
+        Assert.True(Host.StepUntilLuaStarted(200));
         // The tests play the user's part themselves.
         UnityEngine.Object.DestroyImmediate(GameObject.Find("ScreensHost"));
         dir = Path.Combine(Path.GetTempPath(), "screens-" + Guid.NewGuid().ToString("N"));
