@@ -1,10 +1,49 @@
+// The host's part of scene MainLoading for the phone services: the WeChat and deep-link controllers, the sign-in and pay stand-ins.
+using System;
+using Android;
 using LocalServers;
+using LuaFramework;
 using UnityEngine;
 
 /// <summary>
-/// The phone services' part of scene MainLoading: the WeChat and deep-link controllers, with the
-/// sign-in and pay stand-ins on 127.0.0.1 that WXController and PayEvent reach.
+/// The user's part on the phone, played once the script the host runs sets the Lua global playPhone: WeChat
+/// sign-in, a purchase on each pay route and an avatar pick. The answers reach the Lua modules, which print them.
 /// </summary>
+public class PhoneHost : MonoBehaviour
+{
+    bool played;
+
+    void Update()
+    {
+        LuaInterface.LuaState lua = LuaBindingManager.Instance.getLuaState();
+        if (played || lua == null || !true.Equals(lua["playPhone"]))
+        {
+            return;
+        }
+        played = true;
+        PhoneScene.SignIn.AddCode("demo-code", new SignInServer.User
+        {
+            openid = "demo-openid", unionid = "demo-unionid", nickname = "Demo", sex = 2,
+            province = "Guangdong", city = "Guangzhou", country = "CN", headimgurl = "http://img.example/demo.png"
+        });
+        UnityPlayer.currentActivity.wxLoginCode = "demo-code";
+        WXController.Instance.Init();
+        WXController.Instance.wxLogin();
+        PayManager.Instance.Pay("1", "101");
+        GWPayManager.Instance.onPay("1", "http://pay.example/notify", "1001", 600, "diamond-60", 600, "60 diamonds", "demo-sn", 1);
+        JavaClasses.Get<UnityGWFreeHead>().picture = Convert.ToBase64String(new Texture2D(64, 64).EncodeToPNG());
+        CCustomizeIcon.Instance._OpenCameraAlbums();
+    }
+
+    /// <summary>
+    /// The account tools' answer, for the views the script opens.
+    /// </summary>
+    void OnAccount(string result)
+    {
+        Debug.Log("phone: account view answered " + result);
+    }
+}
+
 public static class PhoneScene
 {
     public const string AppId = "wx00000000demo";
@@ -13,6 +52,9 @@ public static class PhoneScene
     public static SignInServer SignIn { get; private set; }
     public static PayServer Pay { get; private set; }
 
+    /// <summary>
+    /// The controllers with their inspector values; the app counts as opened by a room link, with WeChat installed.
+    /// </summary>
     public static void Build()
     {
         StartServers();
@@ -21,6 +63,13 @@ public static class PhoneScene
         wxController.APP_ID = AppId;
         wxController.APP_SECRET = AppSecret;
         new GameObject("OpenUrlController").AddComponent<OpenUrlController>();
+        new GameObject("PhoneHost").AddComponent<PhoneHost>();
+        UnityPlayer.currentActivity.uri = "gwmj://join?roomid=123456";
+        UnityGWTools tools = JavaClasses.Get<UnityGWTools>();
+        if (!tools.installed.Contains("com.tencent.mm"))
+        {
+            tools.installed.Add("com.tencent.mm");
+        }
     }
 
     /// <summary>
