@@ -100,7 +100,6 @@ namespace LuaFramework
         /// </summary>
         public void reload()
         {
-            initCompleted = null;
             Create(mono);
             DoFile("Main.lua");
         }
@@ -204,6 +203,9 @@ namespace LuaFramework
             Debug.Log("Lua memory: " + lua.LuaGC(LuaGCOptions.LUA_GCCOUNT) + " KB");
         }
 
+        /// <summary>
+        /// Closes the state; an initCompleted set from Lua goes with it.
+        /// </summary>
         public void Close()
         {
             if (lua != null)
@@ -212,6 +214,7 @@ namespace LuaFramework
                 lua = null;
             }
             IsInit = false;
+            initCompleted = null;
         }
     }
 }
