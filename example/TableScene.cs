@@ -113,7 +113,7 @@ public static class TableScene
         public Animation operateAnimation, buHuaAnim, leftArmAnim, rightArmAnim;
         public ParticleSystem operateParticle, buHuaParticle;
         public Transform[] operateParents = new Transform[4];
-        public Transform[] huaTransform = new Transform[8];
+        public Transform[] huaTransform = new Transform[10];
     }
 
     static Rig BuildRig(Transform parent, float left, float z)
@@ -237,7 +237,7 @@ public static class TableScene
         Sprite[] digits = new Sprite[10];
         for (int i = 0; i < 10; i++)
         {
-            digits[i] = (Sprite)System.Activator.CreateInstance(typeof(Sprite), true); // TEMP until Sprite.Create
+            digits[i] = Sprite.Create(new Texture2D(32, 32), new Rect(0f, 0f, 32f, 32f), new Vector2(0.5f, 0.5f));
             digits[i].name = i.ToString();
         }
         MahjongCentralController central = Child(table, "Compass", new Vector3(0f, 0.01f, 0f)).AddComponent<MahjongCentralController>();

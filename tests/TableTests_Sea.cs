@@ -1,11 +1,16 @@
 using UnityEngine;
 using Xunit;
 
-public class TableTests_Sea
+public class TableTests_Sea : System.IDisposable
 {
     public TableTests_Sea()
     {
         Engine.Reset();
+    }
+
+    public void Dispose()
+    {
+        TableScript.Stop();
     }
 
     [Fact]

@@ -9,7 +9,7 @@ namespace UnityEngine
         public int height { get; internal set; }
     }
 
-    public class Texture2D : Texture
+    public partial class Texture2D : Texture
     {
         public Texture2D(int width, int height)
         {
@@ -145,6 +145,14 @@ namespace UnityEngine
     {
         internal Sprite()
         {
+        }
+
+        /// <summary>
+        /// A sprite showing the rect of the texture; it takes the texture's name.
+        /// </summary>
+        public static Sprite Create(Texture2D texture, Rect rect, Vector2 pivot)
+        {
+            return new Sprite { name = texture.name };
         }
     }
 
