@@ -1,10 +1,72 @@
+// The host's part of scene MainLoading for the table: tile prefabs, hands, discards, compasses, tile visuals, Spine seats, sounds.
 using System.Collections.Generic;
+using LuaFramework;
 using UnityEngine;
 
 /// <summary>
 /// The table part of scene MainLoading: the tile prefabs, both hands, the discards, the compass, the tile
 /// visuals, the Spine seats and the sounds, with the inspector values the scene gives them.
 /// </summary>
+/// <summary>
+/// The host's reach into the table once Lua runs: the controllers become the Lua globals hand, fzHand, sea,
+/// compass and compassVer1; a second in, the parts without wraps are played as the scene's events play them (a
+/// seat's Spine animation, the music, a tile face); the table is printed whenever it changes.
+/// </summary>
+public class TableHost : MonoBehaviour
+{
+    public MahjongCardController hand;
+    public FZMahjongCardController fzHand;
+    public MahjongSeaController sea;
+    public MahjongCentralController compass;
+    public MahjongCentralVer1Controller compassVer1;
+    public SpineAnimController spine;
+    public AudioDictionaries audioDictionaries;
+    public MahjongCardSprite cardSprite;
+    LuaInterface.LuaState exposedTo;
+    bool played;
+    string shown;
+
+    void Update()
+    {
+        LuaInterface.LuaState lua = LuaBindingManager.Instance.getLuaState();
+        if (lua == null)
+        {
+            return;
+        }
+        if (lua != exposedTo)
+        {
+            exposedTo = lua;
+            lua["hand"] = hand;
+            lua["fzHand"] = fzHand;
+            lua["sea"] = sea;
+            lua["compass"] = compass;
+            lua["compassVer1"] = compassVer1;
+        }
+        if (!played && Time.time >= 1f)
+        {
+            played = true;
+            spine.ChangeAnim(0, 1, "idle");
+            audioDictionaries.Play("bgm_game");
+            cardSprite.ChangeSprite(2);
+        }
+        int flowers = 0;
+        foreach (Transform slot in hand.huaTransform)
+        {
+            flowers += slot.childCount;
+        }
+        string now = "table: hand " + hand.transform.childCount + " tiles, sets " + hand.operateCards.Count
+            + ", flowers " + flowers + "; 17-slot hand " + fzHand.transform.childCount + " tiles; discards "
+            + sea.handAnim.transform.childCount + "; countdown " + compass.countdownRenderers[0].sprite.name
+            + compass.countdownRenderers[1].sprite.name + "; seat " + spine.skeletonAnim1[1].AnimationName
+            + ", music " + audioDictionaries.GetAudioSource("bgm_game").isPlaying;
+        if (now != shown)
+        {
+            shown = now;
+            Debug.Log(now);
+        }
+    }
+}
+
 public static class TableScene
 {
     public static readonly string[] CardNames = MakeCardNames();
@@ -27,7 +89,21 @@ public static class TableScene
         BuildVisuals(table.transform);
         BuildSpineSeats(table.transform);
         BuildAudio(table.transform);
+        TableHost host = table.AddComponent<TableHost>();
+        host.hand = Find<MahjongCardController>(table, "MyHand");
+        host.fzHand = Find<FZMahjongCardController>(table, "FZHand");
+        host.sea = Find<MahjongSeaController>(table, "Sea");
+        host.compass = Find<MahjongCentralController>(table, "Compass");
+        host.compassVer1 = Find<MahjongCentralVer1Controller>(table, "CompassVer1");
+        host.spine = Find<SpineAnimController>(table, "SpineSeats");
+        host.audioDictionaries = Find<AudioDictionaries>(table, "Audio");
+        host.cardSprite = Find<MahjongCardSprite>(table, "CardSprite");
         table.SetActive(true);
+    }
+
+    static T Find<T>(GameObject table, string name) where T : Component
+    {
+        return table.transform.Find(name).GetComponent<T>();
     }
 
     static string[] MakeCardNames()

@@ -211,6 +211,8 @@ namespace LuaFramework
                 lua.Dispose();
                 lua = null;
             }
+            // A Lua function given to initCompleted belongs to the closed state.
+            initCompleted = null;
             IsInit = false;
         }
     }
