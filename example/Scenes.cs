@@ -25,5 +25,6 @@ public static class Scenes
         new GameObject("Main").AddComponent<Main>();
         ScreensScene.Build();
         PhoneScene.Build();
+        TableScene.Build();
     }
 }

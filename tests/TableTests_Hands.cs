@@ -8,15 +8,29 @@ using Xunit;
 static class TableScript
 {
     /// <summary>
-    /// Builds the scene's table part and exposes the component on the named object to Lua as a global.
+    /// Starts the host up to Lua running in scene MainLoading, and exposes the component on the named
+    /// table object to Lua as a global. beforeLoad runs before the scene is built (saved preferences).
     /// </summary>
-    public static T Start<T>(string objectName, string global) where T : Component
+    public static T Start<T>(string objectName, string global, System.Action beforeLoad = null) where T : Component
     {
-        TableScene.Build();
-        LuaBindingManager.Instance.Create(null);
+        Host.Start(null);
+        if (beforeLoad != null)
+        {
+            beforeLoad();
+        }
+        Assert.True(Host.StepUntilLuaStarted(100));
         T c = GameObject.Find(objectName).GetComponent<T>();
         LuaBindingManager.Instance.getLuaState()[global] = c;
         return c;
+    }
+
+    /// <summary>
+    /// Closes Lua and drops the entry script's initCompleted, which belongs to the closed state.
+    /// </summary>
+    public static void Stop()
+    {
+        LuaBindingManager.Instance.initCompleted = null;
+        LuaBindingManager.Instance.Close();
     }
 
     public static void Lua(string chunk)
@@ -49,11 +63,16 @@ static class TableScript
         hand:ShowHuCard('F2', true)";
 }
 
-public class TableTests_Hands
+public class TableTests_Hands : System.IDisposable
 {
     public TableTests_Hands()
     {
         Engine.Reset();
+    }
+
+    public void Dispose()
+    {
+        TableScript.Stop();
     }
 
     [Fact]

@@ -1,11 +1,16 @@
 using UnityEngine;
 using Xunit;
 
-public class TableTests_Visuals
+public class TableTests_Visuals : System.IDisposable
 {
     public TableTests_Visuals()
     {
         Engine.Reset();
+    }
+
+    public void Dispose()
+    {
+        TableScript.Stop();
     }
 
     [Fact]
@@ -85,9 +90,11 @@ public class TableTests_Visuals
     [Fact]
     public void Job12_SoundsPlayAndStopByNameWithVolumesByTag()
     {
-        PlayerPrefs.SetFloat("BGMVolume", 0.3f);
-        PlayerPrefs.SetFloat("AudioVolume", 0.6f);
-        AudioDictionaries audio = TableScript.Start<AudioDictionaries>("Audio", "audio");
+        AudioDictionaries audio = TableScript.Start<AudioDictionaries>("Audio", "audio", () =>
+        {
+            PlayerPrefs.SetFloat("BGMVolume", 0.3f);
+            PlayerPrefs.SetFloat("AudioVolume", 0.6f);
+        });
         Assert.Equal(0.3f, audio.GetAudioSource("bgm_game").volume);
         Assert.Equal(0.6f, audio.GetAudioSource("peng").volume);
 
