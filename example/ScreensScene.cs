@@ -14,6 +14,12 @@ public class ScreensHost : MonoBehaviour
     LuaInterface.LuaState exposedTo;
     bool played;
     string shown;
+    float startedAt;
+
+    void Start()
+    {
+        startedAt = Time.time;
+    }
 
     void Update()
     {
@@ -27,7 +33,7 @@ public class ScreensHost : MonoBehaviour
             exposedTo = lua;
             lua["loginPanel"] = panel;
         }
-        if (!played && Time.time >= 1f)
+        if (!played && Time.time >= startedAt + 1f)
         {
             played = true;
             panel.gameObject.SetActive(true);

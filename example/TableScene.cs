@@ -25,6 +25,12 @@ public class TableHost : MonoBehaviour
     LuaInterface.LuaState exposedTo;
     bool played;
     string shown;
+    float startedAt;
+
+    void Start()
+    {
+        startedAt = Time.time;
+    }
 
     void Update()
     {
@@ -42,7 +48,7 @@ public class TableHost : MonoBehaviour
             lua["compass"] = compass;
             lua["compassVer1"] = compassVer1;
         }
-        if (!played && Time.time >= 1f)
+        if (!played && Time.time >= startedAt + 1f)
         {
             played = true;
             spine.ChangeAnim(0, 1, "idle");

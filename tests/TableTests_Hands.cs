@@ -18,7 +18,7 @@ static class TableScript
         {
             beforeLoad();
         }
-        Assert.True(Host.StepUntilLuaStarted(100));
+        Assert.True(Host.StepUntilLuaStarted(200));
         T c = GameObject.Find(objectName).GetComponent<T>();
         LuaBindingManager.Instance.getLuaState()[global] = c;
         return c;
