@@ -26,5 +26,6 @@ public static class Scenes
         ScreensScene.Build();
         PhoneScene.Build();
         TableScene.Build();
+        WebDemo.Build();
     }
 }
