@@ -150,6 +150,16 @@ public class WebTests : IDisposable
     }
 
     [Fact]
+    public void WebRequestTimeoutGives99999()
+    {
+        LuaUnityWebRequest get = new LuaUnityWebRequest(mono, Url("/hang"), fail);
+        get.RegisterTextCallback(ok);
+        get.customTimeOut = 1;
+        get.StartService();
+        Assert.Equal(99999, Convert.ToInt32(Got("failed")));
+    }
+
+    [Fact]
     public void WebRequestAbortCallsNoCallback()
     {
         LuaUnityWebRequest get = new LuaUnityWebRequest(mono, Url("/hang"), fail);
