@@ -130,6 +130,8 @@ public class UpdateTests : IDisposable
         Assert.Equal("b", Local("b.txt"));
         Assert.Equal("d", Local("d.txt"));
         Assert.Equal("2", Local("Android_version.txt"));
+        Assert.Equal("更新完成,加载资源..", UpdateManager.Instance.currentProgressLabel.text);
+        Assert.Equal("100%", UpdateManager.Instance.totalProgressLabel.text);
         Assert.Equal("filename,md5text,fileSize\n" + Row("a.txt", "a2") + Row("b.txt", "b") + Row("c.txt", "c") + Row("d.txt", "d").TrimEnd('\n'),
             Local("Android_files.dat"));
 
