@@ -69,7 +69,7 @@ public class TableHost : MonoBehaviour
 
 public static class TableScene
 {
-    public static readonly string[] CardNames = MakeCardNames();
+    static readonly string[] CardNames = MakeCardNames();
 
     /// <summary>
     /// Objects built under the inactive root get their fields before Awake, as loaded scene objects do.

@@ -132,4 +132,43 @@ public class TableTests_Hands : System.IDisposable
         Assert.Equal(0, hand.transform.childCount + hand.huaTransform[0].childCount);
         Assert.Equal(16, hand.lastCardIndex);
     }
+
+    [Fact]
+    public void BackHandDiscardsMoveTheDrawnTileIntoTheHand()
+    {
+        MahjongCardController hand = TableScript.Start<MahjongCardController>("MyHand", "hand");
+        TableScript.Lua("for i = 1, 13 do hand:SetCard(i, 'T1', true) end");
+        for (int seed = 1; seed <= 6; seed++)
+        {
+            UnityEngine.Random.InitState(seed);
+            TableScript.Lua("hand:GetCard('T1') hand:SendCard(0.1)");
+            TableScript.Seconds(2f);
+            Assert.False(hand.movingAnim);
+            Assert.True(hand.GetIndex(14) == null);
+            Assert.Equal(13, hand.transform.childCount);
+            for (int i = 1; i <= 13; i++)
+            {
+                Assert.Equal(i.ToString(), hand.GetIndex(i).name);
+                Assert.Equal(hand.cardPosition[i - 1], hand.GetIndex(i).position);
+            }
+        }
+    }
+
+    [Fact]
+    public void GangJoinsItsPengAndIsTakenOffAgain()
+    {
+        MahjongCardController hand = TableScript.Start<MahjongCardController>("MyHand", "hand");
+        TableScript.Lua("hand:ShowOperateAnimation('B1', 'B2', 'B3', 0, 1, false) hand:ShowOperateAnimation('T2', 'T2', 'T2', -1, 2, false)");
+        TableScript.Seconds(0.5f);
+        TableScript.Lua("hand:ShowOperateAnimationFour('T2', nil, nil, nil, 0, 6, false)");
+        TableScript.Seconds(0.5f);
+        Assert.Equal(4, hand.operateCards[1].Count);
+        Assert.Same(hand.operateCards[1][3], hand.GetGangPosition("T2"));
+        Assert.Null(hand.GetGangPosition("B1"));
+
+        TableScript.Lua("hand:RemoveGang('T2')");
+        Engine.Step(0.05f);
+        Assert.Equal(3, hand.operateCards[1].Count);
+        Assert.Equal(6, hand.transform.childCount);
+    }
 }
