@@ -100,7 +100,6 @@ namespace LuaFramework
         /// </summary>
         public void reload()
         {
-            initCompleted = null;
             Create(mono);
             DoFile("Main.lua");
         }
@@ -204,6 +203,9 @@ namespace LuaFramework
             Debug.Log("Lua memory: " + lua.LuaGC(LuaGCOptions.LUA_GCCOUNT) + " KB");
         }
 
+        /// <summary>
+        /// Closes the state; an initCompleted set from Lua goes with it.
+        /// </summary>
         public void Close()
         {
             if (lua != null)
@@ -214,6 +216,7 @@ namespace LuaFramework
             // A Lua function given to initCompleted belongs to the closed state.
             initCompleted = null;
             IsInit = false;
+            initCompleted = null;
         }
     }
 }
