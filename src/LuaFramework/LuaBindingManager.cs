@@ -213,8 +213,6 @@ namespace LuaFramework
                 lua.Dispose();
                 lua = null;
             }
-            // A Lua function given to initCompleted belongs to the closed state.
-            initCompleted = null;
             IsInit = false;
             initCompleted = null;
         }
