@@ -24,15 +24,6 @@ static class TableScript
         return c;
     }
 
-    /// <summary>
-    /// Closes Lua and drops the entry script's initCompleted, which belongs to the closed state.
-    /// </summary>
-    public static void Stop()
-    {
-        LuaBindingManager.Instance.initCompleted = null;
-        LuaBindingManager.Instance.Close();
-    }
-
     public static void Lua(string chunk)
     {
         LuaBindingManager.Instance.DoString(chunk);
@@ -63,16 +54,11 @@ static class TableScript
         hand:ShowHuCard('F2', true)";
 }
 
-public class TableTests_Hands : System.IDisposable
+public class TableTests_Hands
 {
     public TableTests_Hands()
     {
         Engine.Reset();
-    }
-
-    public void Dispose()
-    {
-        TableScript.Stop();
     }
 
     [Fact]

@@ -1,16 +1,11 @@
 using UnityEngine;
 using Xunit;
 
-public class TableTests_Sea : System.IDisposable
+public class TableTests_Sea
 {
     public TableTests_Sea()
     {
         Engine.Reset();
-    }
-
-    public void Dispose()
-    {
-        TableScript.Stop();
     }
 
     [Fact]

@@ -1,16 +1,11 @@
 using UnityEngine;
 using Xunit;
 
-public class TableTests_Visuals : System.IDisposable
+public class TableTests_Visuals
 {
     public TableTests_Visuals()
     {
         Engine.Reset();
-    }
-
-    public void Dispose()
-    {
-        TableScript.Stop();
     }
 
     [Fact]
