@@ -11,6 +11,8 @@ public static class LuaBinder
         L.BeginModule(null);
         UnityEngine_Experimental_Director_DirectorPlayerWrap.Register(L);
         // Global wraps go here, base classes before the classes that derive from them.
+        AVControllerWrap.Register(L);
+        LuaMicrophoneControllerWrap.Register(L);
 
         L.BeginModule("LuaFramework");
         LuaFramework_LuaBindingManagerWrap.Register(L);
@@ -18,6 +20,9 @@ public static class LuaBinder
         L.EndModule();
 
         // DragonBones.* wraps: L.BeginModule("DragonBones"); ... L.EndModule();
+        L.BeginModule("DragonBones");
+        DragonBones_SlotWrap.Register(L);
+        L.EndModule();
         // UIBasicSprite enums: L.BeginModule("UIBasicSprite"); UIBasicSprite_TypeWrap.Register(L); ... L.EndModule();
         L.EndModule();
     }

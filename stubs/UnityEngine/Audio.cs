@@ -103,5 +103,13 @@ namespace UnityEngine
                 return playing;
             }
         }
+
+        /// <summary>
+        /// The playback position in seconds; 0 when not playing.
+        /// </summary>
+        public float time
+        {
+            get { return isPlaying ? Time.time - startedAt : 0f; }
+        }
     }
 }
