@@ -86,7 +86,6 @@ public class LuaMicrophoneController : MonoBehaviour
             recordClip.SetData(data, 0);
         }
         Destroy(full);
-        Report(_onRecordProgress, _recordParam, (float)recorded / full.samples);
     }
 
     void Update()
@@ -95,6 +94,9 @@ public class LuaMicrophoneController : MonoBehaviour
         {
             if (!Microphone.IsRecording(null))
             {
+                // The clip is full: maxClipLength reached.
+                lastPosition = recordClip.samples;
+                Report(_onRecordProgress, _recordParam, 1f);
                 StopRecord();
             }
             else

@@ -62,7 +62,7 @@ namespace UnityEngine
             {
                 return;
             }
-            int target = (int)((Time.time - startTime) * clip.frequency);
+            int target = (int)Math.Round((Time.time - startTime) * clip.frequency);
             if (!loop && target >= clip.samples)
             {
                 target = clip.samples;
