@@ -8,6 +8,10 @@ public static class MediaScene
     public static void Build()
     {
         BuildVideo();
+        GameObject web = new GameObject("WebView", typeof(UniWebViewManager));
+        GameObject texture = new GameObject("WebTexture", typeof(UITexture));
+        texture.transform.SetParent(web.transform);
+        web.GetComponent<UniWebViewManager>().setTexture(texture.GetComponent<UITexture>());
         new GameObject("VoiceController", typeof(AudioSource), typeof(LuaMicrophoneController));
     }
 

@@ -52,7 +52,7 @@ public class AVController : MonoBehaviour
         // Appending string.Empty turns a null OS string into "", so Regex.Match always gets a
         // string.
         string osVersion = SystemInfo.operatingSystem + string.Empty;
-        string apiLevel = System.Text.RegularExpressions.Regex.Match(osVersion, @"API-([\d]+)", System.Text.RegularExpressions.RegexOptions.ExplicitCapture).Groups[1].Value;
+        string apiLevel = System.Text.RegularExpressions.Regex.Match(osVersion, @"API-([\d]+)", System.Text.RegularExpressions.RegexOptions.None).Groups[1].Value;
         // An empty capture, such as an OS string without "API-", counts as supported.
         if (apiLevel != string.Empty)
         {

@@ -158,5 +158,48 @@ public class MediaTests : IDisposable
         Assert.Equal(Vector3.zero, av.AVGUI.transform.localPosition);
         Assert.Equal(new[] { "AvStopBack" }, Calls());
         Assert.Equal(new object[] { false, false }, Lua("return AVController.Instance:AVStart(nil, true), AVController.Instance:isLiving()"));
+
+        string os = SystemInfo.operatingSystem;
+        SystemInfo.operatingSystem = "Android OS 4.4.4 / API-19 (KTU84P)";
+        object old = Lua("return AVController.Instance:CheckLevel()")[0];
+        SystemInfo.operatingSystem = "Android OS 8.0.0 / API-26 (OPR6)";
+        Assert.Equal(new object[] { false, true }, new[] { old, Lua("return AVController.Instance:CheckLevel()")[0] });
+        SystemInfo.operatingSystem = os;
+    }
+
+    void StepUntil(int calls)
+    {
+        for (int i = 0; i < 200 && Calls().Length < calls; i++)
+        {
+            System.Threading.Thread.Sleep(10);
+            Engine.Step(0.02f);
+        }
+    }
+
+    [Fact]
+    public void WebViewPageEventsMessagesAndDelayedClose()
+    {
+        using (LocalServers.HttpServer server = new LocalServers.HttpServer(ctx =>
+            LocalServers.HttpServer.Reply(ctx, ctx.Request.Url.AbsolutePath == "/page.html" ? 200 : 404, "<html></html>")))
+        {
+            UniWebViewManager web = GameObject.Find("WebView").GetComponent<UniWebViewManager>();
+            web.OpenNuiWebView("http://" + server.Host + "/page.html", 800f, 600f);
+            StepUntil(2);
+            web.Load("http://" + server.Host + "/missing.html");
+            StepUntil(4);
+            Assert.Equal(new[] { "OnOpenWebStart", "OnOpenWebSuccess", "OnOpenWebStart", "OnOpenWebFail" }, Calls());
+        }
+        UniWebViewManager manager = GameObject.Find("WebView").GetComponent<UniWebViewManager>();
+        manager.Load("invokenative://html?key=25&value=100");
+        manager.Load("invokenative://html?key=25&size=3");
+        manager.Load("invokenative://page?key=25&value=100");
+        manager.CloseWebWaitInvoke(0.5f);
+        Engine.Step(0.3f);
+        Assert.Equal("OnHtmlBack 25 100", Calls()[4]);
+        Assert.Equal(5, Calls().Length);
+        Assert.Contains("Error: 接收到的消息协议格式不对", logs);
+        Assert.Contains("Error: 接收到的消息路径不对", logs);
+        Engine.Step(0.3f);
+        Assert.Equal("OnCloseWebWait", Calls()[5]);
     }
 }

@@ -68,7 +68,7 @@ public class UniWebView : MonoBehaviour
     /// <summary>
     /// The NGUI texture the view is laid over.
     /// </summary>
-    public Component ReferenceRectTransform;
+    public UITexture ReferenceRectTransform;
 
     readonly Queue<Action> events = new Queue<Action>();
     bool listening;
