@@ -185,9 +185,11 @@ public class MediaTests : IDisposable
             UniWebViewManager web = GameObject.Find("WebView").GetComponent<UniWebViewManager>();
             web.OpenNuiWebView("http://" + server.Host + "/page.html", 800f, 600f);
             StepUntil(2);
+            web.AddJavaScript("function back() {}");
             web.Load("http://" + server.Host + "/missing.html");
             StepUntil(4);
             Assert.Equal(new[] { "OnOpenWebStart", "OnOpenWebSuccess", "OnOpenWebStart", "OnOpenWebFail" }, Calls());
+            Assert.Contains("Log: AddJavaScript成功！！！！！！！！！", logs);
         }
         UniWebViewManager manager = GameObject.Find("WebView").GetComponent<UniWebViewManager>();
         manager.Load("invokenative://html?key=25&value=100");
