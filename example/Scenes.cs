@@ -23,6 +23,8 @@ public static class Scenes
     static void BuildMainLoading()
     {
         new GameObject("Main").AddComponent<Main>();
+        ScreensScene.Build();
+        PhoneScene.Build();
         MediaScene.Build();
     }
 }
