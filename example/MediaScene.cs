@@ -1,7 +1,58 @@
 // The media part of scene MainLoading: the video panel, the web view and the voice recorder.
+using System.Collections.Generic;
+using LocalServers;
+using LuaFramework;
+using LuaInterface;
 using RenderHeads.Media.AVProVideo;
 using UnityEngine;
 using UnityEngine.UI;
+
+/// <summary>
+/// What the game hands Lua for the media script (globals voice and slot, the voice the microphone
+/// hears) and, once the script sets playMedia, the user's part: a notice page of a local server
+/// in the web view, its message and the delayed close. The Lua modules print the answers.
+/// </summary>
+public class MediaHost : MonoBehaviour
+{
+    HttpServer server;
+
+    void Update()
+    {
+        LuaState lua = LuaBindingManager.Instance.getLuaState();
+        if (lua == null || server != null)
+        {
+            return;
+        }
+        if (lua["voice"] == null)
+        {
+            lua["voice"] = GameObject.Find("VoiceController").GetComponent<LuaMicrophoneController>();
+            lua["slot"] = new DragonBones.Slot(new DragonBones.SlotData("hand"), new DragonBones.Bone("arm", 100f, 50f, 0f),
+                new List<DragonBones.DisplayData> { new DragonBones.DisplayData("picture"), new DragonBones.DisplayData("hit", new DragonBones.BoundingBoxData(20f, 10f)) });
+            Microphone.input = new float[8000];
+            for (int i = 0; i < Microphone.input.Length; i++)
+            {
+                Microphone.input[i] = (float)System.Math.Sin(i * 0.1) * 0.5f;
+            }
+        }
+        if (!true.Equals(lua["playMedia"]))
+        {
+            return;
+        }
+        server = new HttpServer(ctx => HttpServer.Reply(ctx, 200, "<html><body>notice</body></html>"));
+        UniWebViewManager web = GameObject.Find("WebView").GetComponent<UniWebViewManager>();
+        web.OpenNuiWebView("http://" + server.Host + "/notice.html", 800f, 600f);
+        web.Load("invokenative://html?key=25&value=100");
+        web.CloseWebWaitInvoke(1f);
+    }
+
+    void OnDestroy()
+    {
+        if (server != null)
+        {
+            server.Dispose();
+        }
+    }
+}
 
 public static class MediaScene
 {
@@ -13,6 +64,7 @@ public static class MediaScene
         texture.transform.SetParent(web.transform);
         web.GetComponent<UniWebViewManager>().setTexture(texture.GetComponent<UITexture>());
         new GameObject("VoiceController", typeof(AudioSource), typeof(LuaMicrophoneController));
+        new GameObject("MediaHost", typeof(MediaHost));
     }
 
     /// <summary>
