@@ -20,7 +20,6 @@ public class MediaTests : IDisposable
     public MediaTests()
     {
         Engine.Reset();
-        mgr.initCompleted = null;
         dir = Path.Combine(Path.GetTempPath(), "media-" + Guid.NewGuid().ToString("N"));
         Directory.CreateDirectory(Path.Combine(dir, "lua"));
         File.WriteAllText(Path.Combine(dir, "lua", "Main.lua"), "calls = {}\n");
