@@ -25,6 +25,7 @@ public static class Scenes
         new GameObject("Main").AddComponent<Main>();
         ScreensScene.Build();
         PhoneScene.Build();
+        MediaScene.Build();
         TableScene.Build();
     }
 }
