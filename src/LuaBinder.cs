@@ -20,6 +20,8 @@ public static class LuaBinder
         AndroidOpenUrlHandlerWrap.Register(L);
         IOSOpenUrlHandlerWrap.Register(L);
         AndroidGWToolsWrap.Register(L);
+        AVControllerWrap.Register(L);
+        LuaMicrophoneControllerWrap.Register(L);
         MahjongCardControllerWrap.Register(L);
         FZMahjongCardControllerWrap.Register(L);
         MahjongHandAnimControllerWrap.Register(L);
@@ -35,6 +37,9 @@ public static class LuaBinder
         L.EndModule();
 
         // DragonBones.* wraps: L.BeginModule("DragonBones"); ... L.EndModule();
+        L.BeginModule("DragonBones");
+        DragonBones_SlotWrap.Register(L);
+        L.EndModule();
         L.BeginModule("UIBasicSprite");
         UIBasicSprite_TypeWrap.Register(L);
         UIBasicSprite_FillDirectionWrap.Register(L);
