@@ -32,7 +32,10 @@ public class UpdateTests : IDisposable
         Application.logMessageReceived -= OnLog;
         LuaBindingManager.Instance.Close();
         LuaBindingManager.Instance.initCompleted = null;
-        Directory.Delete(dir, true);
+        if (Directory.Exists(dir))
+        {
+            Directory.Delete(dir, true);
+        }
     }
 
     void OnLog(string condition, string stackTrace, LogType type)
