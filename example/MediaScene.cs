@@ -8,36 +8,33 @@ using UnityEngine;
 using UnityEngine.UI;
 
 /// <summary>
-/// What the game hands Lua for the media script (globals voice and slot, the voice the microphone
-/// hears) and, once the script sets playMedia, the user's part: a notice page of a local server
-/// in the web view, its message and the delayed close. The Lua modules print the answers.
+/// The media's host part: the Lua globals voice and slot, and the voice the microphone hears;
+/// playMedia plays the user's part: a notice page of a local server in the web view, its message
+/// and the delayed close. The Lua modules print the answers.
 /// </summary>
-public class MediaHost : MonoBehaviour
+public class MediaHost : HostPart
 {
     HttpServer server;
 
-    void Update()
+    protected override string Flag
     {
-        LuaState lua = LuaBindingManager.Instance.getLuaState();
-        if (lua == null || server != null)
+        get { return "playMedia"; }
+    }
+
+    protected override void Expose(LuaState lua)
+    {
+        lua["voice"] = GameObject.Find("VoiceController").GetComponent<LuaMicrophoneController>();
+        lua["slot"] = new DragonBones.Slot(new DragonBones.SlotData("hand"), new DragonBones.Bone("arm", 100f, 50f, 0f),
+            new List<DragonBones.DisplayData> { new DragonBones.DisplayData("picture"), new DragonBones.DisplayData("hit", new DragonBones.BoundingBoxData(20f, 10f)) });
+        Microphone.input = new float[8000];
+        for (int i = 0; i < Microphone.input.Length; i++)
         {
-            return;
+            Microphone.input[i] = (float)System.Math.Sin(i * 0.1) * 0.5f;
         }
-        if (lua["voice"] == null)
-        {
-            lua["voice"] = GameObject.Find("VoiceController").GetComponent<LuaMicrophoneController>();
-            lua["slot"] = new DragonBones.Slot(new DragonBones.SlotData("hand"), new DragonBones.Bone("arm", 100f, 50f, 0f),
-                new List<DragonBones.DisplayData> { new DragonBones.DisplayData("picture"), new DragonBones.DisplayData("hit", new DragonBones.BoundingBoxData(20f, 10f)) });
-            Microphone.input = new float[8000];
-            for (int i = 0; i < Microphone.input.Length; i++)
-            {
-                Microphone.input[i] = (float)System.Math.Sin(i * 0.1) * 0.5f;
-            }
-        }
-        if (!true.Equals(lua["playMedia"]))
-        {
-            return;
-        }
+    }
+
+    protected override void Play()
+    {
         server = new HttpServer(ctx => HttpServer.Reply(ctx, 200, "<html><body>notice</body></html>"));
         UniWebViewManager web = GameObject.Find("WebView").GetComponent<UniWebViewManager>();
         web.OpenNuiWebView("http://" + server.Host + "/notice.html", 800f, 600f);

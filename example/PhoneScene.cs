@@ -9,18 +9,15 @@ using UnityEngine;
 /// The user's part on the phone, played once the script the host runs sets the Lua global playPhone: WeChat
 /// sign-in, a purchase on each pay route and an avatar pick. The answers reach the Lua modules, which print them.
 /// </summary>
-public class PhoneHost : MonoBehaviour
+public class PhoneHost : HostPart
 {
-    bool played;
-
-    void Update()
+    protected override string Flag
     {
-        LuaInterface.LuaState lua = LuaBindingManager.Instance.getLuaState();
-        if (played || lua == null || !true.Equals(lua["playPhone"]))
-        {
-            return;
-        }
-        played = true;
+        get { return "playPhone"; }
+    }
+
+    protected override void Play()
+    {
         PhoneScene.SignIn.AddCode("demo-code", new SignInServer.User
         {
             openid = "demo-openid", unionid = "demo-unionid", nickname = "Demo", sex = 2,

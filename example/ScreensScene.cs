@@ -3,54 +3,40 @@ using LuaFramework;
 using UnityEngine;
 
 /// <summary>
-/// The host's reach into the screens once Lua runs: the panel becomes the Lua global loginPanel; a second later the
-/// user's part is played (the panel opens, the tile gets press, click and double-click, the trigger a click, sent as
-/// NGUI's camera sends them), and the status bar is printed whenever it changes.
+/// The screens' host part: the panel is the Lua global loginPanel; playScreens plays the user's part (the panel
+/// opens, the tile gets press, click and double-click, the trigger a click, sent as NGUI's camera sends them);
+/// the status bar is reported.
 /// </summary>
-public class ScreensHost : MonoBehaviour
+public class ScreensHost : HostPart
 {
     public LuaPanel panel;
     public SystemInfoViewController statusBar;
-    LuaInterface.LuaState exposedTo;
-    bool played;
-    string shown;
-    float startedAt;
 
-    void Start()
+    protected override string Flag
     {
-        startedAt = Time.time;
+        get { return "playScreens"; }
     }
 
-    void Update()
+    protected override void Expose(LuaInterface.LuaState lua)
     {
-        LuaInterface.LuaState lua = LuaBindingManager.Instance.getLuaState();
-        if (lua == null)
-        {
-            return;
-        }
-        if (lua != exposedTo)
-        {
-            exposedTo = lua;
-            lua["loginPanel"] = panel;
-        }
-        if (!played && Time.time >= startedAt + 1f)
-        {
-            played = true;
-            panel.gameObject.SetActive(true);
-            GameObject tile = GameObject.Find("Tile");
-            tile.SendMessage("OnPress", true);
-            tile.SendMessage("OnPress", false);
-            tile.SendMessage("OnClick");
-            tile.SendMessage("OnDoubleClick");
-            GameObject.Find("Trigger").SendMessage("OnClick");
-        }
-        string now = "status bar: " + statusBar.timeLabel.text + " " + statusBar.networkStateSprite.spriteName
+        lua["loginPanel"] = panel;
+    }
+
+    protected override void Play()
+    {
+        panel.gameObject.SetActive(true);
+        GameObject tile = GameObject.Find("Tile");
+        tile.SendMessage("OnPress", true);
+        tile.SendMessage("OnPress", false);
+        tile.SendMessage("OnClick");
+        tile.SendMessage("OnDoubleClick");
+        GameObject.Find("Trigger").SendMessage("OnClick");
+    }
+
+    protected override string Report()
+    {
+        return "status bar: " + statusBar.timeLabel.text + " " + statusBar.networkStateSprite.spriteName
             + " battery " + statusBar.batteryPowerSprite.fillAmount;
-        if (now != shown)
-        {
-            shown = now;
-            Debug.Log(now);
-        }
     }
 }
 

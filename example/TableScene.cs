@@ -4,15 +4,11 @@ using LuaFramework;
 using UnityEngine;
 
 /// <summary>
-/// The table part of scene MainLoading: the tile prefabs, both hands, the discards, the compass, the tile
-/// visuals, the Spine seats and the sounds, with the inspector values the scene gives them.
+/// The table's host part: the controllers are the Lua globals hand, fzHand, sea, compass and compassVer1;
+/// playTable plays the parts without wraps as the scene's events play them (a seat's Spine animation, the
+/// music, a tile face); the table is reported as the animations land.
 /// </summary>
-/// <summary>
-/// The host's reach into the table once Lua runs: the controllers become the Lua globals hand, fzHand, sea,
-/// compass and compassVer1; a second in, the parts without wraps are played as the scene's events play them (a
-/// seat's Spine animation, the music, a tile face); the table is printed whenever it changes.
-/// </summary>
-public class TableHost : MonoBehaviour
+public class TableHost : HostPart
 {
     public MahjongCardController hand;
     public FZMahjongCardController fzHand;
@@ -22,57 +18,47 @@ public class TableHost : MonoBehaviour
     public SpineAnimController spine;
     public AudioDictionaries audioDictionaries;
     public MahjongCardSprite cardSprite;
-    LuaInterface.LuaState exposedTo;
-    bool played;
-    string shown;
-    float startedAt;
 
-    void Start()
+    protected override string Flag
     {
-        startedAt = Time.time;
+        get { return "playTable"; }
     }
 
-    void Update()
+    protected override void Expose(LuaInterface.LuaState lua)
     {
-        LuaInterface.LuaState lua = LuaBindingManager.Instance.getLuaState();
-        if (lua == null)
-        {
-            return;
-        }
-        if (lua != exposedTo)
-        {
-            exposedTo = lua;
-            lua["hand"] = hand;
-            lua["fzHand"] = fzHand;
-            lua["sea"] = sea;
-            lua["compass"] = compass;
-            lua["compassVer1"] = compassVer1;
-        }
-        if (!played && Time.time >= startedAt + 1f)
-        {
-            played = true;
-            spine.ChangeAnim(0, 1, "idle");
-            audioDictionaries.Play("bgm_game");
-            cardSprite.ChangeSprite(2);
-        }
+        lua["hand"] = hand;
+        lua["fzHand"] = fzHand;
+        lua["sea"] = sea;
+        lua["compass"] = compass;
+        lua["compassVer1"] = compassVer1;
+    }
+
+    protected override void Play()
+    {
+        spine.ChangeAnim(0, 1, "idle");
+        audioDictionaries.Play("bgm_game");
+        cardSprite.ChangeSprite(2);
+    }
+
+    protected override string Report()
+    {
         int flowers = 0;
         foreach (Transform slot in hand.huaTransform)
         {
             flowers += slot.childCount;
         }
-        string now = "table: hand " + hand.transform.childCount + " tiles, sets " + hand.operateCards.Count
+        return "table: hand " + hand.transform.childCount + " tiles, sets " + hand.operateCards.Count
             + ", flowers " + flowers + "; 17-slot hand " + fzHand.transform.childCount + " tiles; discards "
             + sea.handAnim.transform.childCount + "; countdown " + compass.countdownRenderers[0].sprite.name
             + compass.countdownRenderers[1].sprite.name + "; seat " + spine.skeletonAnim1[1].AnimationName
             + ", music " + audioDictionaries.GetAudioSource("bgm_game").isPlaying;
-        if (now != shown)
-        {
-            shown = now;
-            Debug.Log(now);
-        }
     }
 }
 
+/// <summary>
+/// The table part of scene MainLoading: the tile prefabs, both hands, the discards, the compass, the tile
+/// visuals, the Spine seats and the sounds, with the inspector values the scene gives them.
+/// </summary>
 public static class TableScene
 {
     static readonly string[] CardNames = MakeCardNames();

@@ -27,8 +27,6 @@ public class ScreensTests : IDisposable
         Application.logMessageReceived += OnLog;
         Host.Start(null);
         Assert.True(Host.StepUntilLuaStarted(200));
-        // The tests play the user's part themselves.
-        UnityEngine.Object.DestroyImmediate(GameObject.Find("ScreensHost"));
         dir = Path.Combine(Path.GetTempPath(), "screens-" + Guid.NewGuid().ToString("N"));
         Application.persistentDataPath = dir;
         panel = GameObject.Find("UI Root").transform.Find("LoginPanel").gameObject;

@@ -1,4 +1,5 @@
--- Run by the host: the screens from Lua. The login panel is the global loginPanel the host sets once Lua runs.
+-- Run by the host: the screens from Lua (the login panel is the global loginPanel the host sets once Lua
+-- runs), then the user's part (ScreensHost).
 loginPanel:LoadAllObjects()
 loginPanel:CollectAtlasAndFonts(loginPanel.transform)
 print("screens: atlases", #loginPanel.allAtlas, "fonts", #loginPanel.allFonts, "textures", loginPanel.allTextureName[1])
@@ -6,3 +7,4 @@ print("screens: UIBasicSprite.Type.Filled", UIBasicSprite.Type.Filled, UIBasicSp
 local tools = MobileToolsController.Instance.handler
 print("screens: device", tools:getCurrentTime("HH:mm"), "wifi", tools:getWifiStrength(), "signal", tools:getSignalLevel(),
     "battery", tools:getBatteryPower())
+playScreens = true

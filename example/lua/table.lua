@@ -27,3 +27,4 @@ compass:StartLighting(2)
 compassVer1:Init(2)
 compassVer1:StartLighting(1)
 print("table: compass east seat", compass._dongIndex, "countdown started")
+playTable = true

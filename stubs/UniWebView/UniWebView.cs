@@ -75,7 +75,7 @@ public class UniWebView : MonoBehaviour
     string url;
     float width;
     float height;
-    bool visible;
+    public bool visible { get; private set; }
     bool pageLoaded;
     bool backButtonEnabled = true;
     Color background = Color.white;
