@@ -11,7 +11,6 @@ namespace LocalServers
             public string gid;
             public string pid;
             public string tokenId;
-            public bool paid;
         }
 
         readonly List<Order> orders = new List<Order>();
@@ -27,17 +26,6 @@ namespace LocalServers
                 {
                     return orders.ToArray();
                 }
-            }
-        }
-
-        /// <summary>
-        /// Marks an order paid, as the pay provider's notice would; only a test calls this.
-        /// </summary>
-        public void SetPaid(string orderid)
-        {
-            lock (this)
-            {
-                orders.Find(o => o.orderid == orderid).paid = true;
             }
         }
 
@@ -59,7 +47,7 @@ namespace LocalServers
                     {
                         return "{\"retcode\":2,\"msg\":\"no such order\"}";
                     }
-                    return found.paid ? "{\"retcode\":0,\"msg\":\"paid\"}" : "{\"retcode\":1,\"msg\":\"unpaid\"}";
+                    return "{\"retcode\":1,\"msg\":\"unpaid\"}";
             }
             return null;
         }
