@@ -46,11 +46,6 @@ namespace UnityEngine
             Engine.StopCoroutines(this, c => c == routine);
         }
 
-        public void StopCoroutine(IEnumerator routine)
-        {
-            Engine.StopCoroutines(this, c => c.root == routine);
-        }
-
         public void StopAllCoroutines()
         {
             Engine.StopCoroutines(this, c => true);
@@ -64,15 +59,6 @@ namespace UnityEngine
             Engine.invokes.Add(new Engine.PendingInvoke { target = this, method = methodName, time = Time.time + time });
         }
 
-        public void CancelInvoke(string methodName)
-        {
-            Engine.invokes.RemoveAll(i => i.target == this && i.method == methodName);
-        }
-
-        public static void print(object message)
-        {
-            Debug.Log(message);
-        }
     }
 
     public class YieldInstruction
@@ -236,7 +222,6 @@ namespace UnityEngine
 
         internal static readonly List<GameObject> gameObjects = new List<GameObject>();
         internal static readonly List<Object> pendingDestroy = new List<Object>();
-        internal static readonly List<KeyValuePair<float, Object>> delayedDestroy = new List<KeyValuePair<float, Object>>();
         internal static readonly List<Coroutine> coroutines = new List<Coroutine>();
         internal static readonly List<PendingInvoke> invokes = new List<PendingInvoke>();
         static readonly Dictionary<string, MethodInfo> methodCache = new Dictionary<string, MethodInfo>();
@@ -299,14 +284,6 @@ namespace UnityEngine
 
         static void EndOfFrame()
         {
-            foreach (KeyValuePair<float, Object> pair in delayedDestroy.ToArray())
-            {
-                if (pair.Key <= Time.time)
-                {
-                    delayedDestroy.Remove(pair);
-                    pendingDestroy.Add(pair.Value);
-                }
-            }
             while (pendingDestroy.Count > 0)
             {
                 Object obj = pendingDestroy[0];
@@ -334,7 +311,6 @@ namespace UnityEngine
             }
             gameObjects.Clear();
             pendingDestroy.Clear();
-            delayedDestroy.Clear();
             coroutines.Clear();
             invokes.Clear();
             Time.time = 0f;
@@ -546,7 +522,7 @@ namespace UnityEngine
         /// Instantiate: copies the hierarchy and its components, and points references inside the
         /// copy at the copy.
         /// </summary>
-        internal static Object Clone(Object original, Transform parent, KeyValuePair<Vector3, Quaternion>? pose, bool unused)
+        internal static Object Clone(Object original, Vector3 position, Quaternion rotation)
         {
             GameObject source = original as GameObject;
             if (source == null && original is Component)
@@ -569,15 +545,8 @@ namespace UnityEngine
                     CopyFields((Component)pair.Key, (Component)pair.Value, map);
                 }
             }
-            if (pose.HasValue)
-            {
-                clone.transform.localPosition = pose.Value.Key;
-                clone.transform.localRotation = pose.Value.Value;
-            }
-            if (parent != null)
-            {
-                clone.transform.SetParent(parent, pose.HasValue);
-            }
+            clone.transform.localPosition = position;
+            clone.transform.localRotation = rotation;
             if (clone.activeInHierarchy)
             {
                 ActiveChanged(clone, true);

@@ -84,13 +84,6 @@ namespace UnityEngine
 
         public static void SetInt(string key, int value) { values[key] = value; }
         public static void SetFloat(string key, float value) { values[key] = value; }
-        public static void SetString(string key, string value) { values[key] = value; }
-
-        public static int GetInt(string key, int defaultValue = 0)
-        {
-            object v;
-            return values.TryGetValue(key, out v) && v is int ? (int)v : defaultValue;
-        }
 
         public static float GetFloat(string key, float defaultValue = 0f)
         {
@@ -98,16 +91,7 @@ namespace UnityEngine
             return values.TryGetValue(key, out v) && v is float ? (float)v : defaultValue;
         }
 
-        public static string GetString(string key, string defaultValue = "")
-        {
-            object v;
-            return values.TryGetValue(key, out v) && v is string ? (string)v : defaultValue;
-        }
-
-        public static bool HasKey(string key) { return values.ContainsKey(key); }
-        public static void DeleteKey(string key) { values.Remove(key); }
         public static void DeleteAll() { values.Clear(); }
-        public static void Save() { }
     }
 
     /// <summary>
