@@ -2,9 +2,9 @@ using System;
 using UnityEngine;
 using Xunit;
 
-public class TableTests
+public class DictionaryTests
 {
-    public TableTests()
+    public DictionaryTests()
     {
         Engine.Reset();
     }
