@@ -171,44 +171,43 @@ public static class TableScene
     }
 
     /// <summary>
-    /// The objects a hand animates: set animation and its parent, set places, flower slots and their
-    /// animation, small-win parent and arms. They are the hand's siblings, since clearing a hand destroys
-    /// its children.
+    /// The objects a hand animates, set on the hand c (either controller): set animation and its parent,
+    /// set places, flower slots and their animation, small-win parent and arms. They are the hand's
+    /// siblings, since clearing a hand destroys its children.
     /// </summary>
-    class Rig
+    static void BuildRig(dynamic c, Transform parent, float left, float z)
     {
-        public Transform operateAnimationTransform, operateVirtualParent, huaParent, huaPaiVirtualParent, xiaoHuVirtualParent;
-        public Animation operateAnimation, buHuaAnim, leftArmAnim, rightArmAnim;
-        public ParticleSystem operateParticle, buHuaParticle;
-        public Transform[] operateParents = new Transform[4];
-        public Transform[] huaTransform = new Transform[10];
-    }
-
-    static Rig BuildRig(Transform parent, float left, float z)
-    {
-        Rig r = new Rig();
-        r.operateAnimationTransform = Child(parent, "OperateAnim", Vector3.zero).transform;
-        r.operateAnimation = AddAnimation(r.operateAnimationTransform.gameObject, "Peng", 0.6f, "GaiPai", 0.5f);
-        r.operateVirtualParent = Child(r.operateAnimationTransform, "OperateVirtual", Vector3.zero).transform;
-        r.operateParticle = Child(parent, "OperateParticle", Vector3.zero).AddComponent<ParticleSystem>();
-        for (int i = 0; i < r.operateParents.Length; i++)
+        Transform operateAnimationTransform = Child(parent, "OperateAnim", Vector3.zero).transform;
+        c.orginParent = parent;
+        c.operateAnimationTransform = operateAnimationTransform;
+        c.operateAnimation = AddAnimation(operateAnimationTransform.gameObject, "Peng", 0.6f, "GaiPai", 0.5f);
+        c.operateVirtualParent = Child(operateAnimationTransform, "OperateVirtual", Vector3.zero).transform;
+        c.operateParticle = Child(parent, "OperateParticle", Vector3.zero).AddComponent<ParticleSystem>();
+        Transform[] operateParents = new Transform[4];
+        for (int i = 0; i < operateParents.Length; i++)
         {
-            r.operateParents[i] = Child(parent, "Operate" + (i + 1), new Vector3(-left + 0.1f + 0.11f * i, 0f, z)).transform;
+            operateParents[i] = Child(parent, "Operate" + (i + 1), new Vector3(-left + 0.1f + 0.11f * i, 0f, z)).transform;
         }
-        r.huaParent = Child(parent, "Hua", new Vector3(left, 0f, z + 0.06f)).transform;
-        for (int i = 0; i < r.huaTransform.Length; i++)
+        c.operateParents = operateParents;
+        Transform huaParent = Child(parent, "Hua", new Vector3(left, 0f, z + 0.06f)).transform;
+        Transform[] huaTransform = new Transform[10];
+        for (int i = 0; i < huaTransform.Length; i++)
         {
-            r.huaTransform[i] = Child(r.huaParent, (i + 1).ToString(), new Vector3(0.03f * i, 0f, 0f)).transform;
+            huaTransform[i] = Child(huaParent, (i + 1).ToString(), new Vector3(0.03f * i, 0f, 0f)).transform;
         }
-        r.buHuaAnim = AddAnimation(Child(parent, "BuHuaAnim", Vector3.zero), "GaiPai", 0.5f);
-        r.huaPaiVirtualParent = Child(r.buHuaAnim.transform, "HuaVirtual", Vector3.zero).transform;
-        r.buHuaParticle = Child(parent, "BuHuaParticle", Vector3.zero).AddComponent<ParticleSystem>();
-        r.xiaoHuVirtualParent = Child(parent, "XiaoHuVirtual", new Vector3(0f, 0f, z)).transform;
-        r.leftArmAnim = AddAnimation(Child(parent, "LeftArm", Vector3.zero), "HuPai", 1f);
-        r.rightArmAnim = AddAnimation(Child(parent, "RightArm", Vector3.zero), "HuPai", 1f);
-        r.leftArmAnim.gameObject.SetActive(false);
-        r.rightArmAnim.gameObject.SetActive(false);
-        return r;
+        c.huaParent = huaParent;
+        c.huaTransform = huaTransform;
+        Animation buHuaAnim = AddAnimation(Child(parent, "BuHuaAnim", Vector3.zero), "GaiPai", 0.5f);
+        c.buHuaAnim = buHuaAnim;
+        c.huaPaiVirtualParent = Child(buHuaAnim.transform, "HuaVirtual", Vector3.zero).transform;
+        c.buHuaParticle = Child(parent, "BuHuaParticle", Vector3.zero).AddComponent<ParticleSystem>();
+        c.xiaoHuVirtualParent = Child(parent, "XiaoHuVirtual", new Vector3(0f, 0f, z)).transform;
+        Animation leftArmAnim = AddAnimation(Child(parent, "LeftArm", Vector3.zero), "HuPai", 1f);
+        Animation rightArmAnim = AddAnimation(Child(parent, "RightArm", Vector3.zero), "HuPai", 1f);
+        leftArmAnim.gameObject.SetActive(false);
+        rightArmAnim.gameObject.SetActive(false);
+        c.leftArmAnim = leftArmAnim;
+        c.rightArmAnim = rightArmAnim;
     }
 
     /// <summary>
@@ -227,21 +226,7 @@ public static class TableScene
             c.operateOffset[i] = new Vector3(0.02f * i, 0f, 0f);
         }
         GameObject rigObject = Child(table, "MyHandRig", Vector3.zero);
-        Rig r = BuildRig(rigObject.transform, -0.2f, -0.3f);
-        c.orginParent = rigObject.transform;
-        c.operateAnimationTransform = r.operateAnimationTransform;
-        c.operateAnimation = r.operateAnimation;
-        c.operateVirtualParent = r.operateVirtualParent;
-        c.operateParticle = r.operateParticle;
-        c.operateParents = r.operateParents;
-        c.huaParent = r.huaParent;
-        c.huaTransform = r.huaTransform;
-        c.buHuaAnim = r.buHuaAnim;
-        c.huaPaiVirtualParent = r.huaPaiVirtualParent;
-        c.buHuaParticle = r.buHuaParticle;
-        c.xiaoHuVirtualParent = r.xiaoHuVirtualParent;
-        c.leftArmAnim = r.leftArmAnim;
-        c.rightArmAnim = r.rightArmAnim;
+        BuildRig(c, rigObject.transform, -0.2f, -0.3f);
         Child(rigObject.transform, "XiaoHuAnim", Vector3.zero).AddComponent<MahjongXiaoHuAnimController>().mahjongCardController = c;
     }
 
@@ -261,21 +246,7 @@ public static class TableScene
             c.operateOffset[i] = new Vector3(0.02f * i, 0f, 0f);
         }
         GameObject rigObject = Child(table, "FZHandRig", Vector3.zero);
-        Rig r = BuildRig(rigObject.transform, -0.26f, 0.3f);
-        c.orginParent = rigObject.transform;
-        c.operateAnimationTransform = r.operateAnimationTransform;
-        c.operateAnimation = r.operateAnimation;
-        c.operateVirtualParent = r.operateVirtualParent;
-        c.operateParticle = r.operateParticle;
-        c.operateParents = r.operateParents;
-        c.huaParent = r.huaParent;
-        c.huaTransform = r.huaTransform;
-        c.buHuaAnim = r.buHuaAnim;
-        c.huaPaiVirtualParent = r.huaPaiVirtualParent;
-        c.buHuaParticle = r.buHuaParticle;
-        c.xiaoHuVirtualParent = r.xiaoHuVirtualParent;
-        c.leftArmAnim = r.leftArmAnim;
-        c.rightArmAnim = r.rightArmAnim;
+        BuildRig(c, rigObject.transform, -0.26f, 0.3f);
     }
 
     /// <summary>
