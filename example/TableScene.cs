@@ -344,6 +344,7 @@ public static class TableScene
         }
 
         GameObject light = Child(table, "TableLight", Vector3.zero);
+        light.AddComponent<ActiveGameObject>();
         light.SetActive(false);
         GameObject flash = Child(table, "StartFlash", new Vector3(0f, 0.02f, 0f));
         SpriteRendererAlphaTween tween = flash.AddComponent<SpriteRendererAlphaTween>();

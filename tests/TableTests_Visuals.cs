@@ -48,7 +48,7 @@ public class TableTests_Visuals
     }
 
     [Fact]
-    public void Job11_MaterialSetsMeshSpriteXiaoHuTileSpineSeatAndFlashEnd()
+    public void Job11_MaterialSetsMeshSpriteXiaoHuTileSpineSeatFlashEndAndToggle()
     {
         MahjongCardController hand = TableScript.Start<MahjongCardController>("MyHand", "hand");
         TableScript.Lua("hand:SetCard(1, 'W1', true) hand:SetCard(2, 'W1', true)");
@@ -79,7 +79,10 @@ public class TableTests_Visuals
         TableScript.Seconds(3.2f);
         Assert.False(flash.activeSelf);
         Assert.Equal(0f, flashRenderer.color.a);
-        Assert.True(GameObject.Find("TableLight").activeSelf);
+        GameObject light = GameObject.Find("TableLight");
+        Assert.True(light.activeSelf);
+        light.SendMessage("Deactive");
+        Assert.False(light.activeSelf);
     }
 
     [Fact]
