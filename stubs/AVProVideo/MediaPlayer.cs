@@ -53,7 +53,6 @@ namespace RenderHeads.Media.AVProVideo
         int openFrame;
         bool pending;
         bool loaded;
-        float volume = 1f;
 
         public IMediaInfo Info
         {
@@ -115,9 +114,11 @@ namespace RenderHeads.Media.AVProVideo
             return loaded ? (int)videoSize.y : 0;
         }
 
+        /// <summary>
+        /// Nothing is played, so there is nothing to make louder.
+        /// </summary>
         void IMediaControl.SetVolume(float volume)
         {
-            this.volume = Mathf.Clamp01(volume);
         }
     }
 

@@ -23,6 +23,9 @@ namespace Android
         }
     }
 
+    /// <summary>
+    /// The stand-in's user closes every register or login view: the answer is "cancel".
+    /// </summary>
     [JavaClass("com.tencent.tordanix.gw0001.az.UnityGWTools")]
     public class UnityGWTools : JavaObject
     {
@@ -31,29 +34,24 @@ namespace Android
         /// </summary>
         public readonly List<string> installed = new List<string>();
 
-        /// <summary>
-        /// What a register or login view answers; "cancel" when the user closes it.
-        /// </summary>
-        public string result = "cancel";
-
         public void showRegisterView(string gameObjectName, int gameId, string callbackName)
         {
-            UnityPlayer.UnitySendMessage(gameObjectName, callbackName, result);
+            UnityPlayer.UnitySendMessage(gameObjectName, callbackName, "cancel");
         }
 
         public void showLoginView(string gameObjectName, int gameId, string callbackName)
         {
-            UnityPlayer.UnitySendMessage(gameObjectName, callbackName, result);
+            UnityPlayer.UnitySendMessage(gameObjectName, callbackName, "cancel");
         }
 
         public void wxLogin(string gameObjectName, int gameId, string callbackName)
         {
-            UnityPlayer.UnitySendMessage(gameObjectName, callbackName, result);
+            UnityPlayer.UnitySendMessage(gameObjectName, callbackName, "cancel");
         }
 
         public void qqLogin(string gameObjectName, int gameId, string callbackName)
         {
-            UnityPlayer.UnitySendMessage(gameObjectName, callbackName, result);
+            UnityPlayer.UnitySendMessage(gameObjectName, callbackName, "cancel");
         }
 
         public bool isApplicationAvilible(string packageName)

@@ -5,16 +5,12 @@ namespace Android
     public class SwiftPassPay : JavaObject
     {
         /// <summary>
-        /// What the pay screen answers: "1" paid, else not; only a test sets it.
-        /// </summary>
-        public string result = "0";
-
-        /// <summary>
-        /// Shows the pay screen for the order's token, then sends the result to PayManager's PayEvent.
+        /// Shows the pay screen for the order's token, then sends the result to PayManager's PayEvent:
+        /// "0", not paid ("1" would be paid).
         /// </summary>
         public void GamePay(JavaObject activity, string tokenId)
         {
-            UnityPlayer.UnitySendMessage("PayManager", "CheckPay", result);
+            UnityPlayer.UnitySendMessage("PayManager", "CheckPay", "0");
         }
     }
 

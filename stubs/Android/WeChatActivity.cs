@@ -4,7 +4,6 @@ namespace Android
     public partial class UnityPlayerActivity
     {
         public string wxAppId;
-        public string wxAppSecret;
 
         /// <summary>
         /// The code the WeChat app hands back when the user signs in; null: the user cancels.
@@ -14,7 +13,6 @@ namespace Android
         public void initWx(string appid, string appsecret)
         {
             wxAppId = appid;
-            wxAppSecret = appsecret;
         }
 
         public void showToast(string message)

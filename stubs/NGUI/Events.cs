@@ -79,7 +79,6 @@ public class EventDelegate
 
     public MonoBehaviour target;
     public string methodName;
-    public bool oneShot;
     Callback callback;
 
     public EventDelegate()
@@ -115,7 +114,7 @@ public class EventDelegate
     }
 
     /// <summary>
-    /// Runs each delegate of the list in order, dropping one-shot ones after their call.
+    /// Runs each delegate of the list in order.
     /// </summary>
     public static void Execute(List<EventDelegate> list)
     {
@@ -123,19 +122,13 @@ public class EventDelegate
         {
             return;
         }
-        for (int i = 0; i < list.Count; )
+        for (int i = 0; i < list.Count; i++)
         {
             EventDelegate del = list[i];
             if (del != null)
             {
                 del.Execute();
-                if (del.oneShot && i < list.Count && list[i] == del)
-                {
-                    list.RemoveAt(i);
-                    continue;
-                }
             }
-            i++;
         }
     }
 }

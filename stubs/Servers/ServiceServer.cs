@@ -10,7 +10,7 @@ namespace LocalServers
     /// <summary>
     /// Answers each request with the JSON its path gives, one request at a time.
     /// </summary>
-    public abstract class ServiceServer : IDisposable
+    public abstract class ServiceServer
     {
         readonly HttpServer server;
 
@@ -19,22 +19,12 @@ namespace LocalServers
             server = new HttpServer(Handle);
         }
 
-        public int Port
-        {
-            get { return server.Port; }
-        }
-
         /// <summary>
         /// "127.0.0.1:port".
         /// </summary>
         public string Host
         {
             get { return server.Host; }
-        }
-
-        public void Dispose()
-        {
-            server.Dispose();
         }
 
         void Handle(HttpListenerContext ctx)

@@ -73,12 +73,7 @@ public class UniWebView : MonoBehaviour
     readonly Queue<Action> events = new Queue<Action>();
     bool listening;
     string url;
-    float width;
-    float height;
-    public bool visible { get; private set; }
     bool pageLoaded;
-    bool backButtonEnabled = true;
-    Color background = Color.white;
     Task<int> loading;
     CancellationTokenSource cancel;
 
@@ -90,8 +85,6 @@ public class UniWebView : MonoBehaviour
     public void initNuiWebView(string url, float width, float height)
     {
         this.url = url;
-        this.width = width;
-        this.height = height;
     }
 
     public void Load(string url, bool skipEncoding)
@@ -138,19 +131,16 @@ public class UniWebView : MonoBehaviour
 
     public void Show(bool fade, UniWebViewTransitionEdge edge, float duration, Action completionHandler)
     {
-        visible = true;
         completionHandler?.Invoke();
     }
 
     public void Hide(bool fade, UniWebViewTransitionEdge edge, float duration, Action completionHandler)
     {
-        visible = false;
         completionHandler?.Invoke();
     }
 
     public void setWebBack(Color color)
     {
-        background = color;
     }
 
     public void CleanCache()
@@ -159,7 +149,6 @@ public class UniWebView : MonoBehaviour
 
     public void SetBackButtonEnabled(bool enabled)
     {
-        backButtonEnabled = enabled;
     }
 
     /// <summary>
@@ -198,7 +187,6 @@ public class UniWebView : MonoBehaviour
         Stop();
         events.Clear();
         listening = false;
-        visible = false;
     }
 
     void Raise(Action e)

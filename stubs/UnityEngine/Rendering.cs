@@ -51,12 +51,6 @@ namespace UnityEngine
             name = source.name;
         }
 
-        public Color color
-        {
-            get { return GetColor("_Color"); }
-            set { SetColor("_Color", value); }
-        }
-
         public Color GetColor(string propertyName)
         {
             Color c;
