@@ -50,6 +50,7 @@ namespace RenderHeads.Media.AVProVideo
         public MediaPlayerEvent Events = new MediaPlayerEvent();
 
         string path;
+        public float volume { get; private set; } = 1f;
         int openFrame;
         bool pending;
         bool loaded;
@@ -114,11 +115,9 @@ namespace RenderHeads.Media.AVProVideo
             return loaded ? (int)videoSize.y : 0;
         }
 
-        /// <summary>
-        /// Nothing is played, so there is nothing to make louder.
-        /// </summary>
         void IMediaControl.SetVolume(float volume)
         {
+            this.volume = Mathf.Clamp01(volume);
         }
     }
 

@@ -70,6 +70,13 @@ public class UniWebView : MonoBehaviour
     /// </summary>
     public UITexture ReferenceRectTransform;
 
+    // The state the calls give the view, for the host and tests to read.
+    public float width { get; private set; }
+    public float height { get; private set; }
+    public bool visible { get; private set; }
+    public bool backButtonEnabled { get; private set; } = true;
+    public Color background { get; private set; } = Color.white;
+
     readonly Queue<Action> events = new Queue<Action>();
     bool listening;
     string url;
@@ -85,6 +92,8 @@ public class UniWebView : MonoBehaviour
     public void initNuiWebView(string url, float width, float height)
     {
         this.url = url;
+        this.width = width;
+        this.height = height;
     }
 
     public void Load(string url, bool skipEncoding)
@@ -131,16 +140,19 @@ public class UniWebView : MonoBehaviour
 
     public void Show(bool fade, UniWebViewTransitionEdge edge, float duration, Action completionHandler)
     {
+        visible = true;
         completionHandler?.Invoke();
     }
 
     public void Hide(bool fade, UniWebViewTransitionEdge edge, float duration, Action completionHandler)
     {
+        visible = false;
         completionHandler?.Invoke();
     }
 
     public void setWebBack(Color color)
     {
+        background = color;
     }
 
     public void CleanCache()
@@ -149,6 +161,7 @@ public class UniWebView : MonoBehaviour
 
     public void SetBackButtonEnabled(bool enabled)
     {
+        backButtonEnabled = enabled;
     }
 
     /// <summary>
@@ -187,6 +200,7 @@ public class UniWebView : MonoBehaviour
         Stop();
         events.Clear();
         listening = false;
+        visible = false;
     }
 
     void Raise(Action e)
