@@ -98,7 +98,7 @@ public class PhoneTests : IDisposable
     [Fact]
     public void SharesReachTheJavaSideWithTheirArguments()
     {
-        WXHandler wx = WXController.Instance.wxHandler;
+        AndroidWXHandler wx = (AndroidWXHandler)WXController.Instance.wxHandler;
         wx.shareUrl("http://game.example/room/7", "Room 7", "Join me", new byte[] { 1, 2 }, 2, 1, true);
         Assert.Equal(new object[] { "http://game.example/room/7", "Room 7", "Join me", new byte[] { 1, 2 }, 2, 1, true },
             LastCall(activity, "shareUrl").args);
