@@ -10,7 +10,7 @@ public static class LuaBinder
     {
         L.BeginModule(null);
         UnityEngine_Experimental_Director_DirectorPlayerWrap.Register(L);
-        // Global wraps go here, base classes before the classes that derive from them.
+        // Base classes before the classes that derive from them.
         YuBehaviourWrap.Register(L);
         SystemInfoViewControllerWrap.Register(L);
         MobileToolsControllerWrap.Register(L);
@@ -32,11 +32,9 @@ public static class LuaBinder
 
         L.BeginModule("LuaFramework");
         LuaFramework_LuaBindingManagerWrap.Register(L);
-        // LuaFramework.* wraps go here.
         LuaFramework_LuaPanelWrap.Register(L);
         L.EndModule();
 
-        // DragonBones.* wraps: L.BeginModule("DragonBones"); ... L.EndModule();
         L.BeginModule("DragonBones");
         DragonBones_SlotWrap.Register(L);
         L.EndModule();
