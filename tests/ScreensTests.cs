@@ -95,7 +95,7 @@ public class ScreensTests : IDisposable
     public void GetUnityObjectPathMatchesTheCachedKey()
     {
         Lua("panel:LoadAllObjects()");
-        foreach (string path in new[] { "!Frame/Logo:UISprite", "!~Buttons/Start", "!~Buttons/~~Row/Guest", "~~Group/Avatar:UITexture" })
+        foreach (string path in new[] { "!Frame/Logo:UISprite", "!~Buttons/Start", "!~Buttons/~~Row/Guest", "~~Group/Avatar:UITexture", "!~Buttons/~~Row", "~~Group" })
         {
             GameObject go = panel.transform.Find(path).gameObject;
             mgr.getLuaState()["go"] = go;

@@ -153,8 +153,8 @@ namespace LuaFramework
                 if (isSkipInPath)
                 {
                     // This strips the first two characters left after any '!' handling. For
-                    // "~~Box" that gives "Box", but the name is never used because the path is not
-                    // extended.
+                    // "~~Box" that gives "Box", the key of the object itself; its children's keys
+                    // get no segment for it.
                     realName = realName.Substring(2);
                 }
                 string childPath = oldPath;
@@ -255,6 +255,8 @@ namespace LuaFramework
             if (realName.StartsWith("~~"))
             {
                 realName = realName.Substring(2);
+                // The "~~" object itself is keyed by its own name, as SetUnityObject caches it.
+                childPath = (childPath != string.Empty) ? childPath : realName;
                 // The recursion stops at this panel's transform. The object must be a descendant
                 // of this panel, or the walk runs past the root, and once the parent is null this
                 // throws.
