@@ -25,11 +25,15 @@ public static class Host
         Engine.Step(FrameTime);
     }
 
+    /// <summary>
+    /// Frames that take some real time too, so that transfers on other threads can end in them.
+    /// </summary>
     public static void Frames(int count)
     {
         for (int i = 0; i < count; i++)
         {
             Engine.Step(FrameTime);
+            System.Threading.Thread.Sleep(5);
         }
     }
 
