@@ -21,7 +21,6 @@ public class PhoneTests : IDisposable
         Engine.Reset();
         Application.logMessageReceived += OnLog;
         PhoneScene.Build();
-        lua.initCompleted = null;
         lua.Create(null);
         lua.DoString("function record(...) local t = {} for i = 1, select('#', ...) do t[i] = tostring((select(i, ...))) end got = table.concat(t, '|') end\n"
             + "LuaWxController = { LoginSuccess = record }\n"

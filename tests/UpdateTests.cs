@@ -31,7 +31,6 @@ public class UpdateTests : IDisposable
     {
         Application.logMessageReceived -= OnLog;
         LuaBindingManager.Instance.Close();
-        LuaBindingManager.Instance.initCompleted = null;
         if (Directory.Exists(dir))
         {
             Directory.Delete(dir, true);
