@@ -75,6 +75,8 @@ public static class ScreensScene
         Child(Child(buttons, "~~Row"), "Guest");
         UITexture avatar = Child(Child(panel, "~~Group"), "Avatar:UITexture").AddComponent<UITexture>();
         avatar.mainTexture = new Texture2D(64, 64) { name = "avatar" };
+        LuaUnityObjects items = Child(panel, "Items:LuaUnityObjects").AddComponent<LuaUnityObjects>();
+        items.cachedObject = new UnityEngine.Object[] { title, avatar };
         LuaPanel luaPanel = panel.AddComponent<LuaPanel>();
         luaPanel.luaModelName = "LoginPanel";
 

@@ -158,7 +158,8 @@ public class LuaBridgeTests : IDisposable
         LuaUnityObjects objects = new GameObject("objects").AddComponent<LuaUnityObjects>();
         GameObject first = new GameObject("first");
         objects.cachedObject = new UnityEngine.Object[] { first, new GameObject("second") };
-        Assert.Same(first, objects.getItem(1));
-        Assert.Null(objects.getItem(3));
+        mgr.getLuaState()["objects"] = objects;
+        Assert.Same(first, mgr.DoString("return objects:getItem(1)")[0]);
+        Assert.Null(mgr.DoString("return objects:getItem(3)")[0]);
     }
 }

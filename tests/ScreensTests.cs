@@ -60,11 +60,6 @@ public class ScreensTests : IDisposable
         return (string)Lua("return table.concat(" + module + ".received, ';')")[0];
     }
 
-    string KeyOf(UnityEngine.Object obj)
-    {
-        return luaPanel.unityObjects.keys[Array.IndexOf(luaPanel.unityObjects.values, obj)];
-    }
-
     // Job 4: Lua panels
 
     [Fact]
@@ -79,15 +74,26 @@ public class ScreensTests : IDisposable
         Assert.Equal("Awake" + go + ";OnEnable" + go + ";Start" + go + ";OnDisable" + go + ";OnDestroy" + go, Received("LoginPanel"));
     }
 
+    // Keys under each of LoadAllObjects' path rules, and the child each names.
+    static readonly string[,] Keys = { { "Title", "Title:UILabel" }, { "Frame/Logo", "!Frame/Logo:UISprite" },
+        { "Buttons/Start", "!~Buttons/Start" }, { "Buttons/Guest", "!~Buttons/~~Row/Guest" }, { "Buttons/Row", "!~Buttons/~~Row" },
+        { "Buttons", "!~Buttons" }, { "Avatar", "~~Group/Avatar:UITexture" }, { "Group", "~~Group" }, { "Tip", "Tip:UISprite" } };
+
     [Fact]
     public void LoadAllObjectsKeysChildrenByThePathRules()
     {
         GameObject tip = new GameObject("Tip:UISprite");
         tip.transform.SetParent(panel.transform, false);
-        Lua("panel:LoadAllObjects()");
-        Assert.Equal(new[] { "Title", "Title:UILabel", "Frame/Logo", "Frame/Logo:UISprite", "Buttons/Start", "Buttons/Guest",
-            "Buttons/Row", "Buttons", "Avatar", "Avatar:UITexture", "Group", "Tip" }, luaPanel.unityObjects.keys);
-        Assert.Same(panel.transform.Find("Title:UILabel").GetComponent<UILabel>(), luaPanel.unityObjects["Title:UILabel"]);
+        Lua("panel:LoadAllObjects() objects = panel.unityObjects");
+        for (int i = 0; i < Keys.GetLength(0); i++)
+        {
+            Assert.Same(panel.transform.Find(Keys[i, 1]).gameObject, Lua("return objects:getItem('" + Keys[i, 0] + "')")[0]);
+        }
+        Assert.Same(panel.transform.Find("Title:UILabel").GetComponent<UILabel>(), Lua("return objects:getItem('Title:UILabel')")[0]);
+        Assert.Same(panel.transform.Find("~~Group/Avatar:UITexture").GetComponent<UITexture>(),
+            Lua("return objects:getItem('Items:LuaUnityObjects'):getItem(2)")[0]);
+        Assert.Null(Lua("return objects:getItem('Frame')")[0]);
+        Assert.Contains("Warning: Frame is not exist", logs);
         Assert.Contains(logs, l => l.StartsWith("Error: 组件 UISprite 不存在"));
     }
 
@@ -95,11 +101,10 @@ public class ScreensTests : IDisposable
     public void GetUnityObjectPathMatchesTheCachedKey()
     {
         Lua("panel:LoadAllObjects()");
-        foreach (string path in new[] { "!Frame/Logo:UISprite", "!~Buttons/Start", "!~Buttons/~~Row/Guest", "~~Group/Avatar:UITexture", "!~Buttons/~~Row", "~~Group" })
+        // All but Tip, which only the test above adds.
+        for (int i = 0; i < Keys.GetLength(0) - 1; i++)
         {
-            GameObject go = panel.transform.Find(path).gameObject;
-            mgr.getLuaState()["go"] = go;
-            Assert.Equal(KeyOf(go), Lua("return panel:GetUnityObjectPath(go, '')")[0]);
+            Assert.Equal(Keys[i, 0], Lua("return panel:GetUnityObjectPath(panel.unityObjects:getItem('" + Keys[i, 0] + "'), '')")[0]);
         }
     }
 
