@@ -143,8 +143,11 @@ public class LuaBridgeTests : IDisposable
     [Fact]
     public void ReloadRunsTheEntryScriptInAFreshState()
     {
-        mgr.DoString("leftOver = true mainLoaded = false");
-        mgr.reload();
+        LuaState old = mgr.getLuaState();
+        mgr.DoString("leftOver = true mainLoaded = false LuaFramework.LuaBindingManager.Instance:reload() afterReload = true");
+        Assert.Equal(true, mgr.GetVariable("afterReload"));
+        Engine.Step(0.02f);
+        Assert.NotSame(old, mgr.getLuaState());
         Assert.Null(mgr.GetVariable("leftOver"));
         Assert.Equal(true, mgr.GetVariable("mainLoaded"));
         Engine.Step(0.02f);

@@ -61,6 +61,10 @@ namespace LuaFramework
         /// </summary>
         public void Create(MonoBehaviour mono)
         {
+            if (Deferred(delegate { Create(mono); }))
+            {
+                return;
+            }
             Close();
             this.mono = mono;
             lua = new LuaState();
@@ -86,6 +90,26 @@ namespace LuaFramework
             SetInit();
         }
 
+        /// <summary>
+        /// Called from Lua, the state can't be closed under the running call: the action then runs on the next
+        /// frame of mono, once that call has returned.
+        /// </summary>
+        private bool Deferred(System.Action action)
+        {
+            if (lua == null || !lua.IsRunning || mono == null)
+            {
+                return false;
+            }
+            mono.StartCoroutine(NextFrame(action));
+            return true;
+        }
+
+        private IEnumerator NextFrame(System.Action action)
+        {
+            yield return null;
+            action();
+        }
+
         private void SetInit()
         {
             IsInit = true;
@@ -100,6 +124,10 @@ namespace LuaFramework
         /// </summary>
         public void reload()
         {
+            if (Deferred(reload))
+            {
+                return;
+            }
             Create(mono);
             DoFile("Main.lua");
         }
@@ -204,10 +232,14 @@ namespace LuaFramework
         }
 
         /// <summary>
-        /// Closes the state; an initCompleted set from Lua goes with it.
+        /// Closes the state; an initCompleted set from Lua goes with it. Called from Lua, on the next frame.
         /// </summary>
         public void Close()
         {
+            if (Deferred(Close))
+            {
+                return;
+            }
             if (lua != null)
             {
                 lua.Dispose();
