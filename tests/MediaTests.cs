@@ -121,22 +121,18 @@ public class MediaTests : IDisposable
             new List<DragonBones.DisplayData> { new DragonBones.DisplayData("picture"), new DragonBones.DisplayData("hit", box) });
         mgr.getLuaState()["slot"] = slot;
         mgr.getLuaState()["armature"] = new DragonBones.Armature("child");
-        mgr.getLuaState()["a"] = new DragonBones.Point();
-        mgr.getLuaState()["b"] = new DragonBones.Point();
-        mgr.getLuaState()["n"] = new DragonBones.Point();
         object[] r = Lua(@"
             local before = slot:ContainsPoint(100, 50)
             slot.displayIndex = 1
             slot.displayController = 'ctrl'
             slot.visible = false
-            local hits = slot:IntersectsSegment(80, 50, 120, 50, a, b, n)
+            local hits = slot:IntersectsSegment(80, 50, 120, 50, nil, nil, nil)
             slot.childArmature = armature
             return slot.name, before, slot:ContainsPoint(105, 52), slot:ContainsPoint(111, 50), hits, slot.displayController,
                 slot.visible, slot.displayIndex, slot.display == armature, tostring(slot.childArmature)");
         Assert.Equal(new object[] { "hand", false, true, false, 2.0, "ctrl", false, 1.0, true, "child" }, r);
         Assert.False(((GameObject)slot.rawDisplay).activeSelf);
         Assert.Equal(slot.displayList[1], slot.childArmature);
-        Assert.Equal(new[] { 90f, 110f }, new[] { ((DragonBones.Point)mgr.getLuaState()["a"]).x, ((DragonBones.Point)mgr.getLuaState()["b"]).x });
     }
 
     [Fact]

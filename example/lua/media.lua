@@ -6,6 +6,7 @@ av:SetVolume(0.8)
 print("media: slot", slot.name, "display", slot.displayIndex, "hit at (100,50)", slot:ContainsPoint(100, 50))
 slot.displayIndex = 1
 print("media: slot display", slot.displayIndex, "hit at (100,50)", slot:ContainsPoint(100, 50), "at (130,50)", slot:ContainsPoint(130, 50))
+print("media: slot crossings from (80,50) to (120,50)", slot:IntersectsSegment(80, 50, 120, 50, nil, nil, nil))
 
 local shown = {}
 local function quarters(what, p)

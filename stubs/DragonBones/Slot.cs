@@ -367,10 +367,18 @@ namespace DragonBones
                 ts.Add(tOut);
                 normals.Add(nOut);
             }
+            // The three result points are optional: a null one is skipped.
             Point[] points = { intersectionPointA, intersectionPointB };
             for (int i = 0; i < ts.Count; i++)
             {
-                LocalToGlobal(lxA + (lxB - lxA) * ts[i], lyA + (lyB - lyA) * ts[i], points[i]);
+                if (points[i] != null)
+                {
+                    LocalToGlobal(lxA + (lxB - lxA) * ts[i], lyA + (lyB - lyA) * ts[i], points[i]);
+                }
+                if (normalRadians == null)
+                {
+                    continue;
+                }
                 if (i == 0)
                 {
                     normalRadians.x = normals[i] + rotation;
