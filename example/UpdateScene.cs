@@ -2,6 +2,31 @@
 using LocalServers;
 using UnityEngine;
 
+/// <summary>
+/// Prints the update screen whenever what it shows changes: the progress labels, and the confirm view's text
+/// and button once it is up.
+/// </summary>
+public class UpdateScreen : MonoBehaviour
+{
+    public UpdateManager update;
+    string shown;
+
+    void Update()
+    {
+        string now = "update screen: " + update.currentProgressLabel.text + " | " + update.totalProgressLabel.text + " | "
+            + update.fileSizeLabel.text + " | " + update.PercentNum.text;
+        if (update.confirmView.activeSelf)
+        {
+            now += "\nconfirm view: " + update.confirmContent.text + " [" + update.confirmButtonContent.text + "]";
+        }
+        if (now != shown)
+        {
+            shown = now;
+            Debug.Log(now);
+        }
+    }
+}
+
 public static class UpdateScene
 {
     static HttpServer assetServer;
@@ -44,6 +69,8 @@ public static class UpdateScene
         update.confirmButton.AddComponent<UISprite>();
         update.confirmButtonContent = Label(update.confirmButton, "Label");
         update.confirmView.SetActive(false);
+
+        root.AddComponent<UpdateScreen>().update = update;
 
         update.disableUpdateAsset = Scenes.updateFolder == null;
         if (Scenes.updateFolder != null)
