@@ -4,13 +4,14 @@ using UnityEngine;
 
 /// <summary>
 /// The screens' host part: the panel is the Lua global loginPanel; playScreens plays the user's part (the panel
-/// opens, the tile gets press, click and double-click, the trigger a click, sent as NGUI's camera sends them);
-/// the status bar is reported.
+/// opens, the tile gets press, click and double-click, the trigger a click, sent as NGUI's camera sends them, and a
+/// second later the font button a click); the status bar and the title's font and colour are reported.
 /// </summary>
 public class ScreensHost : HostPart
 {
     public LuaPanel panel;
     public SystemInfoViewController statusBar;
+    public UILabel title;
 
     protected override string Flag
     {
@@ -31,12 +32,18 @@ public class ScreensHost : HostPart
         tile.SendMessage("OnClick");
         tile.SendMessage("OnDoubleClick");
         GameObject.Find("Trigger").SendMessage("OnClick");
+        Invoke("ClickFontButton", 1f);
+    }
+
+    void ClickFontButton()
+    {
+        GameObject.Find("FontButton").SendMessage("OnClick");
     }
 
     protected override string Report()
     {
         return "status bar: " + statusBar.timeLabel.text + " " + statusBar.networkStateSprite.spriteName
-            + " battery " + statusBar.batteryPowerSprite.fillAmount;
+            + " battery " + statusBar.batteryPowerSprite.fillAmount + "; title " + title.bitmapFont.name + " " + title.color;
     }
 }
 
@@ -106,6 +113,10 @@ public static class ScreensScene
         fontSwitch.labels = new[] { title, info.timeLabel };
         fontSwitch.fonts = new[] { mainFont, titleFont };
         fontSwitch.colors = new[] { Color.white, new Color(1f, 0.8f, 0f) };
+        UIEventTrigger fontButton = Child(root, "FontButton").AddComponent<UIEventTrigger>();
+        fontButton.onClick.Add(Call(fontSwitch, "Switch", 0));
+        fontButton.onClick.Add(Call(fontSwitch, "SwitchColor", 1));
+        fontButton.gameObject.AddComponent<NGUIEventHandler>();
 
         GameObject effect = new GameObject("TileEffect");
         MeshRenderer renderer = effect.AddComponent<MeshRenderer>();
@@ -126,6 +137,17 @@ public static class ScreensScene
         ScreensHost host = new GameObject("ScreensHost").AddComponent<ScreensHost>();
         host.panel = luaPanel;
         host.statusBar = info;
+        host.title = title;
+    }
+
+    /// <summary>
+    /// An event list's entry as the inspector sets it: a method of the target with one argument.
+    /// </summary>
+    public static EventDelegate Call(MonoBehaviour target, string method, object argument)
+    {
+        EventDelegate call = new EventDelegate(target, method);
+        call.parameters = new[] { new EventDelegate.Parameter { value = argument } };
+        return call;
     }
 
     static GameObject Asset(string name)

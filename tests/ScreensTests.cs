@@ -268,8 +268,7 @@ public class ScreensTests : IDisposable
     public void SwitchFontAndColourOfEveryLabel()
     {
         SwitchFontController fontSwitch = GameObject.Find("FontSwitch").GetComponent<SwitchFontController>();
-        fontSwitch.Switch(0);
-        fontSwitch.SwitchColor(1);
+        GameObject.Find("FontButton").SendMessage("OnClick");
         foreach (UILabel label in fontSwitch.labels)
         {
             Assert.Equal("MainFont", label.bitmapFont.name);

@@ -70,7 +70,7 @@ public class UIEventTrigger : MonoBehaviour
 }
 
 /// <summary>
-/// A method to call: a C# callback, or a behaviour and method name as the inspector sets it.
+/// A method to call: a C# callback, or a behaviour, method name and argument as the inspector sets them.
 /// </summary>
 [System.Serializable]
 public class EventDelegate
@@ -79,7 +79,17 @@ public class EventDelegate
 
     public MonoBehaviour target;
     public string methodName;
+    public Parameter[] parameters = new Parameter[0];
     Callback callback;
+
+    /// <summary>
+    /// An argument of the method, as the inspector sets it.
+    /// </summary>
+    [System.Serializable]
+    public class Parameter
+    {
+        public object value;
+    }
 
     public EventDelegate()
     {
@@ -108,7 +118,7 @@ public class EventDelegate
         }
         if (target != null && !string.IsNullOrEmpty(methodName))
         {
-            return Engine.CallByName(target, methodName, null, false);
+            return Engine.CallByName(target, methodName, parameters.Length > 0 ? parameters[0].value : null, parameters.Length > 0);
         }
         return false;
     }
