@@ -7,7 +7,8 @@ using UnityEngine;
 
 /// <summary>
 /// The user's part on the phone, played once the script the host runs sets the Lua global playPhone: WeChat
-/// sign-in, a purchase on each pay route and an avatar pick. The answers reach the Lua modules, which print them.
+/// sign-in, a purchase on each pay route and an avatar pick. The answers reach the Lua modules, which print them;
+/// the WeChat shares that reached the activity are reported.
 /// </summary>
 public class PhoneHost : HostPart
 {
@@ -30,6 +31,27 @@ public class PhoneHost : HostPart
         GWPayManager.Instance.onPay("1", "http://pay.example/notify", "1001", 600, "diamond-60", 600, "60 diamonds", "demo-sn", 1);
         JavaClasses.Get<UnityGWFreeHead>().picture = Convert.ToBase64String(new Texture2D(64, 64).EncodeToPNG());
         CCustomizeIcon.Instance._OpenCameraAlbums();
+    }
+
+    /// <summary>
+    /// The shares that reached the activity, with their arguments (a picture as its size in bytes).
+    /// </summary>
+    protected override string Report()
+    {
+        string report = "phone: shares the activity got";
+        foreach (JavaCall call in UnityPlayer.currentActivity.calls)
+        {
+            if (call.method.StartsWith("share"))
+            {
+                report += "\n  " + call.method;
+                foreach (object arg in call.args)
+                {
+                    byte[] bytes = arg as byte[];
+                    report += " | " + (bytes != null ? bytes.Length + " bytes" : arg);
+                }
+            }
+        }
+        return report;
     }
 
     /// <summary>

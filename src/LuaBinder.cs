@@ -16,6 +16,7 @@ public static class LuaBinder
         MobileToolsControllerWrap.Register(L);
         AndroidToolsHandlerWrap.Register(L);
         IOSToolsHandlerWrap.Register(L);
+        AndroidWXHandlerWrap.Register(L);
         IOSWXHandlerWrap.Register(L);
         AndroidOpenUrlHandlerWrap.Register(L);
         IOSOpenUrlHandlerWrap.Register(L);

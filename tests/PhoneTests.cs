@@ -97,11 +97,13 @@ public class PhoneTests : IDisposable
     [Fact]
     public void SharesReachTheJavaSideWithTheirArguments()
     {
-        AndroidWXHandler wx = (AndroidWXHandler)WXController.Instance.wxHandler;
-        wx.shareUrl("http://game.example/room/7", "Room 7", "Join me", new byte[] { 1, 2 }, 2, 1, true);
+        lua.DoString("local wx = AndroidWXHandler.New()\n"
+            + "wx:shareText('Room 7 is open', true)\n"
+            + "wx:shareUrl('http://game.example/room/7', 'Room 7', 'Join me', '\\1\\2', 2, 1, true)\n"
+            + "wx:shareScreen(false)");
+        Assert.Equal(new object[] { "Room 7 is open", true }, LastCall(activity, "shareText").args);
         Assert.Equal(new object[] { "http://game.example/room/7", "Room 7", "Join me", new byte[] { 1, 2 }, 2, 1, true },
             LastCall(activity, "shareUrl").args);
-        wx.shareScreen(false);
         object[] args = LastCall(activity, "shareTexture").args;
         Texture2D png = new Texture2D(1, 1);
         Assert.True(png.LoadImage((byte[])args[0]));

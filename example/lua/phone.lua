@@ -14,4 +14,12 @@ local tools = AndroidGWTools.New()
 print("phone: WeChat installed", tools:isApplicationAvilible("com.tencent.mm"), "QQ installed", tools:isApplicationAvilible("com.tencent.mobileqq"))
 tools:showLoginView("PhoneHost", 1, "OnAccount")
 
+-- WeChat shares on Android; the host reports what reached the activity.
+local wx = AndroidWXHandler.New()
+wx:shareText("Come and play mahjong", false)
+-- A 2x2 PNG.
+local picture = "\x89PNG\x0d\x0a\x1a\x0a\x00\x00\x00\x0dIHDR\x00\x00\x00\x02\x00\x00\x00\x02\x08\x02\x00\x00\x00\xfd\xd4\x9as\x00\x00\x00\x10IDATx\xdac\xf8\x7f\x80\x01\x88\x18 \x14\x004\xee\x06\xfd\x13\xc3E \x00\x00\x00\x00IEND\xaeB`\x82"
+wx:shareUrl("http://game.example/join?roomid=123456", "Room 123456", "Join my table", picture, 2, 2, true)
+wx:shareScreen(false)
+
 playPhone = true

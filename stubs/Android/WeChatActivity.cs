@@ -1,4 +1,6 @@
 // Stand-in for the game activity's WeChat and device-info methods (the WeChat SDK behind them), added to UnityPlayerActivity.
+using UnityEngine;
+
 namespace Android
 {
     public partial class UnityPlayerActivity
@@ -15,8 +17,12 @@ namespace Android
             wxAppId = appid;
         }
 
+        /// <summary>
+        /// Prints the toast's text, which is what the user sees.
+        /// </summary>
         public void showToast(string message)
         {
+            Debug.Log("toast: " + message);
         }
 
         /// <summary>
