@@ -10,10 +10,12 @@ public static class Host
     public const float FrameTime = 1f / 30f;
 
     /// <summary>
-    /// A fresh engine with the first scene loaded; updateFolder, when given, turns the asset update on.
+    /// A fresh engine with the first scene loaded; updateFolder, when given, turns the asset update on and, as on
+    /// the phone, the use of the bundles it brings.
     /// </summary>
     public static void Start(string updateFolder)
     {
+        Main.useBundle = updateFolder != null;
         Engine.Reset();
         LuaBindingManager.Instance.Close();
         Application.dataPath = AppContext.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar);

@@ -25,6 +25,11 @@ public class ScreensHost : HostPart
 
     protected override void Play()
     {
+        if (Main.useBundle)
+        {
+            // As in a phone build, the panel's textures are left out, to come from the bundles by name.
+            panel.ReplaceUITextures();
+        }
         panel.gameObject.SetActive(true);
         GameObject tile = GameObject.Find("Tile");
         tile.SendMessage("OnPress", true);
@@ -43,7 +48,19 @@ public class ScreensHost : HostPart
     protected override string Report()
     {
         return "status bar: " + statusBar.timeLabel.text + " " + statusBar.networkStateSprite.spriteName
-            + " battery " + statusBar.batteryPowerSprite.fillAmount + "; title " + title.bitmapFont.name + " " + title.color;
+            + " battery " + statusBar.batteryPowerSprite.fillAmount + "; title " + title.bitmapFont.name + " " + title.color
+            + (Main.useBundle ? "; panel's atlas " + From(panel.allAtlas[0].replacement.gameObject) + ", font "
+                + From(panel.allFonts[0].replacement.gameObject) + ", texture " + From(panel.allUITextures[0].mainTexture) : "");
+    }
+
+    /// <summary>
+    /// Where an asset the panel loaded came from: the bundle that the update's JumpNext loaded, or Resources.
+    /// </summary>
+    static string From(Object asset)
+    {
+        AssetBundle bundle = ResourceManager.LoadAssetBundle("MainLoading");
+        bool inBundle = bundle != null && bundle.LoadAsset<Object>(asset.name) == asset;
+        return asset.name + " from " + (inBundle ? "bundle " + bundle.name : "Resources");
     }
 }
 

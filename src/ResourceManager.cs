@@ -1,9 +1,11 @@
 using System.Collections.Generic;
+using System.IO;
 using UnityEngine;
 
 /// <summary>
 /// Loads assets from Resources, or, when Main.useBundle is on, from the asset bundles under
-/// persistentDataPath + AppConst.BundlePath + platform name (bundle names are lower case, as Unity makes them).
+/// persistentDataPath + AppConst.BundlePath + platform name (bundle names are lower case, as Unity makes them),
+/// falling back to Resources for an asset that no bundle there holds.
 /// </summary>
 public static class ResourceManager
 {
@@ -41,35 +43,32 @@ public static class ResourceManager
     }
 
     /// <summary>
-    /// The prefab named name: Resources path/name, or asset name of the bundle path.
+    /// The prefab named name: asset name of the bundle path, or else Resources path/name, which the player
+    /// build also carries.
     /// </summary>
     public static GameObject LoadGameObject(string path, string name)
     {
-        if (!Main.useBundle)
-        {
-            return Resources.Load<GameObject>(path + "/" + name);
-        }
-        AssetBundle bundle = LoadAssetBundle(path);
-        return bundle != null ? bundle.LoadAsset<GameObject>(name) : null;
+        AssetBundle bundle = Main.useBundle && File.Exists(BundleFolder + path.ToLower()) ? LoadAssetBundle(path) : null;
+        GameObject go = bundle != null ? bundle.LoadAsset<GameObject>(name) : null;
+        return go != null ? go : Resources.Load<GameObject>(path + "/" + name);
     }
 
     /// <summary>
-    /// An asset by name: the Resources path, or the first loaded bundle that holds it.
+    /// An asset by name: the first loaded bundle that holds it, or else the Resources path.
     /// </summary>
     public static T Load<T>(string name) where T : Object
     {
-        if (!Main.useBundle)
+        if (Main.useBundle)
         {
-            return Resources.Load<T>(name);
-        }
-        foreach (AssetBundle bundle in bundles.Values)
-        {
-            T asset = bundle != null ? bundle.LoadAsset<T>(name) : null;
-            if (asset != null)
+            foreach (AssetBundle bundle in bundles.Values)
             {
-                return asset;
+                T asset = bundle != null ? bundle.LoadAsset<T>(name) : null;
+                if (asset != null)
+                {
+                    return asset;
+                }
             }
         }
-        return null;
+        return Resources.Load<T>(name);
     }
 }

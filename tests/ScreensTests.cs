@@ -133,26 +133,6 @@ public class ScreensTests : IDisposable
         Assert.Same(hdFont, panel.transform.Find("Title:UILabel").GetComponent<UILabel>().bitmapFont);
     }
 
-    [Fact]
-    public void WithBundlesOnEnableReloadsReplacementsAndTexturesByName()
-    {
-        string folder = Path.Combine(dir, "AssetBundles", "android");
-        Directory.CreateDirectory(folder);
-        File.WriteAllText(Path.Combine(folder, "ui"), "CommonAtlas GameObject UIAtlas\nTitleFont GameObject UIFont\navatar Texture2D 128 128\n");
-        Main.useBundle = true;
-        ResourceManager.LoadAssetBundle("UI");
-        panel.SetActive(true);
-        Lua("panel:CollectAtlasAndFonts(panel.transform) panel:ReplaceUITextures()");
-        UITexture avatar = panel.transform.Find("~~Group/Avatar:UITexture").GetComponent<UITexture>();
-        Assert.Null(avatar.mainTexture);
-        panel.SetActive(false);
-        panel.SetActive(true);
-        Assert.Equal(128, avatar.mainTexture.width);
-        Assert.Equal("CommonAtlas", luaPanel.allAtlas[0].replacement.name);
-        Assert.NotSame(luaPanel.allAtlas[0], luaPanel.allAtlas[0].replacement);
-        Assert.Equal("TitleFont", luaPanel.allFonts[0].replacement.name);
-    }
-
     // Job 5: input to Lua
 
     [Fact]

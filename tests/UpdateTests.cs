@@ -30,6 +30,7 @@ public class UpdateTests : IDisposable
     public void Dispose()
     {
         Application.logMessageReceived -= OnLog;
+        Main.useBundle = false;
         LuaBindingManager.Instance.Close();
         if (Directory.Exists(dir))
         {
@@ -117,7 +118,9 @@ public class UpdateTests : IDisposable
     [Fact]
     public void UpdateDownloadsChangedAndNewFilesAndASecondRunNothing()
     {
-        Server("1", "2", Row("a.txt", "a2") + Row("b.txt", "b") + Row("c.txt", "c") + Row("d.txt", "d"));
+        string bundle = "CommonAtlas GameObject UIAtlas\nTitleFont GameObject UIFont\navatar Texture2D 128 128\n";
+        Server("1", "2", Row("a.txt", "a2") + Row("b.txt", "b") + Row("c.txt", "c") + Row("d.txt", "d") + Row("android/mainloading", bundle));
+        Put("server", "android/mainloading", bundle);
         Put("server", "a.txt", "a2");
         Put("server", "b.txt", "b");
         Put("persistent", "Android_version.txt", "1");
@@ -126,15 +129,25 @@ public class UpdateTests : IDisposable
         Put("streaming", "Android_files.txt", "filename,md5text,fileSize\n" + Row("d.txt", "d"));
         Put("streaming", "d.txt", "d");
 
+        Main.useBundle = true;
         Run("server", () => LuaBindingManager.Instance.IsInit);
         Assert.Equal(Scenes.MainLoading, SceneManager.GetActiveScene().name);
+        // JumpNext loaded the scene's bundle; the panel's atlas, font and texture come from it.
+        LuaPanel panel = GameObject.Find("UI Root").transform.Find("LoginPanel").GetComponent<LuaPanel>();
+        panel.CollectAtlasAndFonts(panel.transform);
+        panel.ReplaceUITextures();
+        panel.gameObject.SetActive(true);
+        Assert.Equal(128, panel.allUITextures[0].mainTexture.width);
+        Assert.NotSame(panel.allAtlas[0], panel.allAtlas[0].replacement);
+        Assert.NotSame(panel.allFonts[0], panel.allFonts[0].replacement);
         Assert.Equal("a2", Local("a.txt"));
         Assert.Equal("b", Local("b.txt"));
         Assert.Equal("d", Local("d.txt"));
         Assert.Equal("2", Local("Android_version.txt"));
         Assert.Equal("更新完成,加载资源..", UpdateManager.Instance.currentProgressLabel.text);
         Assert.Equal("100%", UpdateManager.Instance.totalProgressLabel.text);
-        Assert.Equal("filename,md5text,fileSize\n" + Row("a.txt", "a2") + Row("b.txt", "b") + Row("c.txt", "c") + Row("d.txt", "d").TrimEnd('\n'),
+        Assert.Equal("filename,md5text,fileSize\n" + Row("a.txt", "a2") + Row("b.txt", "b") + Row("c.txt", "c") + Row("d.txt", "d")
+            + Row("android/mainloading", bundle).TrimEnd('\n'),
             Local("Android_files.dat"));
 
         LuaBindingManager.Instance.Close();
