@@ -1,4 +1,4 @@
-// The host's HTTP demo (job 15): once a Lua script sets the global table web_demo, one request of each kind goes to a small server on 127.0.0.1.
+// The host's part for Lua HTTP (job 15): a small server on 127.0.0.1 whose base URL each Lua state gets as the global webBaseUrl.
 using System;
 using System.IO;
 using System.Net;
@@ -9,13 +9,13 @@ using LuaInterface;
 using UnityEngine;
 
 /// <summary>
-/// LuaWebService and LuaUnityWebRequest have no wraps: as their C# callers do, the demo makes them with the
-/// Lua functions of web_demo (fresh ones each time, since a request disposes its callbacks).
+/// Lua makes the requests itself (example/lua/web_demo.lua); they run on this MonoBehaviour, the global
+/// webDemo (Lua has no wrap to find one). One server serves the whole process.
 /// </summary>
 public class WebDemo : MonoBehaviour
 {
-    HttpServer server;
-    int startedFrame = -1;
+    static HttpServer server;
+    LuaState exposedTo;
 
     public static void Build()
     {
@@ -25,56 +25,17 @@ public class WebDemo : MonoBehaviour
     void Update()
     {
         LuaState lua = LuaBindingManager.Instance.getLuaState();
-        if (startedFrame >= 0)
-        {
-            // The requests take real time while the host steps its frames.
-            if (Time.frameCount - startedFrame < 100)
-            {
-                System.Threading.Thread.Sleep(10);
-            }
-            return;
-        }
-        if (lua == null || lua.GetTable("web_demo") == null)
+        if (lua == null || lua == exposedTo)
         {
             return;
         }
-        startedFrame = Time.frameCount;
-        server = new HttpServer(Answer);
-        string url = "http://" + server.Host;
-        Func<string, LuaFunction> fn = name => lua.GetFunction("web_demo." + name);
-
-        new LuaWebService(this, 0, url + "/hello", "name=mahjong", fn("OnText"), fn("OnFailed")).StartService();
-        new LuaWebService(this, 1, url + "/echo", "seat=east&score=12", fn("OnText"), fn("OnFailed")).StartService();
-        LuaWebService json = LuaWebService.CreateJsonHttpRequest(this, 1, url + "/echo", fn("OnText"), fn("OnFailed"));
-        json.AddHeader("Content-Type", "application/json");
-        json.SetParam("{\"table\":7}");
-        json.StartJsonService(true);
-        new LuaWebService(this, 0, url + "/missing", "", fn("OnText"), fn("OnFailed")).StartService();
-
-        LuaUnityWebRequest text = new LuaUnityWebRequest(this, 0, url + "/hello", "from=unitywebrequest", fn("OnFailed"));
-        text.RegisterTextCallback(fn("OnText"));
-        text.StartService();
-        LuaUnityWebRequest post = new LuaUnityWebRequest(this, fn("OnFailed"));
-        post.CreatePostOnly(url + "/echo");
-        post.AddUploadData(Encoding.UTF8.GetBytes("+upload"));
-        post.AddStringFormData("room", "8");
-        post.BuildFormData();
-        post.RegisterBufferCallback(fn("OnBuffer"));
-        post.StartService();
-        LuaUnityWebRequest texture = new LuaUnityWebRequest(this, url + "/avatar.png", fn("OnFailed"));
-        texture.RegisterTextureCallback(fn("OnTexture"), false);
-        texture.StartService();
-        LuaUnityWebRequest audio = new LuaUnityWebRequest(this, url + "/ding.wav", fn("OnFailed"));
-        audio.RegisterAudioCallback(fn("OnAudio"), (int)AudioType.WAV);
-        audio.StartService();
-    }
-
-    void OnDestroy()
-    {
-        if (server != null)
+        exposedTo = lua;
+        if (server == null)
         {
-            server.Dispose();
+            server = new HttpServer(Answer);
         }
+        lua["webBaseUrl"] = "http://" + server.Host;
+        lua["webDemo"] = this;
     }
 
     static void Answer(HttpListenerContext ctx)
@@ -88,6 +49,10 @@ public class WebDemo : MonoBehaviour
         else if (path == "/echo")
         {
             HttpServer.Reply(ctx, 200, ctx.Request.ContentType + ": " + body);
+        }
+        else if (path == "/vip")
+        {
+            HttpServer.Reply(ctx, 401, "");
         }
         else if (path == "/avatar.png")
         {

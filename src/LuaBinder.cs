@@ -33,6 +33,8 @@ public static class LuaBinder
         L.BeginModule("LuaFramework");
         LuaFramework_LuaBindingManagerWrap.Register(L);
         LuaFramework_LuaPanelWrap.Register(L);
+        LuaFramework_LuaWebServiceWrap.Register(L);
+        LuaFramework_LuaUnityWebRequestWrap.Register(L);
         L.EndModule();
 
         L.BeginModule("DragonBones");

@@ -3,19 +3,18 @@ using System.IO;
 using System.Threading;
 using LocalServers;
 using LuaFramework;
-using LuaInterface;
 using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// Job 15: LuaWebService and LuaUnityWebRequest against a server on 127.0.0.1, with Lua callbacks.
+/// Job 15: Lua makes LuaWebService and LuaUnityWebRequest requests through their wraps to a server on
+/// 127.0.0.1; its callbacks ok and fail set the globals the tests read.
 /// </summary>
 public class WebTests : IDisposable
 {
     readonly LuaBindingManager mgr = LuaBindingManager.Instance;
     readonly ManualResetEventSlim release = new ManualResetEventSlim();
     readonly HttpServer server;
-    readonly MonoBehaviour mono;
 
     public WebTests()
     {
@@ -34,8 +33,11 @@ public class WebTests : IDisposable
             HttpServer.Reply(ctx, status, ctx.Request.HttpMethod + " " + ctx.Request.Url.Query + "|"
                 + ctx.Request.ContentType + "|" + ctx.Request.Headers["X-Token"] + "|" + body);
         });
-        mono = new GameObject("web").AddComponent<MonoBehaviour>();
         mgr.Create(null);
+        mgr.getLuaState()["mono"] = new GameObject("web").AddComponent<MonoBehaviour>();
+        mgr.getLuaState()["url"] = "http://" + server.Host;
+        mgr.DoString("Web = LuaFramework.LuaWebService\nRequest = LuaFramework.LuaUnityWebRequest\n"
+            + "function ok(r, svc) got = r; gotSvc = svc end\nfunction fail(code, svc) failed = code end");
     }
 
     public void Dispose()
@@ -45,22 +47,10 @@ public class WebTests : IDisposable
         mgr.Close();
     }
 
-    /// <summary>
-    /// A fresh Lua callback each time, as a Lua caller hands one over; the service disposes it after use.
-    /// </summary>
-    LuaFunction ok
+    object Lua(string chunk)
     {
-        get { return (LuaFunction)mgr.DoString("return function(r, svc) got = r; gotSvc = svc end")[0]; }
-    }
-
-    LuaFunction fail
-    {
-        get { return (LuaFunction)mgr.DoString("return function(code, svc) failed = code end")[0]; }
-    }
-
-    string Url(string path)
-    {
-        return "http://" + server.Host + path;
+        object[] r = mgr.DoString(chunk);
+        return r != null && r.Length > 0 ? r[0] : null;
     }
 
     object Got(string name = "got")
@@ -72,30 +62,29 @@ public class WebTests : IDisposable
             Thread.Sleep(5);
         }
         object v = mgr.GetVariable(name);
-        mgr.DoString(name + " = nil");
+        Lua(name + " = nil");
         return v;
     }
 
     [Fact]
     public void WebServiceGetAndFormPostReachTheSuccessCallback()
     {
-        LuaWebService get = new LuaWebService(mono, 0, Url("/echo"), "a=1&b=x", ok, fail);
-        get.StartService();
+        Lua("get = Web.New(mono, 0, url .. '/echo', 'a=1&b=x', ok, fail)\nget:StartService()");
         Assert.Equal("GET ?a=1&b=x|||", Got());
-        Assert.Same(get, mgr.GetVariable("gotSvc"));
+        Assert.Equal(true, Lua("return gotSvc == get and get.id > 0"));
 
-        new LuaWebService(mono, 1, Url("/echo"), "a=1&b=x y", ok, fail).StartService();
+        Lua("Web.New(mono, 1, url .. '/echo', 'a=1&b=x y', ok, fail):StartService()");
         Assert.Equal("POST |application/x-www-form-urlencoded||a=1&b=x+y", Got());
     }
 
     [Fact]
     public void WebServiceJsonPostSendsTheHeaders()
     {
-        LuaWebService json = LuaWebService.CreateJsonHttpRequest(mono, 1, Url("/echo"), ok, fail);
-        json.AddHeader("Content-Type", "application/json");
-        json.AddHeader("X-Token", "t1");
-        json.SetParam("{\"k\":1}");
-        json.StartJsonService(true);
+        Lua(@"local json = Web.CreateJsonHttpRequest(mono, 1, url .. '/echo', ok, fail)
+            json:AddHeader('Content-Type', 'application/json')
+            json:AddHeader('X-Token', 't1')
+            json:SetParam('{""k"":1}')
+            json:StartJsonService(true)");
         Assert.Equal("POST |application/json|t1|{\"k\":1}", Got());
     }
 
@@ -104,7 +93,7 @@ public class WebTests : IDisposable
     {
         foreach (int status in new[] { 401, 404, 500 })
         {
-            new LuaWebService(mono, 0, Url("/" + status), "", ok, fail).StartService();
+            Lua("Web.New(mono, 0, url .. '/" + status + "', '', ok, fail):StartService()");
             Assert.Equal(status == 500 ? 200 : status, Convert.ToInt32(Got("failed")));
         }
         Assert.Null(mgr.GetVariable("got"));
@@ -113,7 +102,7 @@ public class WebTests : IDisposable
     [Fact]
     public void WebServiceTimeoutGives99999()
     {
-        new LuaWebService(mono, 0, Url("/hang"), "", ok, fail).StartService();
+        Lua("Web.New(mono, url .. '/hang', ok, fail):StartService()");
         for (int i = 0; i < 39; i++)
         {
             Engine.Step(0.5f);
@@ -126,47 +115,51 @@ public class WebTests : IDisposable
     [Fact]
     public void WebRequestGetGivesTheTextCallback()
     {
-        LuaUnityWebRequest get = new LuaUnityWebRequest(mono, 0, Url("/echo"), "a=1", fail);
-        get.RegisterTextCallback(ok);
-        get.StartService();
+        Lua("get = Request.New(mono, 0, url .. '/echo', 'a=1', fail)\nget:RegisterTextCallback(ok)\nget:StartService()");
         Assert.Equal("GET ?a=1|||", Got());
-        Assert.Same(get, mgr.GetVariable("gotSvc"));
+        Assert.Equal(true, Lua("return gotSvc == get and get.id > 0"));
+    }
+
+    [Fact]
+    public void WebRequestErrorStatusGivesTheFailureCodeOnly()
+    {
+        foreach (int status in new[] { 401, 404 })
+        {
+            Lua("local r = Request.New(mono, url .. '/" + status + "', fail)\nr:RegisterTextCallback(ok)\nr:StartService()");
+            Assert.Equal(status, Convert.ToInt32(Got("failed")));
+        }
+        Assert.Null(mgr.GetVariable("got"));
     }
 
     [Fact]
     public void WebRequestBuildFormDataPutsTheFormBeforeTheUploadData()
     {
-        LuaUnityWebRequest post = new LuaUnityWebRequest(mono, fail);
-        post.CreatePostOnly(Url("/echo"));
-        post.AddRequestHeader("X-Token", "t2");
-        post.AddUploadData(System.Text.Encoding.UTF8.GetBytes("RAW"));
-        post.AddStringFormData("a", "1");
-        post.AddIntFormData("b", 2);
-        post.AddStringFormDataByEncoding("c", "\u4e2d", 936);
-        post.BuildFormData();
-        post.RegisterBufferCallback(ok);
-        post.StartService();
+        Lua(@"local post = Request.New(mono, fail)
+            post:CreatePostOnly(url .. '/echo')
+            post:AddRequestHeader('X-Token', 't2')
+            post:AddUploadData('RAW')
+            post:AddStringFormData('a', '1')
+            post:AddIntFormData('b', 2)
+            post:AddStringFormDataByEncoding('c', '\u{4e2d}', 936)
+            post:BuildFormData()
+            post:RegisterBufferCallback(ok)
+            post:StartService()");
         Assert.Equal("POST |application/x-www-form-urlencoded|t2|a=1&b=2&c=%d6%d0RAW", Got());
     }
 
     [Fact]
     public void WebRequestTimeoutGives99999()
     {
-        LuaUnityWebRequest get = new LuaUnityWebRequest(mono, Url("/hang"), fail);
-        get.RegisterTextCallback(ok);
-        get.customTimeOut = 1;
-        get.StartService();
+        Lua("local r = Request.New(mono, url .. '/hang', fail)\nr:RegisterTextCallback(ok)\nr.customTimeOut = 1\nr:StartService()");
         Assert.Equal(99999, Convert.ToInt32(Got("failed")));
     }
 
     [Fact]
     public void WebRequestAbortCallsNoCallback()
     {
-        LuaUnityWebRequest get = new LuaUnityWebRequest(mono, Url("/hang"), fail);
-        get.RegisterTextCallback(ok);
-        get.StartService();
+        Lua("hung = Request.New(mono, url .. '/hang', fail)\nhung:RegisterTextCallback(ok)\nhung:StartService()");
         Engine.Step(0.02f);
-        get.Abort();
+        Lua("hung:Abort()");
         for (int i = 0; i < 20; i++)
         {
             Engine.Step(0.02f);

@@ -1,24 +1,65 @@
--- Lua HTTP demo (job 15): dotnet run --project example -- example/lua/web_demo.lua
--- Setting web_demo has the host's WebDemo send LuaWebService and LuaUnityWebRequest requests to its
--- server on 127.0.0.1; each callback prints what it gets and the request it came from.
-web_demo = {}
+-- Lua HTTP (job 15): dotnet run --project example -- example/lua/web_demo.lua
+-- Makes LuaWebService and LuaUnityWebRequest requests to the host's server (global webBaseUrl), run on the
+-- host's WebDemo (global webDemo); each callback prints what it gets with its request's class and id.
+local LuaWebService = LuaFramework.LuaWebService
+local LuaUnityWebRequest = LuaFramework.LuaUnityWebRequest
+local url = webBaseUrl
 
-function web_demo.OnText(text, request)
-    print("web_demo text: " .. text .. " (" .. tostring(request) .. ")")
+local function say(request, what)
+    print("web_demo: " .. tostring(request) .. " " .. request.id .. " " .. what)
 end
 
-function web_demo.OnFailed(code, request)
-    print("web_demo failed with code " .. tostring(code) .. " (" .. tostring(request) .. ")")
+local function OnText(text, request)
+    say(request, "text: " .. text)
 end
 
-function web_demo.OnBuffer(bytes, request)
-    print("web_demo buffer of " .. #bytes .. " bytes: " .. bytes)
+local function OnFailed(code, request)
+    say(request, "failed with code " .. code)
 end
 
-function web_demo.OnTexture(texture, request)
-    print("web_demo texture: " .. tostring(texture))
+local function OnBuffer(bytes, request)
+    say(request, "buffer of " .. #bytes .. " bytes: " .. bytes)
 end
 
-function web_demo.OnAudio(clip, request)
-    print("web_demo audio clip: " .. tostring(clip))
+local function OnTexture(texture, request)
+    say(request, "texture: " .. tostring(texture))
 end
+
+local function OnAudio(clip, request)
+    say(request, "audio clip: " .. tostring(clip))
+end
+
+-- LuaWebService: a GET with parameters, a form POST, a JSON POST with a header, a 401.
+LuaWebService.New(webDemo, 0, url .. "/hello", "name=mahjong", OnText, OnFailed):StartService()
+LuaWebService.New(webDemo, 1, url .. "/echo", "seat=east&score=12", OnText, OnFailed):StartService()
+local json = LuaWebService.CreateJsonHttpRequest(webDemo, 1, url .. "/echo", OnText, OnFailed)
+json:AddHeader("Content-Type", "application/json")
+json:SetParam('{"table":7}')
+json:StartJsonService(true)
+LuaWebService.New(webDemo, url .. "/vip", OnText, OnFailed):StartService()
+
+-- LuaUnityWebRequest: text, a form with upload data (buffer), texture, audio, a 404, and one aborted.
+local text = LuaUnityWebRequest.New(webDemo, 0, url .. "/hello", "from=unitywebrequest", OnFailed)
+text:RegisterTextCallback(OnText)
+text:StartService()
+local post = LuaUnityWebRequest.New(webDemo, OnFailed)
+post:CreatePostOnly(url .. "/echo")
+post:AddUploadData("+upload")
+post:AddStringFormData("room", "8")
+post:BuildFormData()
+post:RegisterBufferCallback(OnBuffer)
+post:StartService()
+local texture = LuaUnityWebRequest.New(webDemo, url .. "/avatar.png", OnFailed)
+texture:RegisterTextureCallback(OnTexture, false)
+texture:StartService()
+local audio = LuaUnityWebRequest.New(webDemo, url .. "/ding.wav", OnFailed)
+audio:RegisterAudioCallback(OnAudio, 20) -- AudioType.WAV
+audio:StartService()
+local missing = LuaUnityWebRequest.New(webDemo, url .. "/missing", OnFailed)
+missing:RegisterTextCallback(OnText)
+missing:StartService()
+local aborted = LuaUnityWebRequest.New(webDemo, url .. "/hello", OnFailed)
+aborted:RegisterTextCallback(OnText)
+aborted:StartService()
+aborted:Abort()
+say(aborted, "aborted")

@@ -6,8 +6,8 @@ using System.Text;
 namespace UnityEngine.Networking
 {
     /// <summary>
-    /// isError and error report failures to transfer only (as in Unity 5); an HTTP error status is
-    /// a finished request whose body reaches the download handler.
+    /// isError and error report failures to transfer and, as on the phone, an HTTP status outside
+    /// 2xx; the body of such a status still reaches the download handler.
     /// </summary>
     public class UnityWebRequest : IDisposable
     {
@@ -79,15 +79,16 @@ namespace UnityEngine.Networking
 
         public bool isError
         {
-            get { return isDone && transfer.systemError != null; }
+            get { return error != null; }
         }
 
         /// <summary>
-        /// "Request timeout" after timeout seconds; "Request aborted" after Abort.
+        /// "Request timeout" after timeout seconds; "Request aborted" after Abort; "404 Not Found" for
+        /// an HTTP error status, as WWW gives.
         /// </summary>
         public string error
         {
-            get { return isDone ? transfer.systemError : null; }
+            get { return isDone ? transfer.systemError ?? transfer.statusError : null; }
         }
 
         public void Abort()
