@@ -1,12 +1,12 @@
-// The host's part of scene MainLoading for the table: tile prefabs, hands, discards, compasses, tile visuals, Spine seats, sounds.
+// The host's part of scene MainLoading for the table: tile prefabs, hands, discards, compasses, tile visuals, Spine seats, sounds, wall.
 using System.Collections.Generic;
 using LuaFramework;
 using UnityEngine;
 
 /// <summary>
-/// The table's host part: the controllers are the Lua globals hand, fzHand, sea, compass and compassVer1;
-/// playTable plays the parts without wraps as the scene's events play them (a seat's Spine animation, the
-/// music, a tile face); the table is reported as the animations land.
+/// The table's host part: the controllers are the Lua globals hand, fzHand, sea, compass, compassVer1, wall
+/// and audio; playTable plays the parts without wraps as the scene's events play them (a seat's Spine
+/// animation, the music, a tile face, a small-win tile); the table is reported as the animations land.
 /// </summary>
 public class TableHost : HostPart
 {
@@ -18,6 +18,8 @@ public class TableHost : HostPart
     public SpineAnimController spine;
     public AudioDictionaries audioDictionaries;
     public MahjongCardSprite cardSprite;
+    public CardMountainController wall;
+    public MahjongXiaoHuAnimController xiaoHu;
 
     protected override string Flag
     {
@@ -31,6 +33,8 @@ public class TableHost : HostPart
         lua["sea"] = sea;
         lua["compass"] = compass;
         lua["compassVer1"] = compassVer1;
+        lua["wall"] = wall;
+        lua["audio"] = audioDictionaries;
     }
 
     protected override void Play()
@@ -38,6 +42,7 @@ public class TableHost : HostPart
         spine.ChangeAnim(0, 1, "idle");
         audioDictionaries.Play("bgm_game");
         cardSprite.ChangeSprite(2);
+        xiaoHu.SetCard(14, "B5");
     }
 
     protected override string Report()
@@ -47,17 +52,29 @@ public class TableHost : HostPart
         {
             flowers += slot.childCount;
         }
+        string rows = "";
+        foreach (Transform[] row in wall.m_Cards)
+        {
+            rows += " " + System.Array.FindAll(row, t => t.gameObject.activeInHierarchy).Length;
+        }
+        string playing = "";
+        foreach (AudioSource source in audioDictionaries.audioSources)
+        {
+            playing += source.isPlaying ? " " + source.clip.name + " at " + source.volume : "";
+        }
+        Transform xiaoHuTile = hand.xiaoHuVirtualParent.GetChild(0);
         return "table: hand " + hand.transform.childCount + " tiles, sets " + hand.operateCards.Count
             + ", flowers " + flowers + "; 17-slot hand " + fzHand.transform.childCount + " tiles; discards "
             + sea.handAnim.transform.childCount + "; countdown " + compass.countdownRenderers[0].sprite.name
             + compass.countdownRenderers[1].sprite.name + "; seat " + spine.skeletonAnim1[1].AnimationName
-            + ", music " + audioDictionaries.GetAudioSource("bgm_game").isPlaying;
+            + "; wall" + rows + "; playing" + playing + "; small-win tile " + xiaoHuTile.name + " at "
+            + xiaoHuTile.position;
     }
 }
 
 /// <summary>
 /// The table part of scene MainLoading: the tile prefabs, both hands, the discards, the compass, the tile
-/// visuals, the Spine seats and the sounds, with the inspector values the scene gives them.
+/// visuals, the Spine seats, the sounds and the wall, with the inspector values the scene gives them.
 /// </summary>
 public static class TableScene
 {
@@ -81,6 +98,7 @@ public static class TableScene
         BuildVisuals(table.transform);
         BuildSpineSeats(table.transform);
         BuildAudio(table.transform);
+        BuildWall(table.transform);
         TableHost host = table.AddComponent<TableHost>();
         host.hand = Find<MahjongCardController>(table, "MyHand");
         host.fzHand = Find<FZMahjongCardController>(table, "FZHand");
@@ -90,6 +108,8 @@ public static class TableScene
         host.spine = Find<SpineAnimController>(table, "SpineSeats");
         host.audioDictionaries = Find<AudioDictionaries>(table, "Audio");
         host.cardSprite = Find<MahjongCardSprite>(table, "CardSprite");
+        host.wall = Find<CardMountainController>(table, "Wall");
+        host.xiaoHu = table.transform.Find("MyHandRig/XiaoHuAnim").GetComponent<MahjongXiaoHuAnimController>();
         table.SetActive(true);
     }
 
@@ -392,5 +412,26 @@ public static class TableScene
             audio.audioSources[i].clip = audio.audioClips[i];
             audio.audioSources[i].playOnAwake = false;
         }
+    }
+
+    /// <summary>
+    /// The wall as the card_dz prefab lays it out: rows down_1, left_1, top_1 and right_1 of 34 tiles
+    /// named 1..34, read into the controller's rows as its editor menu GetPlayerCardData does.
+    /// </summary>
+    static void BuildWall(Transform table)
+    {
+        GameObject wall = Child(table, "Wall", Vector3.zero);
+        Transform cards = Child(wall.transform, "card_dz", Vector3.zero).transform;
+        foreach (string row in new[] { "down_1", "left_1", "top_1", "right_1" })
+        {
+            Transform r = Child(cards, row, Vector3.zero).transform;
+            for (int i = 1; i <= 34; i++)
+            {
+                Child(r, i.ToString(), Vector3.zero);
+            }
+        }
+        CardMountainController mountain = wall.AddComponent<CardMountainController>();
+        mountain.cardTf = cards;
+        mountain.GetPlayerCardData();
     }
 }

@@ -29,6 +29,8 @@ public static class LuaBinder
         MahjongMaterialControllerWrap.Register(L);
         MahjongCentralControllerWrap.Register(L);
         MahjongCentralVer1ControllerWrap.Register(L);
+        CardMountainControllerWrap.Register(L);
+        AudioDictionariesWrap.Register(L);
 
         L.BeginModule("LuaFramework");
         LuaFramework_LuaBindingManagerWrap.Register(L);

@@ -142,8 +142,10 @@ public class MahjongSeaController : MonoBehaviour {
 		if (cardTransforms.Count > 0) 
 		{
 			// Steps the layout index back so the next discard reuses the removed tile's slot;
-			// names and types lists are not shortened.
+			// the last name and type go too, so ResetAll does not redraw the removed tile.
 			handAnim.ResetIndex(handAnim.index - 1);
+			cardNames.RemoveAt(cardNames.Count - 1);
+			cardTypes.RemoveAt(cardTypes.Count - 1);
 			Transform tempTransform = cardTransforms[cardTransforms.Count - 1];
 			cardTransforms.RemoveAt(cardTransforms.Count - 1);
 			ReleaseGameObject(tempTransform.gameObject);

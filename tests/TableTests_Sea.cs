@@ -41,5 +41,9 @@ public class TableTests_Sea
         Assert.Equal(25, sea.cardTransforms.Count);
         Assert.Equal("B9", sea.GetLastCard().name);
         Assert.Equal(last, sea.GetLastCard().position);
+
+        TableScript.Lua("sea:ResetAll()");
+        Assert.Equal(25, sea.cardTransforms.Count);
+        Assert.Equal("B9", sea.GetLastCard().name);
     }
 }

@@ -96,14 +96,13 @@ public class TableTests_Visuals
         Assert.Equal(0.3f, audio.GetAudioSource("bgm_game").volume);
         Assert.Equal(0.6f, audio.GetAudioSource("peng").volume);
 
-        audio.Play("peng");
-        audio.Play("missing");
+        TableScript.Lua("audio:Play('peng') audio:Play('missing')");
         Assert.True(audio.GetAudioSource("peng").isPlaying);
         Assert.Null(audio.GetAudioSource("missing"));
-        audio.Stop("peng");
+        TableScript.Lua("audio:Stop('peng')");
         Assert.False(audio.GetAudioSource("peng").isPlaying);
 
-        audio.SetAudioVolume(0.1f);
+        TableScript.Lua("audio:SetAudioVolume(0.1)");
         Assert.Equal(0.1f, audio.GetAudioSource("hu").volume);
         Assert.Equal(0.3f, audio.GetAudioSource("bgm_game").volume);
     }

@@ -1,5 +1,6 @@
--- Run by the host: the table from Lua. The controllers are the globals hand, fzHand, sea, compass and
--- compassVer1, which the host sets once Lua runs; the host prints the table as the animations land.
+-- Run by the host: the table from Lua. The controllers are the globals hand, fzHand, sea, compass,
+-- compassVer1, wall and audio, which the host sets once Lua runs; the host prints the table as the
+-- animations land.
 for i = 1, 13 do hand:SetCard(i, 'W' .. ((i - 1) % 9 + 1), true) end
 hand:GetCard('B5')
 hand:SetSelectCard(3)
@@ -27,4 +28,19 @@ compass:StartLighting(2)
 compassVer1:Init(2)
 compassVer1:StartLighting(1)
 print("table: compass east seat", compass._dongIndex, "countdown started")
+
+wall:ResetAll()
+wall:ShowAllCard()
+wall:SetPlayerIndex(1, 16)
+for i = 1, 4 do wall:GetOne() end
+wall:GetTail()
+print("table: wall head row", wall.currentPlayerIndex, "tail row", wall.startPlayerIndex)
+
+audio:Play('hu')
+audio:Play('chupai')
+audio:Stop('chupai')
+audio:Play('no_such_clip')
+audio:SetBGMVolume(0.5)
+audio:SetAudioVolume(0.8)
+print("table: sound no_such_clip", audio:GetAudioSource('no_such_clip'))
 playTable = true
