@@ -30,6 +30,8 @@ public static class LuaBinder
         MahjongMaterialControllerWrap.Register(L);
         MahjongCentralControllerWrap.Register(L);
         MahjongCentralVer1ControllerWrap.Register(L);
+        CardMountainControllerWrap.Register(L);
+        AudioDictionariesWrap.Register(L);
         UnityObjectDictionaryWrap.Register(L);
         LuaUnityObjectsWrap.Register(L);
 
