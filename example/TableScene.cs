@@ -6,7 +6,8 @@ using UnityEngine;
 /// <summary>
 /// The table's host part: the controllers are the Lua globals hand, fzHand, sea, compass, compassVer1, wall
 /// and audio; playTable plays the parts without wraps as the scene's events play them (a seat's Spine
-/// animation, the music, a tile face, a small-win tile); the table is reported as the animations land.
+/// animation, the music, a tile face, a small-win tile, then the light switch clicked off and double-clicked
+/// on); the table is reported as the animations land.
 /// </summary>
 public class TableHost : HostPart
 {
@@ -43,6 +44,18 @@ public class TableHost : HostPart
         audioDictionaries.Play("bgm_game");
         cardSprite.ChangeSprite(2);
         xiaoHu.SetCard(14, "B5");
+        Invoke("LightOff", 4f);
+        Invoke("LightOn", 5f);
+    }
+
+    void LightOff()
+    {
+        GameObject.Find("LightSwitch").SendMessage("OnClick");
+    }
+
+    void LightOn()
+    {
+        GameObject.Find("LightSwitch").SendMessage("OnDoubleClick");
     }
 
     protected override string Report()
@@ -68,7 +81,7 @@ public class TableHost : HostPart
             + sea.handAnim.transform.childCount + "; countdown " + compass.countdownRenderers[0].sprite.name
             + compass.countdownRenderers[1].sprite.name + "; seat " + spine.skeletonAnim1[1].AnimationName
             + "; wall" + rows + "; playing" + playing + "; small-win tile " + xiaoHuTile.name + " at "
-            + xiaoHuTile.position;
+            + xiaoHuTile.position + "; light " + (hand.transform.parent.Find("TableLight").gameObject.activeSelf ? "on" : "off");
     }
 }
 
@@ -364,8 +377,14 @@ public static class TableScene
         }
 
         GameObject light = Child(table, "TableLight", Vector3.zero);
-        light.AddComponent<ActiveGameObject>();
+        ActiveGameObject toggle = light.AddComponent<ActiveGameObject>();
         light.SetActive(false);
+        // The light switch's event lists: a click turns the light off, a double click on.
+        GameObject lightSwitch = Child(table, "LightSwitch", Vector3.zero);
+        UIEventTrigger trigger = lightSwitch.AddComponent<UIEventTrigger>();
+        trigger.onClick.Add(new EventDelegate(toggle, "Deactive"));
+        trigger.onDoubleClick.Add(new EventDelegate(toggle, "Active"));
+        lightSwitch.AddComponent<NGUIEventHandler>();
         GameObject flash = Child(table, "StartFlash", new Vector3(0f, 0.02f, 0f));
         SpriteRendererAlphaTween tween = flash.AddComponent<SpriteRendererAlphaTween>();
         tween.spriteRenderer = flash.AddComponent<SpriteRenderer>();

@@ -81,8 +81,11 @@ public class TableTests_Visuals
         Assert.Equal(0f, flashRenderer.color.a);
         GameObject light = GameObject.Find("TableLight");
         Assert.True(light.activeSelf);
-        light.SendMessage("Deactive");
+        GameObject lightSwitch = GameObject.Find("LightSwitch");
+        lightSwitch.SendMessage("OnClick");
         Assert.False(light.activeSelf);
+        lightSwitch.SendMessage("OnDoubleClick");
+        Assert.True(light.activeSelf);
     }
 
     [Fact]
