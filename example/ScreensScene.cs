@@ -160,7 +160,7 @@ public static class ScreensScene
     /// <summary>
     /// An event list's entry as the inspector sets it: a method of the target with one argument.
     /// </summary>
-    public static EventDelegate Call(MonoBehaviour target, string method, object argument)
+    static EventDelegate Call(MonoBehaviour target, string method, object argument)
     {
         EventDelegate call = new EventDelegate(target, method);
         call.parameters = new[] { new EventDelegate.Parameter { value = argument } };

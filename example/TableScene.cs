@@ -21,6 +21,7 @@ public class TableHost : HostPart
     public MahjongCardSprite cardSprite;
     public CardMountainController wall;
     public MahjongXiaoHuAnimController xiaoHu;
+    public GameObject tableLight;
 
     protected override string Flag
     {
@@ -81,7 +82,7 @@ public class TableHost : HostPart
             + sea.handAnim.transform.childCount + "; countdown " + compass.countdownRenderers[0].sprite.name
             + compass.countdownRenderers[1].sprite.name + "; seat " + spine.skeletonAnim1[1].AnimationName
             + "; wall" + rows + "; playing" + playing + "; small-win tile " + xiaoHuTile.name + " at "
-            + xiaoHuTile.position + "; light " + (hand.transform.parent.Find("TableLight").gameObject.activeSelf ? "on" : "off");
+            + xiaoHuTile.position + "; light " + (tableLight.activeSelf ? "on" : "off");
     }
 }
 
@@ -123,6 +124,7 @@ public static class TableScene
         host.cardSprite = Find<MahjongCardSprite>(table, "CardSprite");
         host.wall = Find<CardMountainController>(table, "Wall");
         host.xiaoHu = table.transform.Find("MyHandRig/XiaoHuAnim").GetComponent<MahjongXiaoHuAnimController>();
+        host.tableLight = table.transform.Find("TableLight").gameObject;
         table.SetActive(true);
     }
 

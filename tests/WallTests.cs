@@ -1,21 +1,16 @@
 using UnityEngine;
 using Xunit;
 
+/// <summary>
+/// Job 9 on the host's wall: four rows of 34 tiles (17 positions), laid out as the card_dz prefab is.
+/// </summary>
 public class WallTests
 {
-    public WallTests()
-    {
-        Engine.Reset();
-    }
-
     static bool Shown(CardMountainController m, int row, int slot)
     {
         return m.m_Cards[row][slot].gameObject.activeSelf;
     }
 
-    /// <summary>
-    /// The host's wall: four rows of 34 tiles (17 positions), laid out as the card_dz prefab is.
-    /// </summary>
     [Fact]
     public void HeadAndTailWalkAcrossRows()
     {
