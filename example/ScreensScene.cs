@@ -103,6 +103,8 @@ public static class ScreensScene
         items.cachedObject = new UnityEngine.Object[] { title, avatar };
         LuaPanel luaPanel = panel.AddComponent<LuaPanel>();
         luaPanel.luaModelName = "LoginPanel";
+        // The lists the collect step saves with the panel before a build.
+        luaPanel.CollectAtlasAndFonts(panel.transform);
 
         new GameObject("Tile").AddComponent<MahjongClickEvent>();
 

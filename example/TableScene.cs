@@ -76,13 +76,14 @@ public class TableHost : HostPart
         {
             playing += source.isPlaying ? " " + source.clip.name + " at " + source.volume : "";
         }
-        Transform xiaoHuTile = hand.xiaoHuVirtualParent.GetChild(0);
+        Transform xiaoHu = hand.xiaoHuVirtualParent;
+        string xiaoHuTile = xiaoHu.childCount > 0 ? xiaoHu.GetChild(0).name + " at " + xiaoHu.GetChild(0).position : "none";
         return "table: hand " + hand.transform.childCount + " tiles, sets " + hand.operateCards.Count
             + ", flowers " + flowers + "; 17-slot hand " + fzHand.transform.childCount + " tiles; discards "
             + sea.handAnim.transform.childCount + "; countdown " + compass.countdownRenderers[0].sprite.name
             + compass.countdownRenderers[1].sprite.name + "; seat " + spine.skeletonAnim1[1].AnimationName
-            + "; wall" + rows + "; playing" + playing + "; small-win tile " + xiaoHuTile.name + " at "
-            + xiaoHuTile.position + "; light " + (tableLight.activeSelf ? "on" : "off");
+            + "; wall" + rows + "; playing" + playing + "; small-win tile " + xiaoHuTile
+            + "; light " + (tableLight.activeSelf ? "on" : "off");
     }
 }
 

@@ -134,7 +134,6 @@ public class UpdateTests : IDisposable
         Assert.Equal(Scenes.MainLoading, SceneManager.GetActiveScene().name);
         // JumpNext loaded the scene's bundle; the panel's atlas, font and texture come from it.
         LuaPanel panel = GameObject.Find("UI Root").transform.Find("LoginPanel").GetComponent<LuaPanel>();
-        panel.CollectAtlasAndFonts(panel.transform);
         panel.ReplaceUITextures();
         panel.gameObject.SetActive(true);
         Assert.Equal(128, panel.allUITextures[0].mainTexture.width);
