@@ -248,8 +248,8 @@ public class UpdateManager : MonoBehaviour
             Sprite splashSprite = Sprite.Create(splashTexture, new UnityEngine.Rect(0, 0, splashTexture.width, splashTexture.height), new Vector2(0.5f, 0.5f));
             Bg.sprite = BgSprite;
             TopBg.sprite = splashSprite;
-            bgAssetBundle.Unload(false);
         }
+        bgAssetBundle.Unload(false);
     }
     private void LoadByIO()
     {
@@ -597,7 +597,10 @@ public class UpdateManager : MonoBehaviour
         {
             //使用尽量少的字符来降低网络流量
             WriteTextToDisk(LocalAssetsPath + LocalVersionFileName, head);
-            StartCoroutine(CheckVersion());
+            if (File.Exists(LocalAssetsPath + LocalVersionFileName))
+            {
+                StartCoroutine(CheckVersion());
+            }
             yield break;
         }
 
@@ -655,7 +658,7 @@ public class UpdateManager : MonoBehaviour
             StartCoroutine(CheckVersion());
             yield break;
         }
-        byte[] streamingAssetsVersionBytes = www.bytes;
+        streamingAssetsVersionBytes = www.bytes;
         //加载错误，为了不再不次出现加载失败的问题，将该资源释放，下次可以正常加载了。
         if (www.assetBundle != null)
         {
@@ -783,7 +786,7 @@ public class UpdateManager : MonoBehaviour
 				}
                 if (isShowPercentage)
                 {
-                    ShowTotalProgressLabel(((float)curPlatLoadSize / (float)platTotalSize * 100f).ToString("%"));
+                    ShowTotalProgressLabel(((float)curPlatLoadSize / (float)platTotalSize).ToString("%"));
                     ShowFileSizeLabel(string.Format("{0} M/{1} M", (curPlatLoadSize / (float)1024 / 1024).ToString("f2"), (platTotalSize / (float)1024 / 1024).ToString("f2")));
                 }
                 else
@@ -1033,7 +1036,7 @@ public class UpdateManager : MonoBehaviour
                 yield break;
             }
 
-			streamingAssetsVersionBytes = (www.assetBundle.mainAsset as TextAsset).bytes;
+			streamingAssetsVersionBytes = (www.assetBundle != null) ? (www.assetBundle.mainAsset as TextAsset).bytes : www.bytes;
 
             //加载错误，为了不再不次出现加载失败的问题，将该资源释放，下次可以正常加载了。
             if (www.assetBundle != null)
@@ -1245,12 +1248,13 @@ public class UpdateManager : MonoBehaviour
             return;
         }
        
+        FileStream stream = null;
         try
         {
             CheckDirectory(Path.GetDirectoryName(str_path));
             //在文件尾追加内容，不会重新写文件
             //文件不存在会自动创建，存在时会在文档尾部继续写
-            FileStream stream = new FileStream(str_path, System.IO.FileMode.Append);
+            stream = new FileStream(str_path, System.IO.FileMode.Append);
             StreamWriter writer = new StreamWriter(stream);
             writer.Write(content);
 
@@ -1263,6 +1267,13 @@ public class UpdateManager : MonoBehaviour
         catch (Exception ex)
         {
             Debug.LogException(ex);
+        }
+        finally
+        {
+            if (stream != null)
+            {
+                stream.Close();
+            }
         }
     }
 

@@ -192,4 +192,33 @@ public class UpdateTests : IDisposable
         Assert.Equal(new[] { "http://127.0.0.1/new.apk" }, Application.openedUrls);
         Assert.False(update.confirmView.activeSelf);
     }
+
+    [Fact]
+    public void AnUnwritableLocalFileListEndsInTheConfirmView()
+    {
+        Server("1", "2", Row("a.txt", "a"));
+        Directory.CreateDirectory(Path.Combine(dir, "persistent", "AssetBundles", "Android_files.dat"));
+
+        Run("server", ConfirmShown);
+        Assert.Equal("文件写入失败，请重启游戏后再试。", UpdateManager.Instance.confirmContent.text);
+    }
+
+    [Fact]
+    public void CheckNormalCopiesAPlainTextStreamingFileList()
+    {
+        Server("2", "2", "");
+        Put("streaming", "Android_version.txt", "3");
+        Put("streaming", "Android_files.txt", "filename,md5text,fileSize\n" + Row("d.txt", "d"));
+        Run("server", ConfirmShown);
+
+        UpdateManager update = UpdateManager.Instance;
+        update.StartCoroutine(update.CheckNormal());
+        for (int i = 0; i < 100 && !File.Exists(Path.Combine(dir, "persistent", "AssetBundles", "Android_files.dat")); i++)
+        {
+            Engine.Step(Host.FrameTime);
+            Thread.Sleep(2);
+        }
+        Assert.Equal("3", Local("Android_version.txt"));
+        Assert.Equal("filename,md5text,fileSize\n" + Row("d.txt", "d"), Local("Android_files.dat"));
+    }
 }
