@@ -73,8 +73,8 @@ public class WebTests : IDisposable
         Assert.Equal("GET ?a=1&b=x|||", Got());
         Assert.Equal(true, Lua("return gotSvc == get and get.id > 0"));
 
-        Lua("Web.New(mono, 1, url .. '/echo', 'a=1&b=x y', ok, fail):StartService()");
-        Assert.Equal("POST |application/x-www-form-urlencoded||a=1&b=x+y", Got());
+        Lua("Web.New(mono, 1, url .. '/echo', 'a=1&b=x y==', ok, fail):StartService()");
+        Assert.Equal("POST |application/x-www-form-urlencoded||a=1&b=x+y%3d%3d", Got());
     }
 
     [Fact]
@@ -145,6 +145,17 @@ public class WebTests : IDisposable
             post:RegisterBufferCallback(ok)
             post:StartService()");
         Assert.Equal("POST |application/x-www-form-urlencoded|t2|a=1&b=2&c=%d6%d0RAW", Got());
+    }
+
+    [Fact]
+    public void WebRequestFormPostKeepsTheWholeValueAndBuildFormDataAddsLaterFieldsOnce()
+    {
+        Lua(@"local post = Request.New(mono, 1, url .. '/echo', 'a=x==', fail)
+            post:AddStringFormData('b', '2')
+            post:BuildFormData()
+            post:RegisterTextCallback(ok)
+            post:StartService()");
+        Assert.Equal("POST |application/x-www-form-urlencoded||a=x%3d%3d&b=2", Got());
     }
 
     [Fact]

@@ -32,6 +32,8 @@ namespace LuaFramework {
         private LuaFunction _SuccessBufferCallback;
         //POST使用
         private WWWForm _form;
+        //CreatePost里由表单生成的上传数据
+        private UploadHandler _formUploadHandler;
         //超时时间
         public int customTimeOut = 20;//20秒超时 单位为秒
 
@@ -173,7 +175,7 @@ namespace LuaFramework {
                 string[] args = _paramString.Split('&');
                 for(int i = 0; i < args.Length; i++) {
                     if(!string.IsNullOrEmpty(args[i])) {
-                        string[] values = args[i].Split('=');
+                        string[] values = args[i].Split(new char[] { '=' }, 2);
                         if(values != null && values.Length > 1) {
                             form.AddField(values[0], values[1]);
                         }
@@ -185,8 +187,9 @@ namespace LuaFramework {
             }
 
             // UnityWebRequest.Post encodes the form at this point. Fields added later reach the
-            // body only through BuildFormData or OnlyBuildFormData.
+            // body only through BuildFormData or OnlyBuildFormData, which both replace this body.
             webRequest = UnityWebRequest.Post(serviceUrl, form);
+            _formUploadHandler = webRequest.uploadHandler;
         }
 
         public void CreatePostOnly(string serviceUrl) {
@@ -273,6 +276,7 @@ namespace LuaFramework {
         public void BuildFormData() {
             // Appends the form to whatever body is already set. The form bytes go first and the
             // existing upload data after, so 10 form bytes plus a 5-byte body give a 15-byte body.
+            // A body that CreatePost built from this form is replaced, not appended to.
             // An empty form leaves the upload handler unchanged.
             byte[] b = null;
             if(form != null) {
@@ -287,7 +291,7 @@ namespace LuaFramework {
             }
 
             if(b != null) {
-                if(webRequest.uploadHandler != null && webRequest.uploadHandler.data != null && webRequest.uploadHandler.data.Length > 0) {
+                if(webRequest.uploadHandler != null && webRequest.uploadHandler != _formUploadHandler && webRequest.uploadHandler.data != null && webRequest.uploadHandler.data.Length > 0) {
                     if(b != null) {
                         //合并新的数据
                         byte[] combinByte = new byte[b.Length + webRequest.uploadHandler.data.Length];
@@ -343,7 +347,7 @@ namespace LuaFramework {
             else {
                 ClientLogger.Info("====> get error with : " + webRequest.error + " " + webRequest.url + " ");
                 if("Request timeout".Contains(webRequest.error)) {
-                    _FailedCallBack.Call(99999, this);
+                    _FailedCallBack?.Call(99999, this);
                 }
                 else {
                     // Only the first word of the error text is checked: "401" gives 401, text
@@ -351,13 +355,13 @@ namespace LuaFramework {
                     // 200.
                     string[] error = webRequest.error.Split(' ');
                     if(error[0].Equals("401")) {
-                        _FailedCallBack.Call(401, this);
+                        _FailedCallBack?.Call(401, this);
                     }
                     else if(error[0].Contains("404") || error[0].StartsWith("java")) {
-                        _FailedCallBack.Call(404, this);
+                        _FailedCallBack?.Call(404, this);
                     }
                     else {
-                        _FailedCallBack.Call(200, this);
+                        _FailedCallBack?.Call(200, this);
                     }
                 }
                 Dispose();

@@ -163,7 +163,7 @@ namespace LuaFramework {
                     string[] args = _paramString.Split('&');
                     for(int i = 0; i < args.Length; i++) {
                         if(!string.IsNullOrEmpty(args[i])) {
-                            string[] values = args[i].Split('=');
+                            string[] values = args[i].Split(new char[] { '=' }, 2);
                             if(values != null && values.Length > 1) {
                                 form.AddField(values[0], values[1]);
                             } else {
