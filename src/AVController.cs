@@ -76,9 +76,9 @@ public class AVController : MonoBehaviour
                 DisplayUGUI display = AVGUI.GetComponent<DisplayUGUI>();
                 // Height over width, so a 1280x720 video gives 0.5625.
                 float size =  mp.Info.GetVideoHeight()*1.0f/mp.Info.GetVideoWidth();
-                // In an 800x600 panel that example puts the button at (400, 168.75), the right
+                // In an 800x600 panel that example puts the button at (400, 225), the right
                 // edge at the video's scaled top.
-                Vector3 BtnPos = new Vector3(display.GetComponent<RectTransform>().sizeDelta.x / 2f, display.GetComponent<RectTransform>().sizeDelta.y / 2f* size,0);
+                Vector3 BtnPos = new Vector3(display.GetComponent<RectTransform>().sizeDelta.x / 2f, display.GetComponent<RectTransform>().sizeDelta.x / 2f* size,0);
                 GameObject btn = AVGUI.transform.Find("Button").transform.gameObject;
                 btn.transform.localPosition = BtnPos;
                 break;

@@ -41,9 +41,11 @@ public class CCustomizeIcon : MonoBehaviour {
             byte[] arr = Convert.FromBase64String(tmp);
             // The 1x1 size is temporary; LoadImage resizes the texture to the decoded image.
             Texture2D texture = new Texture2D(1, 1);
-            texture.LoadImage(arr);
-            if (texture != null) {
+            if (texture.LoadImage(arr)) {
                 LuaBindingManager.Instance.CallFunction("UIMainMenuGW.OnGetTexture", texture);
+            }
+            else {
+                Debug.LogError("LoadImage failed");
             }
         }
         catch (Exception ex) {
@@ -57,9 +59,9 @@ public class CCustomizeIcon : MonoBehaviour {
         // malformed input throws.
         byte[] arr = Convert.FromBase64String(str);
         Texture2D texture = new Texture2D(1, 1);
-        texture.LoadImage(arr);
+        bool loaded = texture.LoadImage(arr);
         Debug.Log("td1 = " + texture);
-        if (texture != null) {
+        if (loaded) {
             LuaBindingManager.Instance.CallFunction("UIMainMenuGW.OnGetTexture", texture);
             Debug.Log("td2 = " + texture);
         }

@@ -25,9 +25,10 @@ public class SystemInfoViewController : MonoBehaviour
 	void Update()
 	{
 		float currentTime = Time.realtimeSinceStartup;
+		bool timeDue = currentTime - lastTimeUpdate >= timeUpdateInterval;
 
 		// 更新时间显示
-		if(timeLabel != null && currentTime - lastTimeUpdate >= timeUpdateInterval)
+		if(timeLabel != null && timeDue)
 		{
 			lastTimeUpdate = currentTime; 
 			timeLabel.text = MobileToolsController.Instance.handler.getCurrentTime(timeFormat);
@@ -65,9 +66,9 @@ public class SystemInfoViewController : MonoBehaviour
 			batteryPowerSprite.fillAmount = MobileToolsController.Instance.handler.getBatteryPower();
 		}
 
-		// Shares lastTimeUpdate with the clock, so when both run, whichever updates first delays
-		// the other until the next interval.
-		if(isTestMode && currentTime - lastTimeUpdate >= timeUpdateInterval)
+		// timeDue is read before the clock resets lastTimeUpdate, so when both run they update in
+		// the same frame.
+		if(isTestMode && timeDue)
 		{
 			lastTimeUpdate = currentTime;
 			string testInfo = MobileToolsController.Instance.handler.getCurrentTime(timeFormat) + "\n";

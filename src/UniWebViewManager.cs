@@ -66,12 +66,17 @@ public class UniWebViewManager : MonoBehaviour
         ///创建webview
         UniWeb.initNuiWebView(url, width, height);
         ///然后绑定监听
+        // Each is removed first, so opening again without CloseNuiWebView does not attach it twice.
+        UniWeb.OnPageStarted -= this._webView_OnPageStarted;
         UniWeb.OnPageStarted += this._webView_OnPageStarted;
         //web view did finish load event
+        UniWeb.OnPageFinished -= this._webView_OnPageFinished;
         UniWeb.OnPageFinished += this._webView_OnPageFinished;
         //web view did fail load event
+        UniWeb.OnPageErrorReceived -= this._webView_OnPageErrorReceived;
         UniWeb.OnPageErrorReceived += this._webView_OnPageErrorReceived;
         //web view did receive a message event
+        UniWeb.OnMessageReceived -= this._webView_OnMessageReceived;
         UniWeb.OnMessageReceived += this._webView_OnMessageReceived;
         SetBackButtonEnabled(false);
         Debug.Log("读取URL" + url);

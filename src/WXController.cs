@@ -47,7 +47,7 @@ public class WXController : MonoBehaviour {
     {
         string url = string.Format("https://api.weixin.qq.com/sns/oauth2/access_token?appid={0}&secret={1}&code={2}&grant_type=authorization_code",
                                      APP_ID, APP_SECRET, code);
-        WWW www = new WWW(url);
+        using WWW www = new WWW(url);
         yield return www;
 
         if (string.IsNullOrEmpty(www.error))
@@ -65,7 +65,6 @@ public class WXController : MonoBehaviour {
 
                 StartCoroutine(getUserInfo(openid, access_token));
             }
-            www.Dispose();
         }
         else
         {
@@ -83,7 +82,7 @@ public class WXController : MonoBehaviour {
     public IEnumerator checkAccessToken(string openid, string access_token)
     {
         string url = string.Format("https://api.weixin.qq.com/sns/auth?access_token={0}&openid={1}", access_token, openid);
-        WWW www = new WWW(url);
+        using WWW www = new WWW(url);
         yield return www;
 
         if (string.IsNullOrEmpty(www.error))
@@ -107,7 +106,6 @@ public class WXController : MonoBehaviour {
                 wxHandler.showToast("\t检验失败，请稍后再试。");
                 Debug.Log(www.text);
             }
-            www.Dispose();
         }
         else
         {
@@ -125,7 +123,7 @@ public class WXController : MonoBehaviour {
     {
         string url = string.Format("https://api.weixin.qq.com/sns/userinfo?access_token={0}&openid={1}",
                                      access_token, openid);
-        WWW www = new WWW(url);
+        using WWW www = new WWW(url);
         yield return www;
 
         if (string.IsNullOrEmpty(www.error))
@@ -147,7 +145,6 @@ public class WXController : MonoBehaviour {
                 string unionid = dictionary["unionid"].ToString();    //用户统一标识。针对一个微信开放平台帐号下的应用，同一用户的unionid是唯一的。
                 LuaFramework.LuaBindingManager.Instance.CallFunction("LuaWxController", "LoginSuccess", nickname, sex, province, city, country, headimgurl, unionid);
             }
-            www.Dispose();
         }
         else
         {

@@ -144,7 +144,7 @@ public class MediaTests : IDisposable
         Assert.True(av.AVGUI.activeSelf && button.activeSelf && av.isLiving());
         Assert.Equal(Vector3.zero, button.transform.localPosition);
         Engine.Step(0.02f);
-        Assert.Equal(new Vector3(400f, 168.75f, 0f), button.transform.localPosition);
+        Assert.Equal(new Vector3(400f, 225f, 0f), button.transform.localPosition);
 
         Lua("AVController.Instance:SetAVUIPos(30, -20) AVController.Instance:SetRect(640, 360)");
         Assert.Equal(new Vector3(30f, -20f, 0f), av.AVGUI.transform.localPosition);

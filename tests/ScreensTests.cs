@@ -210,7 +210,7 @@ public class ScreensTests : IDisposable
     }
 
     [Fact]
-    public void TestModeSetFromLuaShowsTheReadingsWhenNoClockTakesTheInterval()
+    public void TestModeSetFromLuaShowsTheReadingsBesideTheClock()
     {
         UnityPlayer.currentActivity.wifiStrength = 2;
         UnityPlayer.currentActivity.signalLevel = 4;
@@ -219,9 +219,6 @@ public class ScreensTests : IDisposable
         mgr.getLuaState()["statusBar"] = info;
         Lua("statusBar.isTestMode = true");
         Engine.Step(10f);
-        Assert.Equal("", info.testLabel.text);
-        Lua("statusBar.timeLabel = nil");
-        Engine.Step(1.5f);
         Assert.EndsWith("\nWIFI Level : 2\nSignal Level : 4\nBatteryPower : 0.5", info.testLabel.text);
     }
 
