@@ -58,7 +58,7 @@ public class FZMahjongCardController : YuBehaviour
 
     /// <summary>
     /// Number of claimed sets shown. It indexes operateOffset, so it must stay below
-    /// operateOffset.Length (5). ChangeLastCardIndex increments it without a bound check.
+    /// operateOffset.Length (6): a sixteen-tile hand can claim five sets.
     /// </summary>
     public int operateCardsCount = 0;
 
@@ -68,7 +68,7 @@ public class FZMahjongCardController : YuBehaviour
     /// Extra shift applied to every hand slot, one entry per claimed-set count, so the hand slides
     /// as sets are laid down.
     /// </summary>
-    public Vector3[] operateOffset = new Vector3[5];
+    public Vector3[] operateOffset = new Vector3[6];
 
     public Transform[] operateParents = new Transform[4];
 
@@ -101,6 +101,7 @@ public class FZMahjongCardController : YuBehaviour
     public bool startQueue = false;
     [NoToLua]
     public bool movingAnim;
+    private Transform movingCard;
     private ParticleSystem m_particleSystem;
     private bool isBuhua;
 
@@ -215,7 +216,8 @@ public class FZMahjongCardController : YuBehaviour
 
     /// <summary>
     /// Called when a set is claimed. It drops subValue tiles from the hand and moves to the next
-    /// operateOffset entry. After 5 calls operateOffset[operateCardsCount] is out of range.
+    /// operateOffset entry; there is one for each count up to five, the most sets a sixteen-tile
+    /// hand can claim.
     /// </summary>
     public void ChangeLastCardIndex(int subValue)
     {
@@ -247,8 +249,8 @@ public class FZMahjongCardController : YuBehaviour
     /// <summary>
     /// Random-looking discard. About half the time another random slot moveIndex is removed and the
     /// tiles between it and endIndex slide over to close the gap. Otherwise the tile at endIndex
-    /// itself is removed. The drawn tile then flies in to endIndex. This always moves in world
-    /// space, even when useLocal is set.
+    /// itself is removed. The drawn tile then flies in to endIndex. This moves in world space, so
+    /// with useLocal the slots are turned into world positions first.
     /// </summary>
     public IEnumerator MoveCard(int endIndex, float time)
     {
@@ -266,23 +268,23 @@ public class FZMahjongCardController : YuBehaviour
             ReleaseGameObject(cardObjs[endIndex].gameObject);
         }
         // Slot 16 is taken out of the array at once, so ResetCardUp and SetSelectCard skip the
-        // flying tile while it is moving.
-        Transform obj16Tf = cardObjs[16];
+        // flying tile while it is moving; movingCard keeps it for ClearHandCard.
+        Transform obj16Tf = movingCard = cardObjs[16];
         cardObjs[16] = null;
 
         yield return new WaitForSeconds(time);
 
         // Three steps: lift to 0.03 above the drawn-tile spot, move above endIndex, then drop onto
         // it. The speed is 1 unit per second in world space.
-        Vector3 endPos = cardPosition[lastCardIndex - 1] + (cardPosition[16] - cardPosition[15]) +
-                         new Vector3(0, 0.03f, 0) + operateOffset[operateCardsCount];
+        Vector3 endPos = SlotToWorld(cardPosition[lastCardIndex - 1] + (cardPosition[16] - cardPosition[15]) +
+                         new Vector3(0, 0.03f, 0) + operateOffset[operateCardsCount]);
         while (obj16Tf.position != endPos)
         {
             obj16Tf.position = Vector3.MoveTowards(obj16Tf.position, endPos, Time.deltaTime * 1f);
             yield return 0;
         }
 
-        endPos = cardPosition[endIndex] + operateOffset[operateCardsCount] + new Vector3(0, 0.03f, 0);
+        endPos = SlotToWorld(cardPosition[endIndex] + operateOffset[operateCardsCount] + new Vector3(0, 0.03f, 0));
         while (obj16Tf.position != endPos)
         {
             obj16Tf.position = Vector3.MoveTowards(obj16Tf.position, endPos, Time.deltaTime * 1f);
@@ -295,14 +297,14 @@ public class FZMahjongCardController : YuBehaviour
             // left, and endIndex is then free for the drawn tile.
             if (moveIndex < endIndex)
             {
-                Vector3 moveEndPos = cardPosition[moveIndex] + operateOffset[operateCardsCount];
+                Vector3 moveEndPos = SlotToWorld(cardPosition[moveIndex] + operateOffset[operateCardsCount]);
                 while (cardObjs[moveIndex + 1].position != moveEndPos)
                 {
                     for (int i = moveIndex + 1; i <= endIndex; i++)
                     {
                         cardObjs[i].position =
                             Vector3.MoveTowards(cardObjs[i].position,
-                                cardPosition[i - 1] + operateOffset[operateCardsCount],
+                                SlotToWorld(cardPosition[i - 1] + operateOffset[operateCardsCount]),
                                 Time.deltaTime * 1f);
                     }
 
@@ -318,7 +320,7 @@ public class FZMahjongCardController : YuBehaviour
             }
             else if (moveIndex > endIndex)
             {
-                Vector3 moveEndPos = cardPosition[endIndex + 1] + operateOffset[operateCardsCount];
+                Vector3 moveEndPos = SlotToWorld(cardPosition[endIndex + 1] + operateOffset[operateCardsCount]);
                 // Loops until the tile at endIndex reaches its new spot. All tiles move the same
                 // distance at the same speed, so they arrive together.
                 while (cardObjs[endIndex].position != moveEndPos)
@@ -327,7 +329,7 @@ public class FZMahjongCardController : YuBehaviour
                     {
                         cardObjs[i].position =
                             Vector3.MoveTowards(cardObjs[i].position,
-                                cardPosition[i + 1] + operateOffset[operateCardsCount],
+                                SlotToWorld(cardPosition[i + 1] + operateOffset[operateCardsCount]),
                                 Time.deltaTime * 1f);
                     }
 
@@ -342,7 +344,7 @@ public class FZMahjongCardController : YuBehaviour
             }
         }
 
-        endPos = cardPosition[endIndex] + operateOffset[operateCardsCount];
+        endPos = SlotToWorld(cardPosition[endIndex] + operateOffset[operateCardsCount]);
         while (obj16Tf.position != endPos)
         {
             obj16Tf.position = Vector3.MoveTowards(obj16Tf.position, endPos, Time.deltaTime * 1f);
@@ -355,6 +357,12 @@ public class FZMahjongCardController : YuBehaviour
 
         moveCardCoroutine = null;
         movingAnim = false;
+    }
+
+    [NoToLua]
+    Vector3 SlotToWorld(Vector3 slotPosition)
+    {
+        return useLocal ? transform.TransformPoint(slotPosition) : slotPosition;
     }
 
     /// <summary>
@@ -442,8 +450,7 @@ public class FZMahjongCardController : YuBehaviour
 
     /// <summary>
     /// Toggles one tile up or down without lowering the others, so several can be raised at once.
-    /// The y == 0 test treats any tile whose y is not exactly 0 as raised, so it only works when
-    /// rest height is 0.
+    /// A tile at its rest height is raised; a tile at any other height is put back to rest.
     /// </summary>
     public void SetSelectCardBeforeReady(int index)
     {
@@ -454,7 +461,7 @@ public class FZMahjongCardController : YuBehaviour
         {
             if (useLocal)
             {
-                if (this.cardObjs[index - 1].localPosition.y == 0)
+                if (this.cardObjs[index - 1].localPosition.y == (cardPosition[index - 1] + operateOffset[operateCardsCount]).y)
                 {
                     this.cardObjs[index - 1].localPosition = cardPosition[index - 1] + upOffset + operateOffset[operateCardsCount];
                 }
@@ -466,7 +473,7 @@ public class FZMahjongCardController : YuBehaviour
             }
             else
             {
-                if (this.cardObjs[index - 1].position.y == 0)
+                if (this.cardObjs[index - 1].position.y == (cardPosition[index - 1] + operateOffset[operateCardsCount]).y)
                 {
                     this.cardObjs[index - 1].position = cardPosition[index - 1] + upOffset + operateOffset[operateCardsCount];
                 }
@@ -481,7 +488,8 @@ public class FZMahjongCardController : YuBehaviour
         {
             if (useLocal)
             {
-                if (this.cardObjs[16].localPosition.y == 0)
+                if (this.cardObjs[16].localPosition.y == (cardPosition[lastCardIndex - 1] +
+                    (cardPosition[16] - cardPosition[15]) + operateOffset[operateCardsCount]).y)
                 {
                     this.cardObjs[16].localPosition = cardPosition[lastCardIndex - 1] +
                         (cardPosition[16] - cardPosition[15]) + upOffset + operateOffset[operateCardsCount];
@@ -495,7 +503,8 @@ public class FZMahjongCardController : YuBehaviour
             else
             {
 
-                if (this.cardObjs[16].position.y == 0)
+                if (this.cardObjs[16].position.y == (cardPosition[lastCardIndex - 1] +
+                    (cardPosition[16] - cardPosition[15]) + operateOffset[operateCardsCount]).y)
                 {
                     this.cardObjs[16].position = cardPosition[lastCardIndex - 1] +
                         (cardPosition[16] - cardPosition[15]) + upOffset + operateOffset[operateCardsCount];
@@ -665,6 +674,7 @@ public class FZMahjongCardController : YuBehaviour
         {
             StopCoroutine(moveCardCoroutine);
             moveCardCoroutine = null;
+            movingAnim = false;
         }
         lastCardIndex = 16;
         for (int i = transform.childCount - 1; i >= 0;)
@@ -680,6 +690,8 @@ public class FZMahjongCardController : YuBehaviour
         {
             StopCoroutine(moveCardCoroutine);
             moveCardCoroutine = null;
+            movingAnim = false;
+            ReleaseGameObject(movingCard.gameObject);
         }
         for (int i = 0; i < cardObjs.Length; i++)
         {

@@ -286,6 +286,7 @@ public class MahjongCardController : YuBehaviour {
 
     [NoToLua]
     public bool movingAnim;
+    Transform movingCard;
 
     /// <summary>
     /// Called when a set is claimed from the hand. subValue is the number of tiles removed (e.g. 3
@@ -352,15 +353,15 @@ public class MahjongCardController : YuBehaviour {
             ReleaseGameObject(cardObjs[endIndex].gameObject);
         }
 
-        Transform obj13Tf = cardObjs[13];
+        Transform obj13Tf = movingCard = cardObjs[13];
         // The slot is cleared before yielding, so ResetCardUp and SendCard ignore the drawn tile
-        // while it is moving.
+        // while it is moving; movingCard keeps it for ClearHandCard.
         cardObjs[13] = null;
         yield return new WaitForSeconds(time);
 
         //left
-        Vector3 endPos = cardPosition[lastCardIndex-1] + cardPosition[13] - cardPosition[12]
-            + new Vector3(0, 0.03f, 0) + operateOffset[operateCardsCount];
+        Vector3 endPos = SlotToWorld(cardPosition[lastCardIndex-1] + cardPosition[13] - cardPosition[12]
+            + new Vector3(0, 0.03f, 0) + operateOffset[operateCardsCount]);
         // MoveTowards lands exactly on its target, so the exact equality test does end the loop.
         // Speed is 1 world unit per second.
         while (obj13Tf.position != endPos) {
@@ -369,7 +370,7 @@ public class MahjongCardController : YuBehaviour {
         }
 
         //right
-        endPos = cardPosition[endIndex] + operateOffset[operateCardsCount] + new Vector3(0f, 0.03f, 0f);
+        endPos = SlotToWorld(cardPosition[endIndex] + operateOffset[operateCardsCount] + new Vector3(0f, 0.03f, 0f));
         while (obj13Tf.position != endPos)
         {
             obj13Tf.position = Vector3.MoveTowards(obj13Tf.position, endPos, Time.deltaTime * 1f);
@@ -383,14 +384,14 @@ public class MahjongCardController : YuBehaviour {
             // one slot left. Slot endIndex is then free for the drawn tile.
             if (moveIndex < endIndex)
             {
-                Vector3 moveEndPos = cardPosition[moveIndex] + operateOffset[operateCardsCount];
+                Vector3 moveEndPos = SlotToWorld(cardPosition[moveIndex] + operateOffset[operateCardsCount]);
                 // Stops when the first shifted tile arrives. All shifted tiles move the same slot
                 // distance at the same speed, so they arrive together.
                 while (cardObjs[moveIndex + 1].position != moveEndPos)
                 {
                     for (int i = moveIndex + 1; i <= endIndex; i++)
                     {
-                        cardObjs[i].position = Vector3.MoveTowards(cardObjs[i].position, cardPosition[i - 1] + operateOffset[operateCardsCount], Time.deltaTime * 1f);
+                        cardObjs[i].position = Vector3.MoveTowards(cardObjs[i].position, SlotToWorld(cardPosition[i - 1] + operateOffset[operateCardsCount]), Time.deltaTime * 1f);
                     }
 
                     yield return 0;
@@ -405,12 +406,12 @@ public class MahjongCardController : YuBehaviour {
             }
             else if (moveIndex > endIndex)
             {
-                Vector3 moveEndPos = cardPosition[endIndex + 1] + operateOffset[operateCardsCount];
+                Vector3 moveEndPos = SlotToWorld(cardPosition[endIndex + 1] + operateOffset[operateCardsCount]);
                 while (cardObjs[endIndex].position != moveEndPos)
                 {
                     for (int i = endIndex; i < moveIndex; i++)
                     {
-                        cardObjs[i].position = Vector3.MoveTowards(cardObjs[i].position, cardPosition[i + 1] + operateOffset[operateCardsCount], Time.deltaTime * 1f);
+                        cardObjs[i].position = Vector3.MoveTowards(cardObjs[i].position, SlotToWorld(cardPosition[i + 1] + operateOffset[operateCardsCount]), Time.deltaTime * 1f);
                     }
                     yield return 0;
                 }
@@ -424,7 +425,7 @@ public class MahjongCardController : YuBehaviour {
         }
         #endregion
         // Final leg: lowers the drawn tile into its slot.
-        endPos = cardPosition[endIndex] + operateOffset[operateCardsCount];
+        endPos = SlotToWorld(cardPosition[endIndex] + operateOffset[operateCardsCount]);
         while (obj13Tf.position != endPos)
         {
             obj13Tf.position = Vector3.MoveTowards(obj13Tf.position, endPos, Time.deltaTime * 1f);
@@ -438,6 +439,14 @@ public class MahjongCardController : YuBehaviour {
         // Cleared last. ClearCard and ClearHandCard use this handle to stop the move part-way.
         moveCardCoroutine = null;
 		movingAnim = false;
+    }
+
+    /// <summary>
+    /// MoveCard moves in world space; with useLocal the slots are in this transform's space.
+    /// </summary>
+    [NoToLua]
+    Vector3 SlotToWorld(Vector3 slotPosition) {
+        return useLocal ? transform.TransformPoint(slotPosition) : slotPosition;
     }
 
     /// <summary>
@@ -509,8 +518,8 @@ public class MahjongCardController : YuBehaviour {
     }
 
     /// <summary>
-    /// Toggles one tile up or down without touching the others. It relies on the rest height being
-    /// exactly 0: any other y counts as raised.
+    /// Toggles one tile up or down without touching the others. A tile at its rest height is
+    /// raised; a tile at any other height is put back to rest.
     /// </summary>
     public void SetSelectCardBeforeReady(int index) {
         if (index > 0 && index <= 14)
@@ -519,14 +528,14 @@ public class MahjongCardController : YuBehaviour {
             {
                 if (useLocal)
                 {
-                    if (cardObjs[index - 1].localPosition.y == 0)
+                    if (cardObjs[index - 1].localPosition.y == (cardPosition[index - 1] + operateOffset[operateCardsCount]).y)
                         cardObjs[index - 1].localPosition = cardPosition[index - 1] + upOffset + operateOffset[operateCardsCount];
                     else
                         cardObjs[index - 1].localPosition = cardPosition[index - 1] + operateOffset[operateCardsCount];
                 }
                 else
                 {
-                    if (cardObjs[index - 1].position.y == 0)
+                    if (cardObjs[index - 1].position.y == (cardPosition[index - 1] + operateOffset[operateCardsCount]).y)
                         cardObjs[index - 1].position = cardPosition[index - 1] + upOffset + operateOffset[operateCardsCount];
                     else
                         cardObjs[index - 1].position = cardPosition[index - 1] + operateOffset[operateCardsCount];
@@ -536,14 +545,14 @@ public class MahjongCardController : YuBehaviour {
             {
                 if (useLocal)
                 {
-                    if (cardObjs[13].localPosition.y == 0)
+                    if (cardObjs[13].localPosition.y == (cardPosition[lastCardIndex - 1] + cardPosition[13] - cardPosition[12] + operateOffset[operateCardsCount]).y)
                         cardObjs[13].localPosition = cardPosition[lastCardIndex - 1] + cardPosition[13] - cardPosition[12] + upOffset + operateOffset[operateCardsCount];
                     else
                         cardObjs[13].localPosition = cardPosition[lastCardIndex - 1] + cardPosition[13] - cardPosition[12] + operateOffset[operateCardsCount];
                 }
                 else
                 {
-                    if (cardObjs[13].position.y == 0)
+                    if (cardObjs[13].position.y == (cardPosition[lastCardIndex - 1] + cardPosition[13] - cardPosition[12] + operateOffset[operateCardsCount]).y)
                         cardObjs[13].position = cardPosition[lastCardIndex - 1] + cardPosition[13] - cardPosition[12] + upOffset + operateOffset[operateCardsCount];
                     else
                         cardObjs[13].position = cardPosition[lastCardIndex - 1] + cardPosition[13] - cardPosition[12] + operateOffset[operateCardsCount];
@@ -703,6 +712,7 @@ public class MahjongCardController : YuBehaviour {
         if (moveCardCoroutine != null) {
             StopCoroutine(moveCardCoroutine);
             moveCardCoroutine = null;
+            movingAnim = false;
         }
 		lastCardIndex = 13;
 		int childCount = transform.childCount - 1;
@@ -721,6 +731,8 @@ public class MahjongCardController : YuBehaviour {
 		{
 			StopCoroutine(moveCardCoroutine);
 			moveCardCoroutine = null;
+			movingAnim = false;
+			ReleaseGameObject(movingCard.gameObject);
 		}
 		for (int i = 0; i < cardObjs.Length; i++)
 		{

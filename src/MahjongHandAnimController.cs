@@ -91,10 +91,14 @@ public class MahjongHandAnimController : YuBehaviour {
 		Vector3 newPosition = GetNextCardPosition (type);
 		handTransform.position = newPosition;
 
-		// The index and hand position are already advanced, so a null tile still consumes a slot
-		// and leaves playing true.
+		// The index is already advanced, so a null tile (e.g. a queued discard undone by RemoveLast)
+		// still consumes a slot; the hand goes back and the next discard can play.
 		if ((newGoTransform == null))
+		{
+			handTransform.position = resetPosition;
+			playing = false;
 			return;
+		}
 
 		newGoTransform.parent = virtualParent;
 

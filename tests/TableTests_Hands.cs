@@ -120,6 +120,44 @@ public class TableTests_Hands
     }
 
     [Fact]
+    public void Job7_HandAboveTheTableRaisesTilesBeforeReadyAndTakesAFifthSet()
+    {
+        FZMahjongCardController hand = TableScript.Start<FZMahjongCardController>("FZHand", "hand");
+        for (int i = 0; i < 17; i++)
+        {
+            hand.cardPosition[i].y = 0.5f;
+        }
+        TableScript.Lua("for i = 1, 16 do hand:SetCard(i, 'T1', true) end hand:SetSelectCardBeforeReady(2)");
+        Assert.Equal(hand.cardPosition[1] + hand.upOffset, hand.GetIndex(2).position);
+
+        TableScript.Lua("for i = 1, 5 do hand:ChangeLastCardIndex(3) end hand:GetCard('B5')");
+        Assert.Equal(hand.cardPosition[0] + hand.operateOffset[5] + hand.cardPosition[16] - hand.cardPosition[15], hand.GetIndex(17).position);
+    }
+
+    [Fact]
+    public void Job7_LocalBackHandDiscardsInItsOwnSpaceAndClearsMidMove()
+    {
+        FZMahjongCardController hand = TableScript.Start<FZMahjongCardController>("FZHand", "hand");
+        hand.transform.position = new Vector3(0f, 0.5f, 0f);
+        TableScript.Lua("hand.useLocal = true for i = 1, 16 do hand:SetCard(i, 'T1', true) end");
+        UnityEngine.Random.InitState(1);
+        TableScript.Lua("hand:GetCard('T1') hand:SendCard(0.1)");
+        Assert.True(hand.movingAnim);
+        TableScript.Seconds(2f);
+        for (int i = 1; i <= 16; i++)
+        {
+            Assert.Equal(hand.cardPosition[i - 1], hand.GetIndex(i).localPosition);
+        }
+
+        TableScript.Lua("hand:GetCard('T1') hand:SendCard(0.1)");
+        Assert.True(hand.movingAnim);
+        TableScript.Lua("hand:ClearHandCard()");
+        Engine.Step(0.05f);
+        Assert.False(hand.movingAnim);
+        Assert.Equal(0, hand.transform.childCount);
+    }
+
+    [Fact]
     public void BackHandDiscardsMoveTheDrawnTileIntoTheHand()
     {
         MahjongCardController hand = TableScript.Start<MahjongCardController>("MyHand", "hand");

@@ -45,5 +45,11 @@ public class TableTests_Sea
         TableScript.Lua("sea:ResetAll()");
         Assert.Equal(25, sea.cardTransforms.Count);
         Assert.Equal("B9", sea.GetLastCard().name);
+
+        TableScript.Lua("sea:ClearAll() sea:ChuPai('W1', 0) sea:ChuPai('W2', 0) sea:RemoveLast() sea:ChuPai('W3', 0)");
+        TableScript.Seconds(2f);
+        Assert.Equal(hand.resetPosition, hand.handTransform.position);
+        Assert.Same(hand.transform, sea.GetLastCard().parent);
+        Assert.Equal(start + new Vector3(0.03f, 0f, 0f), sea.GetLastCard().position);
     }
 }
