@@ -24,8 +24,8 @@ public class AVController : MonoBehaviour
     {
         // Wired in Awake, so a duplicate destroyed in Start also gets this listener before it
         // goes.
-        var temp = close.GetComponent<Button>();
-        temp.onClick.AddListener(() =>OnCloseClick());
+        var closeButton = close.GetComponent<Button>();
+        closeButton.onClick.AddListener(() =>OnCloseClick());
     }
 
     void Start()
@@ -56,8 +56,8 @@ public class AVController : MonoBehaviour
         // An empty capture, such as an OS string without "API-", counts as supported.
         if (apiLevel != string.Empty)
         {
-            int num = int.Parse(apiLevel);
-            if (num < 21)
+            int level = int.Parse(apiLevel);
+            if (level < 21)
             {
                 return false;
             }
@@ -75,10 +75,10 @@ public class AVController : MonoBehaviour
                 
                 DisplayUGUI display = AVGUI.GetComponent<DisplayUGUI>();
                 // Height over width, so a 1280x720 video gives 0.5625.
-                float size =  mp.Info.GetVideoHeight()*1.0f/mp.Info.GetVideoWidth();
+                float heightRatio =  mp.Info.GetVideoHeight()*1.0f/mp.Info.GetVideoWidth();
                 // In an 800x600 panel that example puts the button at (400, 225), the right
                 // edge at the video's scaled top.
-                Vector3 BtnPos = new Vector3(display.GetComponent<RectTransform>().sizeDelta.x / 2f, display.GetComponent<RectTransform>().sizeDelta.x / 2f* size,0);
+                Vector3 BtnPos = new Vector3(display.GetComponent<RectTransform>().sizeDelta.x / 2f, display.GetComponent<RectTransform>().sizeDelta.x / 2f* heightRatio,0);
                 GameObject btn = AVGUI.transform.Find("Button").transform.gameObject;
                 btn.transform.localPosition = BtnPos;
                 break;
