@@ -157,7 +157,6 @@ public class AVController : MonoBehaviour
     public void SetAVUIPos(float x, float y)
     {
         DisplayUGUI display = AVGUI.GetComponent<DisplayUGUI>();
-        Vector3 curpos = display.GetComponent<RectTransform>().localPosition;
         display.GetComponent<RectTransform>().localPosition = new Vector3(x, y, 0);
     }
 
