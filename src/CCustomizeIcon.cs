@@ -33,12 +33,12 @@ public class CCustomizeIcon : MonoBehaviour {
             Debug.Log("str64 = " + str64);
             // Strips percent signs and commas, and turns spaces back into '+', which URL-style
             // transport turns into spaces.
-            string tmp = str64.Trim().Replace("%", string.Empty).Replace(",", string.Empty).Replace(" ", "+");
+            string base64 = str64.Trim().Replace("%", string.Empty).Replace(",", string.Empty).Replace(" ", "+");
             // Base64 length must be a multiple of 4; e.g. length 10 gets two '=' to reach 12.
-            if (tmp.Length % 4 > 0) {
-                tmp = tmp.PadRight(tmp.Length + 4 - tmp.Length % 4, '=');
+            if (base64.Length % 4 > 0) {
+                base64 = base64.PadRight(base64.Length + 4 - base64.Length % 4, '=');
             }
-            byte[] arr = Convert.FromBase64String(tmp);
+            byte[] arr = Convert.FromBase64String(base64);
             // The 1x1 size is temporary; LoadImage resizes the texture to the decoded image.
             Texture2D texture = new Texture2D(1, 1);
             if (texture.LoadImage(arr)) {
