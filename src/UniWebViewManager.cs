@@ -179,19 +179,19 @@ public class UniWebViewManager : MonoBehaviour
             // rather than passed to Lua.
             if (message.Args.Count ==2)
             {
-                int id = 0;
+                int matchedKeys = 0;
                 foreach ( string key in message.Args.Keys)
                 {
                     if (string.Equals(key, "key"))
                     {
-                        id++;
+                        matchedKeys++;
                     }
                     else if(string.Equals(key, "value"))
                     {
-                        id++;
+                        matchedKeys++;
                     }
                 }
-                if(id==2)
+                if(matchedKeys==2)
                 {
                     Debug.Log("js返回消息direction：" + message.Args["key"]);
                     Debug.Log("js返回消息distance：" + message.Args["value"]);
