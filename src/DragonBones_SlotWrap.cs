@@ -73,9 +73,9 @@ public class DragonBones_SlotWrap
 			DragonBones.Slot slot = (DragonBones.Slot)LuaInterface.ToLua.CheckObject(L, 1, typeof(DragonBones.Slot));
 			// luaL_checknumber returns a double, and the cast to float drops precision before the
 			// value reaches the slot.
-			float param = (float)LuaInterface.LuaDLL.luaL_checknumber(L, 2);
-			float param2 = (float)LuaInterface.LuaDLL.luaL_checknumber(L, 3);
-			bool b = slot.ContainsPoint(param, param2);
+			float x = (float)LuaInterface.LuaDLL.luaL_checknumber(L, 2);
+			float y = (float)LuaInterface.LuaDLL.luaL_checknumber(L, 3);
+			bool b = slot.ContainsPoint(x, y);
 			LuaInterface.LuaDLL.lua_pushboolean(L, b);
 			result = 1;
 		}
@@ -96,16 +96,16 @@ public class DragonBones_SlotWrap
 			// count is exact, so none of the Point arguments can be left out.
 			LuaInterface.ToLua.CheckArgsCount(L, 8);
 			DragonBones.Slot slot = (DragonBones.Slot)LuaInterface.ToLua.CheckObject(L, 1, typeof(DragonBones.Slot));
-			float param = (float)LuaInterface.LuaDLL.luaL_checknumber(L, 2);
-			float param2 = (float)LuaInterface.LuaDLL.luaL_checknumber(L, 3);
-			float param3 = (float)LuaInterface.LuaDLL.luaL_checknumber(L, 4);
-			float param4 = (float)LuaInterface.LuaDLL.luaL_checknumber(L, 5);
+			float xA = (float)LuaInterface.LuaDLL.luaL_checknumber(L, 2);
+			float yA = (float)LuaInterface.LuaDLL.luaL_checknumber(L, 3);
+			float xB = (float)LuaInterface.LuaDLL.luaL_checknumber(L, 4);
+			float yB = (float)LuaInterface.LuaDLL.luaL_checknumber(L, 5);
 			// Each Point argument is type-checked against DragonBones.Point and passed through as
 			// given.
-			DragonBones.Point param5 = (DragonBones.Point)LuaInterface.ToLua.CheckObject(L, 6, typeof(DragonBones.Point));
-			DragonBones.Point param6 = (DragonBones.Point)LuaInterface.ToLua.CheckObject(L, 7, typeof(DragonBones.Point));
-			DragonBones.Point param7 = (DragonBones.Point)LuaInterface.ToLua.CheckObject(L, 8, typeof(DragonBones.Point));
-			int i = slot.IntersectsSegment(param, param2, param3, param4, param5, param6, param7);
+			DragonBones.Point intersectionPointA = (DragonBones.Point)LuaInterface.ToLua.CheckObject(L, 6, typeof(DragonBones.Point));
+			DragonBones.Point intersectionPointB = (DragonBones.Point)LuaInterface.ToLua.CheckObject(L, 7, typeof(DragonBones.Point));
+			DragonBones.Point normalRadians = (DragonBones.Point)LuaInterface.ToLua.CheckObject(L, 8, typeof(DragonBones.Point));
+			int i = slot.IntersectsSegment(xA, yA, xB, yB, intersectionPointA, intersectionPointB, normalRadians);
 			// The integer result goes back to Lua unchanged. It is the only value returned.
 			LuaInterface.LuaDLL.lua_pushinteger(L, i);
 			result = 1;
