@@ -85,7 +85,7 @@ public class LuaMicrophoneControllerWrap
 			LuaMicrophoneController luaMicrophoneController = (LuaMicrophoneController)ToLua.CheckObject(L, 1, typeof(LuaMicrophoneController));
 			// Argument 2 must be an AudioClip; any other type raises a Lua error before
 			// PlayAudioClip runs.
-			AudioClip clip = (AudioClip)((UnityEngine.Object)ToLua.CheckUnityObject(L, 2, typeof(AudioClip)));
+			AudioClip clip = (AudioClip)ToLua.CheckUnityObject(L, 2, typeof(AudioClip));
 			luaMicrophoneController.PlayAudioClip(clip);
 			result = 0;
 		}
@@ -373,7 +373,7 @@ public class LuaMicrophoneControllerWrap
 			LuaMicrophoneController luaMicrophoneController = (LuaMicrophoneController)ToLua.CheckObject(L, 1, typeof(LuaMicrophoneController));
 			// The other argument must also be a LuaMicrophoneController; any other component type
 			// raises a Lua error.
-			LuaMicrophoneController other = (LuaMicrophoneController)((UnityEngine.Object)ToLua.CheckUnityObject(L, 2, typeof(LuaMicrophoneController)));
+			LuaMicrophoneController other = (LuaMicrophoneController)ToLua.CheckUnityObject(L, 2, typeof(LuaMicrophoneController));
 			luaMicrophoneController.PlayClipFromOther(other);
 			result = 0;
 		}
