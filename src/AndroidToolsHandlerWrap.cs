@@ -71,7 +71,7 @@ public class AndroidToolsHandlerWrap
 			float batteryPower = androidToolsHandler.getBatteryPower ();
 			// The float is widened to double for Lua's number type. The widening is exact, so
 			// 0.75f arrives as 0.75.
-			LuaDLL.lua_pushnumber (L, (double)batteryPower);
+			LuaDLL.lua_pushnumber (L, batteryPower);
 			result = 1;
 		} catch (Exception e) {
 			result = LuaDLL.toluaL_exception (L, e, null);
