@@ -27,10 +27,10 @@ public class MobileToolsControllerWrap
 		int result;
 		try
 		{
-			int num = LuaDLL.lua_gettop(L);
+			int count = LuaDLL.lua_gettop(L);
 			// Only the zero-argument constructor is exposed. Any argument raises a Lua error
 			// instead of being ignored.
-			if (num == 0)
+			if (count == 0)
 			{
 				MobileToolsController o = new MobileToolsController();
 				ToLua.PushObject(L, o);
