@@ -15,8 +15,7 @@ public class NGUIEventHandler : MonoBehaviour
 	/// </summary>
 	public void InitIfNeed()
 	{
-		bool flag = this.trigger == null;
-		if (flag)
+		if (this.trigger == null)
 		{
 			this.trigger = base.GetComponent<UIEventTrigger>();
 		}
@@ -25,8 +24,7 @@ public class NGUIEventHandler : MonoBehaviour
 	public void OnHover(bool isOver)
 	{
 		this.InitIfNeed();
-		bool flag = isOver;
-		if (flag)
+		if (isOver)
 		{
 			EventDelegate.Execute(this.trigger.onHoverOver);
 		}
@@ -39,8 +37,7 @@ public class NGUIEventHandler : MonoBehaviour
 	public void OnPress(bool pressed)
 	{
 		this.InitIfNeed();
-		bool flag = pressed;
-		if (flag)
+		if (pressed)
 		{
 			EventDelegate.Execute(this.trigger.onPress);
 		}
@@ -53,8 +50,7 @@ public class NGUIEventHandler : MonoBehaviour
 	public void OnSelect(bool selected)
 	{
 		this.InitIfNeed();
-		bool flag = selected;
-		if (flag)
+		if (selected)
 		{
 			EventDelegate.Execute(this.trigger.onSelect);
 		}
