@@ -10,13 +10,13 @@ public class SpriteRendererFullScreen : MonoBehaviour
 	{
 		base.enabled = false;
 		float screenAspect = NGUITools.screenSize.x / NGUITools.screenSize.y;
-		float y = (float)this.root.activeHeight / this.imageHeight * (float)this.scale;
-		float x = (float)this.scale;
-		if (y <= (float)this.scale)
+		float y = this.root.activeHeight / this.imageHeight * this.scale;
+		float x = this.scale;
+		if (y <= this.scale)
 		{
 			// E.g. 1920x1080 screen, activeHeight 800: y = 100, x = 800*1.78/1280*100 ≈ 111,
 			// widening the image to the screen.
-			x = this.imageHeight * screenAspect / this.imageWidth * (float)this.scale;
+			x = this.imageHeight * screenAspect / this.imageWidth * this.scale;
 		}
 		base.transform.localScale = new Vector3(x, y, 1f);
 	}
