@@ -49,13 +49,13 @@ public class SystemInfoViewControllerWrap
 			LuaInterface.ToLua.CheckArgsCount(L, 2);
 			// A non-null argument that is not a UnityEngine.Object makes this cast throw. The
 			// catch turns that into a Lua error instead of returning false.
-			UnityEngine.Object obj = (UnityEngine.Object)LuaInterface.ToLua.ToObject(L, 1);
-			UnityEngine.Object lhs = (UnityEngine.Object)LuaInterface.ToLua.ToObject(L, 2);
+			UnityEngine.Object arg0 = (UnityEngine.Object)LuaInterface.ToLua.ToObject(L, 1);
+			UnityEngine.Object arg1 = (UnityEngine.Object)LuaInterface.ToLua.ToObject(L, 2);
 			// This uses Unity's overloaded == for UnityEngine.Object, so a destroyed object
 			// compares equal to another destroyed object or to a null reference. Two handles to
 			// the same component are equal; two different components are not, even on the same
 			// GameObject.
-			bool b = lhs == obj;
+			bool b = arg1 == arg0;
 			LuaInterface.LuaDLL.lua_pushboolean(L, b);
 			// The return value is the count of values pushed onto the Lua stack. Getters push one.
 			result = 1;
