@@ -12,12 +12,12 @@ public class UIBasicSprite_TypeWrap
 		// RegVar and RegFunction calls must stay between BeginEnum and EndEnum so that they attach
 		// to the enum's table.
 		L.BeginEnum(typeof(UIBasicSprite.Type));
-		L.RegVar("Simple", (LuaInterface.LuaCSFunction)get_Simple, null);
-		L.RegVar("Sliced", (LuaInterface.LuaCSFunction)get_Sliced, null);
-		L.RegVar("Tiled", (LuaInterface.LuaCSFunction)get_Tiled, null);
-		L.RegVar("Filled", (LuaInterface.LuaCSFunction)get_Filled, null);
-		L.RegVar("Advanced", (LuaInterface.LuaCSFunction)get_Advanced, null);
-		L.RegFunction("IntToEnum", (LuaInterface.LuaCSFunction)IntToEnum);
+		L.RegVar("Simple", get_Simple, null);
+		L.RegVar("Sliced", get_Sliced, null);
+		L.RegVar("Tiled", get_Tiled, null);
+		L.RegVar("Filled", get_Filled, null);
+		L.RegVar("Advanced", get_Advanced, null);
+		L.RegFunction("IntToEnum", IntToEnum);
 		L.EndEnum();
 	}
 
