@@ -1,12 +1,5 @@
 public class UIBasicSprite_TypeWrap
 {
-	private static LuaInterface.LuaCSFunction simpleGetter;
-	private static LuaInterface.LuaCSFunction slicedGetter;
-	private static LuaInterface.LuaCSFunction tiledGetter;
-	private static LuaInterface.LuaCSFunction filledGetter;
-	private static LuaInterface.LuaCSFunction advancedGetter;
-	private static LuaInterface.LuaCSFunction intToEnumFunction;
-
 	public static void Register(LuaInterface.LuaState L)
 	{
 		// RegVar and RegFunction calls must stay between BeginEnum and EndEnum so that they attach
