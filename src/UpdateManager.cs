@@ -261,13 +261,13 @@ public class UpdateManager : MonoBehaviour
         fs.Dispose();
         fs = null;
 
-        int textureSzieX = 300;
-        int textureSzieY = 372;
-        Texture2D T2d = new Texture2D(textureSzieX, textureSzieY);
-        T2d.LoadImage(datas);
+        int textureSizeX = 300;
+        int textureSizeY = 372;
+        Texture2D texture = new Texture2D(textureSizeX, textureSizeY);
+        texture.LoadImage(datas);
 
-        Sprite SSS = Sprite.Create(T2d, new UnityEngine.Rect(0, 0, T2d.width, T2d.height), new Vector2(0.5f, 0.5f));
-        Bg.sprite = SSS;
+        Sprite sprite = Sprite.Create(texture, new UnityEngine.Rect(0, 0, texture.width, texture.height), new Vector2(0.5f, 0.5f));
+        Bg.sprite = sprite;
     }
 
     private void LoadByWWW()
