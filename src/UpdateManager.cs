@@ -279,17 +279,17 @@ public class UpdateManager : MonoBehaviour
         StartCoroutine(Load(bg, Bg));
     }
 
-    IEnumerator Load(string path, SpriteRenderer Bg)
+    IEnumerator Load(string path, SpriteRenderer target)
     {
         var startTime = Time.time;
         WWW www = new WWW("file://" + path);
         yield return www;
         if (www != null && string.IsNullOrEmpty(www.error))
         {
-            var Texture2 = www.texture;
+            var texture = www.texture;
 
-            Sprite SSS = Sprite.Create(Texture2, new UnityEngine.Rect(0, 0, Texture2.width, Texture2.height), new Vector2(0.5f, 0.5f));
-            Bg.sprite = SSS;
+            Sprite sprite = Sprite.Create(texture, new UnityEngine.Rect(0, 0, texture.width, texture.height), new Vector2(0.5f, 0.5f));
+            target.sprite = sprite;
         }
     }
 
