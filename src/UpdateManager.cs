@@ -374,8 +374,8 @@ public class UpdateManager : MonoBehaviour
             ShowWWWError(www);
             yield break;
         }
-        string strVerNubmer = www.text;
-        serverVersionNumber = int.Parse(strVerNubmer);
+        string strVerNumber = www.text;
+        serverVersionNumber = int.Parse(strVerNumber);
 
         if (www.assetBundle != null)
         {
