@@ -1045,8 +1045,8 @@ public class UpdateManager : MonoBehaviour
             }
 			www.Dispose();
 		}
-        bool bl_sucess = WriteFileToDisk(LocalAssetsPath + LocalVersionFileName, streamingAssetsVersionBytes);
-        if (!bl_sucess)
+        bool bl_success = WriteFileToDisk(LocalAssetsPath + LocalVersionFileName, streamingAssetsVersionBytes);
+        if (!bl_success)
         {
             Debug.LogError("UpdateManager-->CheckNormal()==>LocalVersionFileName：写入streamingAssetsVersionBytes不成功，重新写入");
         }
