@@ -350,7 +350,7 @@ public class UpdateManager : MonoBehaviour
 	private IEnumerator Init()
 	{
             Debug.Log(LocalAssetsPath);
-			yield return StartCoroutine(CheckPackgerVersion());
+			yield return StartCoroutine(CheckPackageVersion());
 	}
 
     IEnumerator InitVersionNumber()
@@ -448,7 +448,7 @@ public class UpdateManager : MonoBehaviour
     /// 检查运营商的版本是否是最新的
     /// </summary>
     /// <returns>The version number.</returns>
-    IEnumerator CheckPackgerVersion()
+    IEnumerator CheckPackageVersion()
     {
         string remoteReleaseVersionPath = ServerPath + releaseVersionName + "?" + GetTimeStamp();
         WWW www = new WWW(remoteReleaseVersionPath);
