@@ -1,23 +1,16 @@
 public class UIBasicSprite_TypeWrap
 {
-	private static LuaInterface.LuaCSFunction simpleGetter;
-	private static LuaInterface.LuaCSFunction slicedGetter;
-	private static LuaInterface.LuaCSFunction tiledGetter;
-	private static LuaInterface.LuaCSFunction filledGetter;
-	private static LuaInterface.LuaCSFunction advancedGetter;
-	private static LuaInterface.LuaCSFunction intToEnumFunction;
-
 	public static void Register(LuaInterface.LuaState L)
 	{
 		// RegVar and RegFunction calls must stay between BeginEnum and EndEnum so that they attach
 		// to the enum's table.
 		L.BeginEnum(typeof(UIBasicSprite.Type));
-		L.RegVar("Simple", (LuaInterface.LuaCSFunction)get_Simple, null);
-		L.RegVar("Sliced", (LuaInterface.LuaCSFunction)get_Sliced, null);
-		L.RegVar("Tiled", (LuaInterface.LuaCSFunction)get_Tiled, null);
-		L.RegVar("Filled", (LuaInterface.LuaCSFunction)get_Filled, null);
-		L.RegVar("Advanced", (LuaInterface.LuaCSFunction)get_Advanced, null);
-		L.RegFunction("IntToEnum", (LuaInterface.LuaCSFunction)IntToEnum);
+		L.RegVar("Simple", get_Simple, null);
+		L.RegVar("Sliced", get_Sliced, null);
+		L.RegVar("Tiled", get_Tiled, null);
+		L.RegVar("Filled", get_Filled, null);
+		L.RegVar("Advanced", get_Advanced, null);
+		L.RegFunction("IntToEnum", IntToEnum);
 		L.EndEnum();
 	}
 

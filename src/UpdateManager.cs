@@ -261,13 +261,13 @@ public class UpdateManager : MonoBehaviour
         fs.Dispose();
         fs = null;
 
-        int textureSzieX = 300;
-        int textureSzieY = 372;
-        Texture2D T2d = new Texture2D(textureSzieX, textureSzieY);
-        T2d.LoadImage(datas);
+        int textureSizeX = 300;
+        int textureSizeY = 372;
+        Texture2D texture = new Texture2D(textureSizeX, textureSizeY);
+        texture.LoadImage(datas);
 
-        Sprite SSS = Sprite.Create(T2d, new UnityEngine.Rect(0, 0, T2d.width, T2d.height), new Vector2(0.5f, 0.5f));
-        Bg.sprite = SSS;
+        Sprite sprite = Sprite.Create(texture, new UnityEngine.Rect(0, 0, texture.width, texture.height), new Vector2(0.5f, 0.5f));
+        Bg.sprite = sprite;
     }
 
     private void LoadByWWW()
@@ -279,17 +279,17 @@ public class UpdateManager : MonoBehaviour
         StartCoroutine(Load(bg, Bg));
     }
 
-    IEnumerator Load(string path, SpriteRenderer Bg)
+    IEnumerator Load(string path, SpriteRenderer target)
     {
         var startTime = Time.time;
         WWW www = new WWW("file://" + path);
         yield return www;
         if (www != null && string.IsNullOrEmpty(www.error))
         {
-            var Texture2 = www.texture;
+            var texture = www.texture;
 
-            Sprite SSS = Sprite.Create(Texture2, new UnityEngine.Rect(0, 0, Texture2.width, Texture2.height), new Vector2(0.5f, 0.5f));
-            Bg.sprite = SSS;
+            Sprite sprite = Sprite.Create(texture, new UnityEngine.Rect(0, 0, texture.width, texture.height), new Vector2(0.5f, 0.5f));
+            target.sprite = sprite;
         }
     }
 
@@ -350,7 +350,7 @@ public class UpdateManager : MonoBehaviour
 	private IEnumerator Init()
 	{
             Debug.Log(LocalAssetsPath);
-			yield return StartCoroutine(CheckPackgerVersion());
+			yield return StartCoroutine(CheckPackageVersion());
 	}
 
     IEnumerator InitVersionNumber()
@@ -374,8 +374,8 @@ public class UpdateManager : MonoBehaviour
             ShowWWWError(www);
             yield break;
         }
-        string strVerNubmer = www.text;
-        serverVersionNumber = int.Parse(strVerNubmer);
+        string strVerNumber = www.text;
+        serverVersionNumber = int.Parse(strVerNumber);
 
         if (www.assetBundle != null)
         {
@@ -448,7 +448,7 @@ public class UpdateManager : MonoBehaviour
     /// 检查运营商的版本是否是最新的
     /// </summary>
     /// <returns>The version number.</returns>
-    IEnumerator CheckPackgerVersion()
+    IEnumerator CheckPackageVersion()
     {
         string remoteReleaseVersionPath = ServerPath + releaseVersionName + "?" + GetTimeStamp();
         WWW www = new WWW(remoteReleaseVersionPath);
@@ -1045,8 +1045,8 @@ public class UpdateManager : MonoBehaviour
             }
 			www.Dispose();
 		}
-        bool bl_sucess = WriteFileToDisk(LocalAssetsPath + LocalVersionFileName, streamingAssetsVersionBytes);
-        if (!bl_sucess)
+        bool bl_success = WriteFileToDisk(LocalAssetsPath + LocalVersionFileName, streamingAssetsVersionBytes);
+        if (!bl_success)
         {
             Debug.LogError("UpdateManager-->CheckNormal()==>LocalVersionFileName：写入streamingAssetsVersionBytes不成功，重新写入");
         }
