@@ -323,10 +323,10 @@ namespace LuaFramework
 
         public void ReplaceFontAtlasInChildren(Transform tf, UIFont atlas, UIFont replaceAtlas)
         {
-            UILabel sprite = tf.GetComponent<UILabel>();
-            if (sprite != null && sprite.bitmapFont == atlas)
+            UILabel label = tf.GetComponent<UILabel>();
+            if (label != null && label.bitmapFont == atlas)
             {
-                sprite.bitmapFont = replaceAtlas;
+                label.bitmapFont = replaceAtlas;
             }
             if (tf.childCount > 0)
             {
