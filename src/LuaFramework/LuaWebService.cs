@@ -52,12 +52,10 @@ namespace LuaFramework {
             // Only this factory creates _header and _wwwForm, so AddHeader, GetForm and
             // StartJsonService need an instance made here. The parameter string starts empty, so
             // call SetParam before sending with useParam.
-            LuaWebService reWebService =
-                new LuaWebService(mono, httpType, serviceUrl, string.Empty, successLuaFuc, failedLuaFuc) {
-                    _wwwForm = new WWWForm(),
-                    _header = new Dictionary<string, string>()
-                };
-            return reWebService;            
+            return new LuaWebService(mono, httpType, serviceUrl, string.Empty, successLuaFuc, failedLuaFuc) {
+                _wwwForm = new WWWForm(),
+                _header = new Dictionary<string, string>()
+            };
         }
 
         public void AddHeader(string k, string v) {
