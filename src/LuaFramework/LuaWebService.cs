@@ -109,9 +109,7 @@ namespace LuaFramework {
             }
 
             if(String.IsNullOrEmpty(www.error)) {
-                string content = string.Empty;
-                content = www.text;                                
-                _SuccessCallBack.Call(content, this);
+                _SuccessCallBack.Call(www.text, this);
                 Dispose();
             }
             else {
@@ -191,9 +189,7 @@ namespace LuaFramework {
 
             if(String.IsNullOrEmpty(www.error))
             {
-                string content = string.Empty;
-                content = www.text;
-                _SuccessCallBack.Call(content, this);
+                _SuccessCallBack.Call(www.text, this);
                 Dispose();
             }
             else
