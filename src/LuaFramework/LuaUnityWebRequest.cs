@@ -294,10 +294,10 @@ namespace LuaFramework {
                 if(webRequest.uploadHandler != null && webRequest.uploadHandler != _formUploadHandler && webRequest.uploadHandler.data != null && webRequest.uploadHandler.data.Length > 0) {
                     if(b != null) {
                         //合并新的数据
-                        byte[] combinByte = new byte[b.Length + webRequest.uploadHandler.data.Length];
-                        System.Buffer.BlockCopy(b, 0, combinByte, 0, b.Length);
-                        System.Buffer.BlockCopy(webRequest.uploadHandler.data, 0, combinByte, b.Length, webRequest.uploadHandler.data.Length);
-                        b = combinByte; //原来有数据 就拼接成新的数组
+                        byte[] combinedBytes = new byte[b.Length + webRequest.uploadHandler.data.Length];
+                        System.Buffer.BlockCopy(b, 0, combinedBytes, 0, b.Length);
+                        System.Buffer.BlockCopy(webRequest.uploadHandler.data, 0, combinedBytes, b.Length, webRequest.uploadHandler.data.Length);
+                        b = combinedBytes; //原来有数据 就拼接成新的数组
                     }
                     else {
                         b = webRequest.uploadHandler.data; //原来有数据 且没有待添加的数据 那么久保持不变
