@@ -139,7 +139,7 @@ public class LuaFramework_LuaBindingManagerWrap
 			object[] array = luaBindingManager.DoFile(filename);
 			// The results go back as one array value, not as separate Lua return values, so
 			// scripts must index the result.
-			ToLua.Push(L, (Array)array);
+			ToLua.Push(L, array);
 			return 1;
 		}
 		catch (Exception e)
@@ -157,7 +157,7 @@ public class LuaFramework_LuaBindingManagerWrap
 			LuaBindingManager luaBindingManager = (LuaBindingManager)ToLua.CheckObject(L, 1, typeof(LuaBindingManager));
 			string chunk = ToLua.CheckString(L, 2);
 			object[] array = luaBindingManager.DoString(chunk);
-			ToLua.Push(L, (Array)array);
+			ToLua.Push(L, array);
 			return 1;
 		}
 		catch (Exception e)
@@ -185,7 +185,7 @@ public class LuaFramework_LuaBindingManagerWrap
 				string funcName = ToLua.ToString(L, 3);
 				object[] array2 = ToLua.ToParamsObject(L, 4, num - 3);
 				array = luaBindingManager.CallFunction(luaFunc, funcName, array2);
-				ToLua.Push(L, (Array)array);
+				ToLua.Push(L, array);
 				return 1;
 			}
 			object[] array4;
@@ -197,7 +197,7 @@ public class LuaFramework_LuaBindingManagerWrap
 				string funcName2 = ToLua.ToString(L, 2);
 				array3 = ToLua.ToParamsObject(L, 3, num - 2);
 				array4 = luaBindingManager2.CallFunction(funcName2, array3);
-				ToLua.Push(L, (Array)array4);
+				ToLua.Push(L, array4);
 				return 1;
 			}
 			return LuaDLL.luaL_throw(L, "invalid arguments to method: LuaFramework.LuaBindingManager.CallFunction");
@@ -279,7 +279,7 @@ public class LuaFramework_LuaBindingManagerWrap
 	{
 		try
 		{
-			ToLua.Push(L, (Array)LuaBindingManager.luaScriptFolder);
+			ToLua.Push(L, LuaBindingManager.luaScriptFolder);
 			return 1;
 		}
 		catch (Exception e)
@@ -300,7 +300,7 @@ public class LuaFramework_LuaBindingManagerWrap
 			arg0 = ToLua.ToObject(L, 1);
 			LuaBindingManager luaBindingManager = (LuaBindingManager)arg0;
 			LuaBindingManager.InitCompleted ret = luaBindingManager.initCompleted;
-			ToLua.Push(L, (Delegate)ret);
+			ToLua.Push(L, ret);
 			return 1;
 		}
 		catch (Exception e)
