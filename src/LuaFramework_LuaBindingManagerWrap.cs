@@ -40,10 +40,10 @@ public class LuaFramework_LuaBindingManagerWrap
 	{
 		try
 		{
-			int num = LuaDLL.lua_gettop(L);
+			int count = LuaDLL.lua_gettop(L);
 			// Only the parameterless constructor is exposed; any argument is rejected with a Lua
 			// error.
-			if (num == 0)
+			if (count == 0)
 			{
 				LuaBindingManager luaBindingManager = new LuaBindingManager();
 				ToLua.PushObject(L, luaBindingManager);
@@ -171,19 +171,19 @@ public class LuaFramework_LuaBindingManagerWrap
 	{
 		try
 		{
-			int num = LuaDLL.lua_gettop(L);
+			int count = LuaDLL.lua_gettop(L);
 			object[] array;
 			object[] array3;
 			// When called as (manager, "a", "b", ...) the three-string overload is tried first and
 			// wins, so the second string is taken as a function name rather than passed as an
-			// argument. Three values alone also match, with an empty argument list, since num - 3
+			// argument. Three values alone also match, with an empty argument list, since count - 3
 			// is then zero.
-			if (TypeChecker.CheckTypes(L, 1, typeof(LuaBindingManager), typeof(string), typeof(string)) && TypeChecker.CheckParamsType(L, typeof(object), 4, num - 3))
+			if (TypeChecker.CheckTypes(L, 1, typeof(LuaBindingManager), typeof(string), typeof(string)) && TypeChecker.CheckParamsType(L, typeof(object), 4, count - 3))
 			{
 				LuaBindingManager luaBindingManager = (LuaBindingManager)ToLua.ToObject(L, 1);
 				string luaFunc = ToLua.ToString(L, 2);
 				string funcName = ToLua.ToString(L, 3);
-				object[] array2 = ToLua.ToParamsObject(L, 4, num - 3);
+				object[] array2 = ToLua.ToParamsObject(L, 4, count - 3);
 				array = luaBindingManager.CallFunction(luaFunc, funcName, array2);
 				ToLua.Push(L, array);
 				return 1;
@@ -191,11 +191,11 @@ public class LuaFramework_LuaBindingManagerWrap
 			object[] array4;
 			// Reached only when the third value is not a string or there are fewer than three
 			// values; the trailing values from index 3 on become the arguments.
-			if (TypeChecker.CheckTypes(L, 1, typeof(LuaBindingManager), typeof(string)) && TypeChecker.CheckParamsType(L, typeof(object), 3, num - 2))
+			if (TypeChecker.CheckTypes(L, 1, typeof(LuaBindingManager), typeof(string)) && TypeChecker.CheckParamsType(L, typeof(object), 3, count - 2))
 			{
 				LuaBindingManager luaBindingManager2 = (LuaBindingManager)ToLua.ToObject(L, 1);
 				string funcName2 = ToLua.ToString(L, 2);
-				array3 = ToLua.ToParamsObject(L, 3, num - 2);
+				array3 = ToLua.ToParamsObject(L, 3, count - 2);
 				array4 = luaBindingManager2.CallFunction(funcName2, array3);
 				ToLua.Push(L, array4);
 				return 1;
@@ -410,11 +410,11 @@ public class LuaFramework_LuaBindingManagerWrap
 	{
 		try
 		{
-			int num = LuaDLL.lua_gettop(L);
+			int count = LuaDLL.lua_gettop(L);
 			LuaFunction func = ToLua.CheckLuaFunction(L, 1);
 			// One argument binds a plain function; a second argument must be a table, which is
 			// passed as self so a method-style function can be bound.
-			if (num == 1)
+			if (count == 1)
 			{
 				Delegate d = DelegateFactory.CreateDelegate(typeof(LuaBindingManager.InitCompleted), func);
 				ToLua.Push(L, d);
