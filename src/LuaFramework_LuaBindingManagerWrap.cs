@@ -172,8 +172,8 @@ public class LuaFramework_LuaBindingManagerWrap
 		try
 		{
 			int count = LuaDLL.lua_gettop(L);
-			object[] array;
-			object[] array3;
+			object[] results;
+			object[] pathArgs;
 			// When called as (manager, "a", "b", ...) the three-string overload is tried first and
 			// wins, so the second string is taken as a function name rather than passed as an
 			// argument. Three values alone also match, with an empty argument list, since count - 3
@@ -183,21 +183,21 @@ public class LuaFramework_LuaBindingManagerWrap
 				LuaBindingManager luaBindingManager = (LuaBindingManager)ToLua.ToObject(L, 1);
 				string luaFunc = ToLua.ToString(L, 2);
 				string funcName = ToLua.ToString(L, 3);
-				object[] array2 = ToLua.ToParamsObject(L, 4, count - 3);
-				array = luaBindingManager.CallFunction(luaFunc, funcName, array2);
-				ToLua.Push(L, array);
+				object[] args = ToLua.ToParamsObject(L, 4, count - 3);
+				results = luaBindingManager.CallFunction(luaFunc, funcName, args);
+				ToLua.Push(L, results);
 				return 1;
 			}
-			object[] array4;
+			object[] pathResults;
 			// Reached only when the third value is not a string or there are fewer than three
 			// values; the trailing values from index 3 on become the arguments.
 			if (TypeChecker.CheckTypes(L, 1, typeof(LuaBindingManager), typeof(string)) && TypeChecker.CheckParamsType(L, typeof(object), 3, count - 2))
 			{
-				LuaBindingManager luaBindingManager2 = (LuaBindingManager)ToLua.ToObject(L, 1);
-				string funcName2 = ToLua.ToString(L, 2);
-				array3 = ToLua.ToParamsObject(L, 3, count - 2);
-				array4 = luaBindingManager2.CallFunction(funcName2, array3);
-				ToLua.Push(L, array4);
+				LuaBindingManager luaBindingManager = (LuaBindingManager)ToLua.ToObject(L, 1);
+				string funcName = ToLua.ToString(L, 2);
+				pathArgs = ToLua.ToParamsObject(L, 3, count - 2);
+				pathResults = luaBindingManager.CallFunction(funcName, pathArgs);
+				ToLua.Push(L, pathResults);
 				return 1;
 			}
 			return LuaDLL.luaL_throw(L, "invalid arguments to method: LuaFramework.LuaBindingManager.CallFunction");
@@ -422,8 +422,8 @@ public class LuaFramework_LuaBindingManagerWrap
 			else
 			{
 				LuaTable self = ToLua.CheckLuaTable(L, 2);
-				Delegate d2 = DelegateFactory.CreateDelegate(typeof(LuaBindingManager.InitCompleted), func, self);
-				ToLua.Push(L, d2);
+				Delegate d = DelegateFactory.CreateDelegate(typeof(LuaBindingManager.InitCompleted), func, self);
+				ToLua.Push(L, d);
 			}
 			return 1;
 		}
