@@ -40,10 +40,10 @@ public class LuaFramework_LuaBindingManagerWrap
 	{
 		try
 		{
-			int num = LuaDLL.lua_gettop(L);
+			int count = LuaDLL.lua_gettop(L);
 			// Only the parameterless constructor is exposed; any argument is rejected with a Lua
 			// error.
-			if (num == 0)
+			if (count == 0)
 			{
 				LuaBindingManager luaBindingManager = new LuaBindingManager();
 				ToLua.PushObject(L, luaBindingManager);
@@ -139,7 +139,7 @@ public class LuaFramework_LuaBindingManagerWrap
 			object[] array = luaBindingManager.DoFile(filename);
 			// The results go back as one array value, not as separate Lua return values, so
 			// scripts must index the result.
-			ToLua.Push(L, (Array)array);
+			ToLua.Push(L, array);
 			return 1;
 		}
 		catch (Exception e)
@@ -157,7 +157,7 @@ public class LuaFramework_LuaBindingManagerWrap
 			LuaBindingManager luaBindingManager = (LuaBindingManager)ToLua.CheckObject(L, 1, typeof(LuaBindingManager));
 			string chunk = ToLua.CheckString(L, 2);
 			object[] array = luaBindingManager.DoString(chunk);
-			ToLua.Push(L, (Array)array);
+			ToLua.Push(L, array);
 			return 1;
 		}
 		catch (Exception e)
@@ -171,33 +171,33 @@ public class LuaFramework_LuaBindingManagerWrap
 	{
 		try
 		{
-			int num = LuaDLL.lua_gettop(L);
-			object[] array;
-			object[] array3;
+			int count = LuaDLL.lua_gettop(L);
+			object[] results;
+			object[] pathArgs;
 			// When called as (manager, "a", "b", ...) the three-string overload is tried first and
 			// wins, so the second string is taken as a function name rather than passed as an
-			// argument. Three values alone also match, with an empty argument list, since num - 3
+			// argument. Three values alone also match, with an empty argument list, since count - 3
 			// is then zero.
-			if (TypeChecker.CheckTypes(L, 1, typeof(LuaBindingManager), typeof(string), typeof(string)) && TypeChecker.CheckParamsType(L, typeof(object), 4, num - 3))
+			if (TypeChecker.CheckTypes(L, 1, typeof(LuaBindingManager), typeof(string), typeof(string)) && TypeChecker.CheckParamsType(L, typeof(object), 4, count - 3))
 			{
 				LuaBindingManager luaBindingManager = (LuaBindingManager)ToLua.ToObject(L, 1);
 				string luaFunc = ToLua.ToString(L, 2);
 				string funcName = ToLua.ToString(L, 3);
-				object[] array2 = ToLua.ToParamsObject(L, 4, num - 3);
-				array = luaBindingManager.CallFunction(luaFunc, funcName, array2);
-				ToLua.Push(L, (Array)array);
+				object[] args = ToLua.ToParamsObject(L, 4, count - 3);
+				results = luaBindingManager.CallFunction(luaFunc, funcName, args);
+				ToLua.Push(L, results);
 				return 1;
 			}
-			object[] array4;
+			object[] pathResults;
 			// Reached only when the third value is not a string or there are fewer than three
 			// values; the trailing values from index 3 on become the arguments.
-			if (TypeChecker.CheckTypes(L, 1, typeof(LuaBindingManager), typeof(string)) && TypeChecker.CheckParamsType(L, typeof(object), 3, num - 2))
+			if (TypeChecker.CheckTypes(L, 1, typeof(LuaBindingManager), typeof(string)) && TypeChecker.CheckParamsType(L, typeof(object), 3, count - 2))
 			{
-				LuaBindingManager luaBindingManager2 = (LuaBindingManager)ToLua.ToObject(L, 1);
-				string funcName2 = ToLua.ToString(L, 2);
-				array3 = ToLua.ToParamsObject(L, 3, num - 2);
-				array4 = luaBindingManager2.CallFunction(funcName2, array3);
-				ToLua.Push(L, (Array)array4);
+				LuaBindingManager luaBindingManager = (LuaBindingManager)ToLua.ToObject(L, 1);
+				string funcName = ToLua.ToString(L, 2);
+				pathArgs = ToLua.ToParamsObject(L, 3, count - 2);
+				pathResults = luaBindingManager.CallFunction(funcName, pathArgs);
+				ToLua.Push(L, pathResults);
 				return 1;
 			}
 			return LuaDLL.luaL_throw(L, "invalid arguments to method: LuaFramework.LuaBindingManager.CallFunction");
@@ -279,7 +279,7 @@ public class LuaFramework_LuaBindingManagerWrap
 	{
 		try
 		{
-			ToLua.Push(L, (Array)LuaBindingManager.luaScriptFolder);
+			ToLua.Push(L, LuaBindingManager.luaScriptFolder);
 			return 1;
 		}
 		catch (Exception e)
@@ -300,7 +300,7 @@ public class LuaFramework_LuaBindingManagerWrap
 			arg0 = ToLua.ToObject(L, 1);
 			LuaBindingManager luaBindingManager = (LuaBindingManager)arg0;
 			LuaBindingManager.InitCompleted ret = luaBindingManager.initCompleted;
-			ToLua.Push(L, (Delegate)ret);
+			ToLua.Push(L, ret);
 			return 1;
 		}
 		catch (Exception e)
@@ -410,11 +410,11 @@ public class LuaFramework_LuaBindingManagerWrap
 	{
 		try
 		{
-			int num = LuaDLL.lua_gettop(L);
+			int count = LuaDLL.lua_gettop(L);
 			LuaFunction func = ToLua.CheckLuaFunction(L, 1);
 			// One argument binds a plain function; a second argument must be a table, which is
 			// passed as self so a method-style function can be bound.
-			if (num == 1)
+			if (count == 1)
 			{
 				Delegate d = DelegateFactory.CreateDelegate(typeof(LuaBindingManager.InitCompleted), func);
 				ToLua.Push(L, d);
@@ -422,8 +422,8 @@ public class LuaFramework_LuaBindingManagerWrap
 			else
 			{
 				LuaTable self = ToLua.CheckLuaTable(L, 2);
-				Delegate d2 = DelegateFactory.CreateDelegate(typeof(LuaBindingManager.InitCompleted), func, self);
-				ToLua.Push(L, d2);
+				Delegate d = DelegateFactory.CreateDelegate(typeof(LuaBindingManager.InitCompleted), func, self);
+				ToLua.Push(L, d);
 			}
 			return 1;
 		}
