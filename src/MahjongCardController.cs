@@ -1003,9 +1003,9 @@ public class MahjongCardController : YuBehaviour {
             float horizontalOffset = 0.03f;
             float horizontalUp = 0.02f;
             float horizontalOffsetZ = 0f;
-            float vertialOffset = 0.0353f;
-            float vertialUp = 0.02f;
-            float vertialOffsetZ = -0.0053f;
+            float verticalOffset = 0.0353f;
+            float verticalUp = 0.02f;
+            float verticalOffsetZ = -0.0053f;
 
             float meOffsetX = 0f;
             float meOffsetY = 0f;
@@ -1088,7 +1088,7 @@ public class MahjongCardController : YuBehaviour {
                 // direction -1 puts card1 at x 0.0353 instead of 0.03.
                 if (direction == -1)
                 {
-                    card1.transform.localPosition = new Vector3(vertialOffset, vertialUp, vertialOffsetZ);
+                    card1.transform.localPosition = new Vector3(verticalOffset, verticalUp, verticalOffsetZ);
                     card1.transform.localEulerAngles = new Vector3(0, 90, 0);
                 }
                 else
@@ -1103,7 +1103,7 @@ public class MahjongCardController : YuBehaviour {
 
                 if (direction == 1)
                 {
-                    card3.transform.localPosition = new Vector3(-vertialOffset, vertialUp, vertialOffsetZ);
+                    card3.transform.localPosition = new Vector3(-verticalOffset, verticalUp, verticalOffsetZ);
                     card3.transform.localEulerAngles = new Vector3(0, -90, 0);
                 }
                 else
@@ -1124,7 +1124,7 @@ public class MahjongCardController : YuBehaviour {
 
                 if (direction == -1)
                 {
-                    card1.transform.localPosition = new Vector3(vertialOffset, vertialUp, vertialOffsetZ);
+                    card1.transform.localPosition = new Vector3(verticalOffset, verticalUp, verticalOffsetZ);
                     card1.transform.localEulerAngles = new Vector3(0, 90, 0);
                 }
                 else
@@ -1139,7 +1139,7 @@ public class MahjongCardController : YuBehaviour {
 
                 if (direction == 1)
                 {
-                    card3.transform.localPosition = new Vector3(-vertialOffset, vertialUp, vertialOffsetZ);
+                    card3.transform.localPosition = new Vector3(-verticalOffset, verticalUp, verticalOffsetZ);
                     card3.transform.localEulerAngles = new Vector3(0, -90, 0);
                 }
                 else
@@ -1170,7 +1170,7 @@ public class MahjongCardController : YuBehaviour {
 
                 if (direction == -1)
                 {
-                    card1.transform.localPosition = new Vector3(vertialOffset, vertialUp, vertialOffsetZ);
+                    card1.transform.localPosition = new Vector3(verticalOffset, verticalUp, verticalOffsetZ);
                     // The z rotation of 180 lays the tile face down.
                     card1.transform.localEulerAngles = new Vector3(0, 90, 180);
                 }
@@ -1182,7 +1182,7 @@ public class MahjongCardController : YuBehaviour {
 
                 if (direction == 1)
                 {
-                    card3.transform.localPosition = new Vector3(-vertialOffset, vertialUp, vertialOffsetZ);
+                    card3.transform.localPosition = new Vector3(-verticalOffset, verticalUp, verticalOffsetZ);
                     card3.transform.localEulerAngles = new Vector3(0, -90, 180);
                 }
                 else
@@ -1220,7 +1220,7 @@ public class MahjongCardController : YuBehaviour {
 
                 if (direction == -1)
                 {
-                    card1.transform.localPosition = new Vector3(vertialOffset, vertialUp, vertialOffsetZ);
+                    card1.transform.localPosition = new Vector3(verticalOffset, verticalUp, verticalOffsetZ);
                     card1.transform.localEulerAngles = new Vector3(0, 90, 0);
                 }
                 else
@@ -1231,7 +1231,7 @@ public class MahjongCardController : YuBehaviour {
 
                 if (direction == 1)
                 {
-                    card3.transform.localPosition = new Vector3(-vertialOffset, vertialUp, vertialOffsetZ);
+                    card3.transform.localPosition = new Vector3(-verticalOffset, verticalUp, verticalOffsetZ);
                     card3.transform.localEulerAngles = new Vector3(0, -90, 0);
                 }
                 else
@@ -1267,7 +1267,7 @@ public class MahjongCardController : YuBehaviour {
 
                 if (direction == -1)
                 {
-                    card1.transform.localPosition = new Vector3(vertialOffset, vertialUp, vertialOffsetZ);
+                    card1.transform.localPosition = new Vector3(verticalOffset, verticalUp, verticalOffsetZ);
                     card1.transform.localEulerAngles = new Vector3(0, 90, 180);
                 }
                 else
@@ -1278,7 +1278,7 @@ public class MahjongCardController : YuBehaviour {
 
                 if (direction == 1)
                 {
-                    card3.transform.localPosition = new Vector3(-vertialOffset, vertialUp, vertialOffsetZ);
+                    card3.transform.localPosition = new Vector3(-verticalOffset, verticalUp, verticalOffsetZ);
                     card3.transform.localEulerAngles = new Vector3(0, -90, 180);
                 }
                 else
