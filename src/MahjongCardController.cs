@@ -613,7 +613,7 @@ public class MahjongCardController : YuBehaviour {
         // The tile object gets its card name so later lookups by name (recolour, set matching) can
         // find it.
         GameObject cardPrefab = ResourceManager.LoadGameObject (path, cardName);
-        GameObject card = (GameObject)Instantiate (
+        GameObject card = Instantiate (
 			cardPrefab,
 			pos,
 			quat
@@ -632,7 +632,7 @@ public class MahjongCardController : YuBehaviour {
 		}
 
 		GameObject cardPrefab = ResourceManager.LoadGameObject (path, cardName);
-		GameObject card = (GameObject)Instantiate (
+		GameObject card = Instantiate (
 			cardPrefab,
 			pos,
 			quat
