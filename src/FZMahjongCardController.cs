@@ -269,7 +269,7 @@ public class FZMahjongCardController : YuBehaviour
         }
         // Slot 16 is taken out of the array at once, so ResetCardUp and SetSelectCard skip the
         // flying tile while it is moving; movingCard keeps it for ClearHandCard.
-        Transform obj16Tf = movingCard = cardObjs[16];
+        Transform drawnCard = movingCard = cardObjs[16];
         cardObjs[16] = null;
 
         yield return new WaitForSeconds(time);
@@ -278,16 +278,16 @@ public class FZMahjongCardController : YuBehaviour
         // it. The speed is 1 unit per second in world space.
         Vector3 endPos = SlotToWorld(cardPosition[lastCardIndex - 1] + (cardPosition[16] - cardPosition[15]) +
                          new Vector3(0, 0.03f, 0) + operateOffset[operateCardsCount]);
-        while (obj16Tf.position != endPos)
+        while (drawnCard.position != endPos)
         {
-            obj16Tf.position = Vector3.MoveTowards(obj16Tf.position, endPos, Time.deltaTime * 1f);
+            drawnCard.position = Vector3.MoveTowards(drawnCard.position, endPos, Time.deltaTime * 1f);
             yield return 0;
         }
 
         endPos = SlotToWorld(cardPosition[endIndex] + operateOffset[operateCardsCount] + new Vector3(0, 0.03f, 0));
-        while (obj16Tf.position != endPos)
+        while (drawnCard.position != endPos)
         {
-            obj16Tf.position = Vector3.MoveTowards(obj16Tf.position, endPos, Time.deltaTime * 1f);
+            drawnCard.position = Vector3.MoveTowards(drawnCard.position, endPos, Time.deltaTime * 1f);
             yield return 0;
         }
 
@@ -345,14 +345,14 @@ public class FZMahjongCardController : YuBehaviour
         }
 
         endPos = SlotToWorld(cardPosition[endIndex] + operateOffset[operateCardsCount]);
-        while (obj16Tf.position != endPos)
+        while (drawnCard.position != endPos)
         {
-            obj16Tf.position = Vector3.MoveTowards(obj16Tf.position, endPos, Time.deltaTime * 1f);
+            drawnCard.position = Vector3.MoveTowards(drawnCard.position, endPos, Time.deltaTime * 1f);
             yield return 0;
         }
         // Snap to the exact position in case MoveTowards left a tiny float gap.
-        obj16Tf.position = endPos;
-        cardObjs[endIndex] = obj16Tf;
+        drawnCard.position = endPos;
+        cardObjs[endIndex] = drawnCard;
         cardObjs[endIndex].name = (endIndex + 1).ToString();
 
         moveCardCoroutine = null;

@@ -353,7 +353,7 @@ public class MahjongCardController : YuBehaviour {
             ReleaseGameObject(cardObjs[endIndex].gameObject);
         }
 
-        Transform obj13Tf = movingCard = cardObjs[13];
+        Transform drawnCard = movingCard = cardObjs[13];
         // The slot is cleared before yielding, so ResetCardUp and SendCard ignore the drawn tile
         // while it is moving; movingCard keeps it for ClearHandCard.
         cardObjs[13] = null;
@@ -364,16 +364,16 @@ public class MahjongCardController : YuBehaviour {
             + new Vector3(0, 0.03f, 0) + operateOffset[operateCardsCount]);
         // MoveTowards lands exactly on its target, so the exact equality test does end the loop.
         // Speed is 1 world unit per second.
-        while (obj13Tf.position != endPos) {
-            obj13Tf.position = Vector3.MoveTowards(obj13Tf.position, endPos, Time.deltaTime * 1f);
+        while (drawnCard.position != endPos) {
+            drawnCard.position = Vector3.MoveTowards(drawnCard.position, endPos, Time.deltaTime * 1f);
             yield return 0;
         }
 
         //right
         endPos = SlotToWorld(cardPosition[endIndex] + operateOffset[operateCardsCount] + new Vector3(0f, 0.03f, 0f));
-        while (obj13Tf.position != endPos)
+        while (drawnCard.position != endPos)
         {
-            obj13Tf.position = Vector3.MoveTowards(obj13Tf.position, endPos, Time.deltaTime * 1f);
+            drawnCard.position = Vector3.MoveTowards(drawnCard.position, endPos, Time.deltaTime * 1f);
             yield return 0;
         }
 
@@ -426,14 +426,14 @@ public class MahjongCardController : YuBehaviour {
         #endregion
         // Final leg: lowers the drawn tile into its slot.
         endPos = SlotToWorld(cardPosition[endIndex] + operateOffset[operateCardsCount]);
-        while (obj13Tf.position != endPos)
+        while (drawnCard.position != endPos)
         {
-            obj13Tf.position = Vector3.MoveTowards(obj13Tf.position, endPos, Time.deltaTime * 1f);
+            drawnCard.position = Vector3.MoveTowards(drawnCard.position, endPos, Time.deltaTime * 1f);
             yield return 0;
         }
-        obj13Tf.position = endPos;
+        drawnCard.position = endPos;
 
-        cardObjs[endIndex] = obj13Tf;
+        cardObjs[endIndex] = drawnCard;
         cardObjs[endIndex].name = (endIndex + 1).ToString();
 
         // Cleared last. ClearCard and ClearHandCard use this handle to stop the move part-way.
