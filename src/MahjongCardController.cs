@@ -103,11 +103,11 @@ public class MahjongCardController : YuBehaviour {
 	public void ChangeOperateCardsMaterial(string cardname, int index){
 
 		for (int i = 0; i < operateCards.Count; i++) {
-			List<Transform> map = operateCards [i];
-			if (map != null) {
-				for (int j = 0; j < map.Count; j++) {
-					if (map[j].gameObject.name.Equals(cardname))
-						map[j].gameObject.GetComponent<MahjongMaterialController> ().SetMaterial (index);
+			List<Transform> cards = operateCards [i];
+			if (cards != null) {
+				for (int j = 0; j < cards.Count; j++) {
+					if (cards[j].gameObject.name.Equals(cardname))
+						cards[j].gameObject.GetComponent<MahjongMaterialController> ().SetMaterial (index);
 				}
 			}
 		}
