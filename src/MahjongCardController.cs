@@ -715,10 +715,10 @@ public class MahjongCardController : YuBehaviour {
             movingAnim = false;
         }
 		lastCardIndex = 13;
-		int childCount = transform.childCount - 1;
-		while (childCount >= 0)
+		int childIndex = transform.childCount - 1;
+		while (childIndex >= 0)
 		{
-			Transform child = transform.GetChild(childCount--);
+			Transform child = transform.GetChild(childIndex--);
 			ReleaseGameObject (child.gameObject);
 		}
     }
@@ -747,10 +747,10 @@ public class MahjongCardController : YuBehaviour {
     public void ClearXiaoHuCard() {
         if (xiaoHuVirtualParent == null)
             return ;
-        int childCount = xiaoHuVirtualParent.childCount - 1;
-        while (childCount >= 0)
+        int childIndex = xiaoHuVirtualParent.childCount - 1;
+        while (childIndex >= 0)
         {
-            Transform child = xiaoHuVirtualParent.GetChild(childCount--);
+            Transform child = xiaoHuVirtualParent.GetChild(childIndex--);
             ReleaseGameObject(child.gameObject);
         }
     }
