@@ -1291,8 +1291,7 @@ public class FZMahjongCardController : YuBehaviour
             cs = operateCards[i];
             if (cs.Count >= 3 && cs[0].name.Equals(cs[1].name) && cs[0].name.Equals(cardName))
             {
-                Transform card4 = cs[cs.Count - 1];
-                return card4;
+                return cs[cs.Count - 1];
             }
         }
         return null;

@@ -1355,8 +1355,7 @@ public class MahjongCardController : YuBehaviour {
             list = operateCards[i];
             if (list.Count >= 3 && list[0].name.Equals(list[1].name) && list[0].name.Equals(cardName))
             {
-                Transform card = list[list.Count - 1];
-                return card;
+                return list[list.Count - 1];
             }
         }
         return null;
