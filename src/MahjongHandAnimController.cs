@@ -208,14 +208,12 @@ public class MahjongHandAnimController : YuBehaviour {
 		{
 			// Each sideways tile earlier in the row widens the step; e.g. one earlier adds
 			// cardSize.y - cardSize.x = 0.011.
-			Vector3 point = startPosition + transform.rotation * new Vector3(column * cardSize.x + currentRowType1Count * (cardSize.y - cardSize.x),0, -currentRow * cardSize.y) ;
-			nextPosition = point;
+			nextPosition = startPosition + transform.rotation * new Vector3(column * cardSize.x + currentRowType1Count * (cardSize.y - cardSize.x),0, -currentRow * cardSize.y) ;
 		}else if(type == 1)
 		{
 			// Counted before use, so a sideways tile's own extra width also shifts itself.
 			currentRowType1Count ++;
-			Vector3 point = startPosition + transform.rotation * new Vector3(column * cardSize.x + currentRowType1Count * (cardSizeY - cardSize.x),0, -currentRow * cardSize.y);
-			nextPosition = point;
+			nextPosition = startPosition + transform.rotation * new Vector3(column * cardSize.x + currentRowType1Count * (cardSizeY - cardSize.x),0, -currentRow * cardSize.y);
 		}
 		
 		row = currentRow;
