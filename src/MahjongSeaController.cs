@@ -110,7 +110,7 @@ public class MahjongSeaController : MonoBehaviour {
 	GameObject CreateCard(string cardName, Vector3 pos, Quaternion quat)
 	{
 		GameObject temp = ResourceManager.LoadGameObject(parentPath, cardName);
-		GameObject obj = GameObject.Instantiate (temp, pos, quat) as GameObject;
+		GameObject obj = GameObject.Instantiate (temp, pos, quat);
 		obj.name = cardName;
 		return obj;
 	}
