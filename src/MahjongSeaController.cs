@@ -109,8 +109,8 @@ public class MahjongSeaController : MonoBehaviour {
 	[LuaInterface.NoToLuaAttribute]
 	GameObject CreateCard(string cardName, Vector3 pos, Quaternion quat)
 	{
-		GameObject temp = ResourceManager.LoadGameObject(parentPath, cardName);
-		GameObject obj = GameObject.Instantiate (temp, pos, quat);
+		GameObject cardPrefab = ResourceManager.LoadGameObject(parentPath, cardName);
+		GameObject obj = GameObject.Instantiate (cardPrefab, pos, quat);
 		obj.name = cardName;
 		return obj;
 	}
