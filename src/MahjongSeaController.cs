@@ -16,8 +16,8 @@ public class MahjongSeaController : MonoBehaviour {
 
 	public void ChuPai(string cardName, int type)
 	{
-		GameObject gameObject = CreateCard(cardName,Vector3.zero,Quaternion.identity);
-		Transform newCardTransform = gameObject.transform;
+		GameObject card = CreateCard(cardName,Vector3.zero,Quaternion.identity);
+		Transform newCardTransform = card.transform;
 		// Names and types are recorded before animating so ResetAll can redraw even queued tiles.
 		cardNames.Add (cardName);
 		cardTypes.Add (type);
@@ -93,8 +93,8 @@ public class MahjongSeaController : MonoBehaviour {
 		// slot.
 		for (int i = 0; i < cardNames.Count ;i++) 
 		{
-			GameObject gameObject = CreateCard(cardNames[i],Vector3.zero,Quaternion.identity);
-			Transform newCardTransform = gameObject.transform;
+			GameObject card = CreateCard(cardNames[i],Vector3.zero,Quaternion.identity);
+			Transform newCardTransform = card.transform;
 			cardTransforms.Add (newCardTransform);
 			handAnim.SetChuPai (newCardTransform, cardTypes[i]);
 		}
