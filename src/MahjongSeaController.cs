@@ -146,9 +146,9 @@ public class MahjongSeaController : MonoBehaviour {
 			handAnim.ResetIndex(handAnim.index - 1);
 			cardNames.RemoveAt(cardNames.Count - 1);
 			cardTypes.RemoveAt(cardTypes.Count - 1);
-			Transform tempTransform = cardTransforms[cardTransforms.Count - 1];
+			Transform lastTransform = cardTransforms[cardTransforms.Count - 1];
 			cardTransforms.RemoveAt(cardTransforms.Count - 1);
-			ReleaseGameObject(tempTransform.gameObject);
+			ReleaseGameObject(lastTransform.gameObject);
 		}
 
 	}
