@@ -65,10 +65,10 @@ public class CardMountainController : MonoBehaviour
         tailIndex = beginIndex;
     }
 
-    public void SetCardVisiable(int pIndex, int index, bool visiable)
+    public void SetCardVisiable(int pIndex, int index, bool visible)
     {
         Transform[] cardSaved = m_Cards[pIndex];
-        cardSaved[index].gameObject.SetActive(visiable);
+        cardSaved[index].gameObject.SetActive(visible);
     }
 
     public void GetTail()
