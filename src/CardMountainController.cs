@@ -199,11 +199,11 @@ public class CardMountainController : MonoBehaviour
     }
 
     [NoToLua]
-    public void GetPlayerChildCardData(Transform[] saved, Transform card1Tf)
+    public void GetPlayerChildCardData(Transform[] saved, Transform rowTf)
     {
-        for (int i = 0; i < card1Tf.childCount; i++)
+        for (int i = 0; i < rowTf.childCount; i++)
         {
-            Transform tf = card1Tf.GetChild(i);
+            Transform tf = rowTf.GetChild(i);
             int tmp = 0;
             // Children are named 1..count. With 34 children, "1" goes to slot 33 when fanXiang is
             // set, and to slot 0 otherwise. Non-numeric names leave their slot null, and
@@ -212,7 +212,7 @@ public class CardMountainController : MonoBehaviour
             {
                 if (fanXiang)
                 {
-                    saved[card1Tf.childCount - tmp] = tf;
+                    saved[rowTf.childCount - tmp] = tf;
                 }
                 else
                 {
