@@ -204,19 +204,19 @@ public class CardMountainController : MonoBehaviour
         for (int i = 0; i < rowTf.childCount; i++)
         {
             Transform tf = rowTf.GetChild(i);
-            int tmp = 0;
+            int number = 0;
             // Children are named 1..count. With 34 children, "1" goes to slot 33 when fanXiang is
             // set, and to slot 0 otherwise. Non-numeric names leave their slot null, and
             // out-of-range numbers throw.
-            if (int.TryParse(tf.gameObject.name, out tmp))
+            if (int.TryParse(tf.gameObject.name, out number))
             {
                 if (fanXiang)
                 {
-                    saved[rowTf.childCount - tmp] = tf;
+                    saved[rowTf.childCount - number] = tf;
                 }
                 else
                 {
-                    saved[tmp - 1] = tf;
+                    saved[number - 1] = tf;
                 }
             }
         }
