@@ -15,8 +15,7 @@ public class SpriteRendererAlphaTween : MonoBehaviour
 	private IEnumerator TweenAlpha()
 	{
 		// Zero would divide by zero in the progress calculation.
-		bool flag = this.duration == 0f;
-		if (flag)
+		if (this.duration == 0f)
 		{
 			this.duration = 1f;
 		}
@@ -25,8 +24,7 @@ public class SpriteRendererAlphaTween : MonoBehaviour
 		fromColor.a = this.fromAlpha;
 		Color toColor = this.spriteRenderer.color;
 		toColor.a = this.toAlpha;
-		bool flag2 = this.startDelay > 0f;
-		if (flag2)
+		if (this.startDelay > 0f)
 		{
 			yield return new WaitForSeconds(this.startDelay);
 		}
@@ -39,8 +37,7 @@ public class SpriteRendererAlphaTween : MonoBehaviour
 		}
 		// The last loop frame usually ends short of 1, so snap to the exact target.
 		this.spriteRenderer.color = toColor;
-		bool flag3 = this.endDeactive;
-		if (flag3)
+		if (this.endDeactive)
 		{
 			base.gameObject.SetActive(false);
 		}
