@@ -27,28 +27,28 @@ public class AudioDictionaries : MonoBehaviour
 
     public void Play(string clipName)
     {
-        AudioSource tmp = null;
+        AudioSource source = null;
         // Unknown names are ignored. GetAudioSource returns null for them instead.
-        if (audioDicts.TryGetValue(clipName, out tmp))
+        if (audioDicts.TryGetValue(clipName, out source))
         {
-            tmp.Play();
+            source.Play();
         }
     }
 
     public void Stop(string clipName)
     {
-        AudioSource tmp = null;
-        if (audioDicts.TryGetValue(clipName, out tmp))
+        AudioSource source = null;
+        if (audioDicts.TryGetValue(clipName, out source))
         {
-            tmp.Stop();
+            source.Stop();
         }
     }
 
     public AudioSource GetAudioSource(string clipName)
     {
-        AudioSource tmp = null;
-        audioDicts.TryGetValue(clipName, out tmp);
-        return tmp;
+        AudioSource source = null;
+        audioDicts.TryGetValue(clipName, out source);
+        return source;
     }
 
     public void SetBGMVolume(float newVolume)
@@ -94,11 +94,11 @@ public class AudioDictionaries : MonoBehaviour
         {
             GameObject audioParent = new GameObject(audioClips[i].name);
             audioParent.transform.parent = transform;
-            AudioSource tmp = audioParent.AddComponent<AudioSource>();
-            tmp.clip = audioClips[i];
+            AudioSource source = audioParent.AddComponent<AudioSource>();
+            source.clip = audioClips[i];
             // New children are untagged, so the volume setters skip them until tagged.
-            tmp.playOnAwake = false;
-            audioSources[i] = tmp;
+            source.playOnAwake = false;
+            audioSources[i] = source;
         }
     }
 }
