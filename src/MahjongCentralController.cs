@@ -191,17 +191,17 @@ public class MahjongCentralController : MonoBehaviour {
 	{
 		while(countdown >= 0)
 		{
-			int temp = countdown;
+			int remaining = countdown;
 			for(int i=0;i < countdownRenderers.Length;i++)
 			{
 				// Digit for place 10^(n-1-i), most significant first; e.g. 2 renderers and 15 give
 				// 1 then 5. Values needing more digits than renderers index past the ten sprites.
-				int index = Mathf.FloorToInt(Mathf.Pow (0.1f,countdownRenderers.Length - 1 - i) * temp);
+				int index = Mathf.FloorToInt(Mathf.Pow (0.1f,countdownRenderers.Length - 1 - i) * remaining);
 				if(index != 0)
 				{
 					// The place value is subtracted so the next, lower place sees only the
 					// remainder.
-					temp -= Mathf.FloorToInt(Mathf.Pow (10,countdownRenderers.Length - 1 - i)) * index;
+					remaining -= Mathf.FloorToInt(Mathf.Pow (10,countdownRenderers.Length - 1 - i)) * index;
 				}
 				countdownRenderers[i].sprite = textTexutres[index];
 			}

@@ -131,13 +131,13 @@ public class MahjongCentralVer1Controller : MahjongCentralController {
 	{
 		while(countdown >= 0)
 		{
-			int temp = countdown;
+			int remaining = countdown;
 			for(int i=0;i < countdownRenderers.Length;i++)
 			{
-				int index = Mathf.FloorToInt(Mathf.Pow (0.1f,countdownRenderers.Length - 1 - i) * temp);
+				int index = Mathf.FloorToInt(Mathf.Pow (0.1f,countdownRenderers.Length - 1 - i) * remaining);
 				if(index != 0)
 				{
-					temp -= Mathf.FloorToInt(Mathf.Pow (10,countdownRenderers.Length - 1 - i)) * index;
+					remaining -= Mathf.FloorToInt(Mathf.Pow (10,countdownRenderers.Length - 1 - i)) * index;
 				}
 				countdownRenderers[i].sprite = textTexutres[index];
 			}
