@@ -57,18 +57,18 @@ public class MahjongCardController : YuBehaviour {
 		if (cardName == null)
 			return;
 		cardNames[index - 1] = cardName;
-		GameObject prefab;
+		GameObject card;
 		// CreateCard14 needs the slot number, because ting-pai prefabs apply to every slot except
 		// 14.
 		if(useTingPaiMode)
-			prefab = CreateCard14 (cardName, cardPosition [index - 1] + operateOffset[operateCardsCount], Quaternion.Euler (cardEulerAngles),index);
+			card = CreateCard14 (cardName, cardPosition [index - 1] + operateOffset[operateCardsCount], Quaternion.Euler (cardEulerAngles),index);
 		else
-			prefab = CreateCard (cardName, cardPosition [index - 1] + operateOffset[operateCardsCount], Quaternion.Euler(cardEulerAngles));
+			card = CreateCard (cardName, cardPosition [index - 1] + operateOffset[operateCardsCount], Quaternion.Euler(cardEulerAngles));
 
         // The object is renamed to its slot number, which replaces the tile name that CreateCard
         // set.
-        prefab.name = index.ToString();
-		cardObjs[index-1] = prefab.transform;
+        card.name = index.ToString();
+		cardObjs[index-1] = card.transform;
 
         // Only the own hand gets clickable colliders.
         if (isMine) {
@@ -760,10 +760,10 @@ public class MahjongCardController : YuBehaviour {
     /// it lines up under xiaoHuVirtualParent.
     /// </summary>
     public void SetXiaoHuCard(int index, string cardName) {
-        GameObject prefab = CreateCard(cardName, cardPosition[index - 1] + operateOffset[operateCardsCount], Quaternion.Euler(cardEulerAngles));
+        GameObject card = CreateCard(cardName, cardPosition[index - 1] + operateOffset[operateCardsCount], Quaternion.Euler(cardEulerAngles));
 
-        prefab.name = index.ToString();
-        Transform tr = prefab.transform;
+        card.name = index.ToString();
+        Transform tr = card.transform;
 
         tr.parent = xiaoHuVirtualParent; 
         tr.localScale = new Vector3(-1, 1, 1);
@@ -853,9 +853,9 @@ public class MahjongCardController : YuBehaviour {
 
 			Transform tr = huaTransform [index];
 			buHuaAnim.transform.position = tr.position;
-			GameObject prefab = CreateCard (cardName, Vector3.zero, Quaternion.Euler (Vector3.zero));
-			Transform childTr = prefab.transform;
-			prefab.name = cardName;
+			GameObject card = CreateCard (cardName, Vector3.zero, Quaternion.Euler (Vector3.zero));
+			Transform childTr = card.transform;
+			card.name = cardName;
 			// The new tile rides on the animation parent until EndShowHuaAnim moves it into its
 			// slot.
 			childTr.parent = huaPaiVirtualParent;
