@@ -11,10 +11,10 @@ public class MahjongXiaoHuAnimController : MonoBehaviour {
 	public void SetCard(int index, string cardName)
 	{
 		// index is 1-based: slot 1 uses cardPosition[0].
-		GameObject tempGo = mahjongCardController.CreateCard (cardName, mahjongCardController.cardPosition[index - 1], Quaternion.Euler (mahjongCardController.cardEulerAngles));
-		tempGo.name = index.ToString ();
-		tempGo.transform.parent = mahjongCardController.xiaoHuVirtualParent;
+		GameObject card = mahjongCardController.CreateCard (cardName, mahjongCardController.cardPosition[index - 1], Quaternion.Euler (mahjongCardController.cardEulerAngles));
+		card.name = index.ToString ();
+		card.transform.parent = mahjongCardController.xiaoHuVirtualParent;
 		// Same layer as the card controller so the same camera renders the tile.
-		tempGo.layer = mahjongCardController.gameObject.layer;
+		card.layer = mahjongCardController.gameObject.layer;
 	}
 }
