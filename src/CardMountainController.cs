@@ -65,10 +65,10 @@ public class CardMountainController : MonoBehaviour
         tailIndex = beginIndex;
     }
 
-    public void SetCardVisiable(int pIndex, int index, bool visiable)
+    public void SetCardVisiable(int pIndex, int index, bool visible)
     {
         Transform[] cardSaved = m_Cards[pIndex];
-        cardSaved[index].gameObject.SetActive(visiable);
+        cardSaved[index].gameObject.SetActive(visible);
     }
 
     public void GetTail()
@@ -199,24 +199,24 @@ public class CardMountainController : MonoBehaviour
     }
 
     [NoToLua]
-    public void GetPlayerChildCardData(Transform[] saved, Transform card1Tf)
+    public void GetPlayerChildCardData(Transform[] saved, Transform rowTf)
     {
-        for (int i = 0; i < card1Tf.childCount; i++)
+        for (int i = 0; i < rowTf.childCount; i++)
         {
-            Transform tf = card1Tf.GetChild(i);
-            int tmp = 0;
+            Transform tf = rowTf.GetChild(i);
+            int number = 0;
             // Children are named 1..count. With 34 children, "1" goes to slot 33 when fanXiang is
             // set, and to slot 0 otherwise. Non-numeric names leave their slot null, and
             // out-of-range numbers throw.
-            if (int.TryParse(tf.gameObject.name, out tmp))
+            if (int.TryParse(tf.gameObject.name, out number))
             {
                 if (fanXiang)
                 {
-                    saved[card1Tf.childCount - tmp] = tf;
+                    saved[rowTf.childCount - number] = tf;
                 }
                 else
                 {
-                    saved[tmp - 1] = tf;
+                    saved[number - 1] = tf;
                 }
             }
         }

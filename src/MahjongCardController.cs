@@ -57,18 +57,18 @@ public class MahjongCardController : YuBehaviour {
 		if (cardName == null)
 			return;
 		cardNames[index - 1] = cardName;
-		GameObject prefab;
+		GameObject card;
 		// CreateCard14 needs the slot number, because ting-pai prefabs apply to every slot except
 		// 14.
 		if(useTingPaiMode)
-			prefab = CreateCard14 (cardName, cardPosition [index - 1] + operateOffset[operateCardsCount], Quaternion.Euler (cardEulerAngles),index);
+			card = CreateCard14 (cardName, cardPosition [index - 1] + operateOffset[operateCardsCount], Quaternion.Euler (cardEulerAngles),index);
 		else
-			prefab = CreateCard (cardName, cardPosition [index - 1] + operateOffset[operateCardsCount], Quaternion.Euler(cardEulerAngles));
+			card = CreateCard (cardName, cardPosition [index - 1] + operateOffset[operateCardsCount], Quaternion.Euler(cardEulerAngles));
 
         // The object is renamed to its slot number, which replaces the tile name that CreateCard
         // set.
-        prefab.name = index.ToString();
-		cardObjs[index-1] = prefab.transform;
+        card.name = index.ToString();
+		cardObjs[index-1] = card.transform;
 
         // Only the own hand gets clickable colliders.
         if (isMine) {
@@ -103,11 +103,11 @@ public class MahjongCardController : YuBehaviour {
 	public void ChangeOperateCardsMaterial(string cardname, int index){
 
 		for (int i = 0; i < operateCards.Count; i++) {
-			List<Transform> map = operateCards [i];
-			if (map != null) {
-				for (int j = 0; j < map.Count; j++) {
-					if (map[j].gameObject.name.Equals(cardname))
-						map[j].gameObject.GetComponent<MahjongMaterialController> ().SetMaterial (index);
+			List<Transform> cards = operateCards [i];
+			if (cards != null) {
+				for (int j = 0; j < cards.Count; j++) {
+					if (cards[j].gameObject.name.Equals(cardname))
+						cards[j].gameObject.GetComponent<MahjongMaterialController> ().SetMaterial (index);
 				}
 			}
 		}
@@ -353,7 +353,7 @@ public class MahjongCardController : YuBehaviour {
             ReleaseGameObject(cardObjs[endIndex].gameObject);
         }
 
-        Transform obj13Tf = movingCard = cardObjs[13];
+        Transform drawnCard = movingCard = cardObjs[13];
         // The slot is cleared before yielding, so ResetCardUp and SendCard ignore the drawn tile
         // while it is moving; movingCard keeps it for ClearHandCard.
         cardObjs[13] = null;
@@ -364,16 +364,16 @@ public class MahjongCardController : YuBehaviour {
             + new Vector3(0, 0.03f, 0) + operateOffset[operateCardsCount]);
         // MoveTowards lands exactly on its target, so the exact equality test does end the loop.
         // Speed is 1 world unit per second.
-        while (obj13Tf.position != endPos) {
-            obj13Tf.position = Vector3.MoveTowards(obj13Tf.position, endPos, Time.deltaTime * 1f);
+        while (drawnCard.position != endPos) {
+            drawnCard.position = Vector3.MoveTowards(drawnCard.position, endPos, Time.deltaTime * 1f);
             yield return 0;
         }
 
         //right
         endPos = SlotToWorld(cardPosition[endIndex] + operateOffset[operateCardsCount] + new Vector3(0f, 0.03f, 0f));
-        while (obj13Tf.position != endPos)
+        while (drawnCard.position != endPos)
         {
-            obj13Tf.position = Vector3.MoveTowards(obj13Tf.position, endPos, Time.deltaTime * 1f);
+            drawnCard.position = Vector3.MoveTowards(drawnCard.position, endPos, Time.deltaTime * 1f);
             yield return 0;
         }
 
@@ -426,14 +426,14 @@ public class MahjongCardController : YuBehaviour {
         #endregion
         // Final leg: lowers the drawn tile into its slot.
         endPos = SlotToWorld(cardPosition[endIndex] + operateOffset[operateCardsCount]);
-        while (obj13Tf.position != endPos)
+        while (drawnCard.position != endPos)
         {
-            obj13Tf.position = Vector3.MoveTowards(obj13Tf.position, endPos, Time.deltaTime * 1f);
+            drawnCard.position = Vector3.MoveTowards(drawnCard.position, endPos, Time.deltaTime * 1f);
             yield return 0;
         }
-        obj13Tf.position = endPos;
+        drawnCard.position = endPos;
 
-        cardObjs[endIndex] = obj13Tf;
+        cardObjs[endIndex] = drawnCard;
         cardObjs[endIndex].name = (endIndex + 1).ToString();
 
         // Cleared last. ClearCard and ClearHandCard use this handle to stop the move part-way.
@@ -613,7 +613,7 @@ public class MahjongCardController : YuBehaviour {
         // The tile object gets its card name so later lookups by name (recolour, set matching) can
         // find it.
         GameObject cardPrefab = ResourceManager.LoadGameObject (path, cardName);
-        GameObject card = (GameObject)Instantiate (
+        GameObject card = Instantiate (
 			cardPrefab,
 			pos,
 			quat
@@ -632,7 +632,7 @@ public class MahjongCardController : YuBehaviour {
 		}
 
 		GameObject cardPrefab = ResourceManager.LoadGameObject (path, cardName);
-		GameObject card = (GameObject)Instantiate (
+		GameObject card = Instantiate (
 			cardPrefab,
 			pos,
 			quat
@@ -715,10 +715,10 @@ public class MahjongCardController : YuBehaviour {
             movingAnim = false;
         }
 		lastCardIndex = 13;
-		int childCount = transform.childCount - 1;
-		while (childCount >= 0)
+		int childIndex = transform.childCount - 1;
+		while (childIndex >= 0)
 		{
-			Transform child = transform.GetChild(childCount--);
+			Transform child = transform.GetChild(childIndex--);
 			ReleaseGameObject (child.gameObject);
 		}
     }
@@ -747,10 +747,10 @@ public class MahjongCardController : YuBehaviour {
     public void ClearXiaoHuCard() {
         if (xiaoHuVirtualParent == null)
             return ;
-        int childCount = xiaoHuVirtualParent.childCount - 1;
-        while (childCount >= 0)
+        int childIndex = xiaoHuVirtualParent.childCount - 1;
+        while (childIndex >= 0)
         {
-            Transform child = xiaoHuVirtualParent.GetChild(childCount--);
+            Transform child = xiaoHuVirtualParent.GetChild(childIndex--);
             ReleaseGameObject(child.gameObject);
         }
     }
@@ -760,10 +760,10 @@ public class MahjongCardController : YuBehaviour {
     /// it lines up under xiaoHuVirtualParent.
     /// </summary>
     public void SetXiaoHuCard(int index, string cardName) {
-        GameObject prefab = CreateCard(cardName, cardPosition[index - 1] + operateOffset[operateCardsCount], Quaternion.Euler(cardEulerAngles));
+        GameObject card = CreateCard(cardName, cardPosition[index - 1] + operateOffset[operateCardsCount], Quaternion.Euler(cardEulerAngles));
 
-        prefab.name = index.ToString();
-        Transform tr = prefab.transform;
+        card.name = index.ToString();
+        Transform tr = card.transform;
 
         tr.parent = xiaoHuVirtualParent; 
         tr.localScale = new Vector3(-1, 1, 1);
@@ -853,9 +853,9 @@ public class MahjongCardController : YuBehaviour {
 
 			Transform tr = huaTransform [index];
 			buHuaAnim.transform.position = tr.position;
-			GameObject prefab = CreateCard (cardName, Vector3.zero, Quaternion.Euler (Vector3.zero));
-			Transform childTr = prefab.transform;
-			prefab.name = cardName;
+			GameObject card = CreateCard (cardName, Vector3.zero, Quaternion.Euler (Vector3.zero));
+			Transform childTr = card.transform;
+			card.name = cardName;
 			// The new tile rides on the animation parent until EndShowHuaAnim moves it into its
 			// slot.
 			childTr.parent = huaPaiVirtualParent;
@@ -1003,9 +1003,9 @@ public class MahjongCardController : YuBehaviour {
             float horizontalOffset = 0.03f;
             float horizontalUp = 0.02f;
             float horizontalOffsetZ = 0f;
-            float vertialOffset = 0.0353f;
-            float vertialUp = 0.02f;
-            float vertialOffsetZ = -0.0053f;
+            float verticalOffset = 0.0353f;
+            float verticalUp = 0.02f;
+            float verticalOffsetZ = -0.0053f;
 
             float meOffsetX = 0f;
             float meOffsetY = 0f;
@@ -1088,7 +1088,7 @@ public class MahjongCardController : YuBehaviour {
                 // direction -1 puts card1 at x 0.0353 instead of 0.03.
                 if (direction == -1)
                 {
-                    card1.transform.localPosition = new Vector3(vertialOffset, vertialUp, vertialOffsetZ);
+                    card1.transform.localPosition = new Vector3(verticalOffset, verticalUp, verticalOffsetZ);
                     card1.transform.localEulerAngles = new Vector3(0, 90, 0);
                 }
                 else
@@ -1103,7 +1103,7 @@ public class MahjongCardController : YuBehaviour {
 
                 if (direction == 1)
                 {
-                    card3.transform.localPosition = new Vector3(-vertialOffset, vertialUp, vertialOffsetZ);
+                    card3.transform.localPosition = new Vector3(-verticalOffset, verticalUp, verticalOffsetZ);
                     card3.transform.localEulerAngles = new Vector3(0, -90, 0);
                 }
                 else
@@ -1124,7 +1124,7 @@ public class MahjongCardController : YuBehaviour {
 
                 if (direction == -1)
                 {
-                    card1.transform.localPosition = new Vector3(vertialOffset, vertialUp, vertialOffsetZ);
+                    card1.transform.localPosition = new Vector3(verticalOffset, verticalUp, verticalOffsetZ);
                     card1.transform.localEulerAngles = new Vector3(0, 90, 0);
                 }
                 else
@@ -1139,7 +1139,7 @@ public class MahjongCardController : YuBehaviour {
 
                 if (direction == 1)
                 {
-                    card3.transform.localPosition = new Vector3(-vertialOffset, vertialUp, vertialOffsetZ);
+                    card3.transform.localPosition = new Vector3(-verticalOffset, verticalUp, verticalOffsetZ);
                     card3.transform.localEulerAngles = new Vector3(0, -90, 0);
                 }
                 else
@@ -1170,7 +1170,7 @@ public class MahjongCardController : YuBehaviour {
 
                 if (direction == -1)
                 {
-                    card1.transform.localPosition = new Vector3(vertialOffset, vertialUp, vertialOffsetZ);
+                    card1.transform.localPosition = new Vector3(verticalOffset, verticalUp, verticalOffsetZ);
                     // The z rotation of 180 lays the tile face down.
                     card1.transform.localEulerAngles = new Vector3(0, 90, 180);
                 }
@@ -1182,7 +1182,7 @@ public class MahjongCardController : YuBehaviour {
 
                 if (direction == 1)
                 {
-                    card3.transform.localPosition = new Vector3(-vertialOffset, vertialUp, vertialOffsetZ);
+                    card3.transform.localPosition = new Vector3(-verticalOffset, verticalUp, verticalOffsetZ);
                     card3.transform.localEulerAngles = new Vector3(0, -90, 180);
                 }
                 else
@@ -1220,7 +1220,7 @@ public class MahjongCardController : YuBehaviour {
 
                 if (direction == -1)
                 {
-                    card1.transform.localPosition = new Vector3(vertialOffset, vertialUp, vertialOffsetZ);
+                    card1.transform.localPosition = new Vector3(verticalOffset, verticalUp, verticalOffsetZ);
                     card1.transform.localEulerAngles = new Vector3(0, 90, 0);
                 }
                 else
@@ -1231,7 +1231,7 @@ public class MahjongCardController : YuBehaviour {
 
                 if (direction == 1)
                 {
-                    card3.transform.localPosition = new Vector3(-vertialOffset, vertialUp, vertialOffsetZ);
+                    card3.transform.localPosition = new Vector3(-verticalOffset, verticalUp, verticalOffsetZ);
                     card3.transform.localEulerAngles = new Vector3(0, -90, 0);
                 }
                 else
@@ -1267,7 +1267,7 @@ public class MahjongCardController : YuBehaviour {
 
                 if (direction == -1)
                 {
-                    card1.transform.localPosition = new Vector3(vertialOffset, vertialUp, vertialOffsetZ);
+                    card1.transform.localPosition = new Vector3(verticalOffset, verticalUp, verticalOffsetZ);
                     card1.transform.localEulerAngles = new Vector3(0, 90, 180);
                 }
                 else
@@ -1278,7 +1278,7 @@ public class MahjongCardController : YuBehaviour {
 
                 if (direction == 1)
                 {
-                    card3.transform.localPosition = new Vector3(-vertialOffset, vertialUp, vertialOffsetZ);
+                    card3.transform.localPosition = new Vector3(-verticalOffset, verticalUp, verticalOffsetZ);
                     card3.transform.localEulerAngles = new Vector3(0, -90, 180);
                 }
                 else
@@ -1355,8 +1355,7 @@ public class MahjongCardController : YuBehaviour {
             list = operateCards[i];
             if (list.Count >= 3 && list[0].name.Equals(list[1].name) && list[0].name.Equals(cardName))
             {
-                Transform card = list[list.Count - 1];
-                return card;
+                return list[list.Count - 1];
             }
         }
         return null;

@@ -16,8 +16,8 @@ public class MahjongSeaController : MonoBehaviour {
 
 	public void ChuPai(string cardName, int type)
 	{
-		GameObject gameObject = CreateCard(cardName,Vector3.zero,Quaternion.identity);
-		Transform newCardTransform = gameObject.transform;
+		GameObject card = CreateCard(cardName,Vector3.zero,Quaternion.identity);
+		Transform newCardTransform = card.transform;
 		// Names and types are recorded before animating so ResetAll can redraw even queued tiles.
 		cardNames.Add (cardName);
 		cardTypes.Add (type);
@@ -93,8 +93,8 @@ public class MahjongSeaController : MonoBehaviour {
 		// slot.
 		for (int i = 0; i < cardNames.Count ;i++) 
 		{
-			GameObject gameObject = CreateCard(cardNames[i],Vector3.zero,Quaternion.identity);
-			Transform newCardTransform = gameObject.transform;
+			GameObject card = CreateCard(cardNames[i],Vector3.zero,Quaternion.identity);
+			Transform newCardTransform = card.transform;
 			cardTransforms.Add (newCardTransform);
 			handAnim.SetChuPai (newCardTransform, cardTypes[i]);
 		}
@@ -109,8 +109,8 @@ public class MahjongSeaController : MonoBehaviour {
 	[LuaInterface.NoToLuaAttribute]
 	GameObject CreateCard(string cardName, Vector3 pos, Quaternion quat)
 	{
-		GameObject temp = ResourceManager.LoadGameObject(parentPath, cardName);
-		GameObject obj = GameObject.Instantiate (temp, pos, quat) as GameObject;
+		GameObject cardPrefab = ResourceManager.LoadGameObject(parentPath, cardName);
+		GameObject obj = GameObject.Instantiate (cardPrefab, pos, quat);
 		obj.name = cardName;
 		return obj;
 	}
@@ -146,9 +146,9 @@ public class MahjongSeaController : MonoBehaviour {
 			handAnim.ResetIndex(handAnim.index - 1);
 			cardNames.RemoveAt(cardNames.Count - 1);
 			cardTypes.RemoveAt(cardTypes.Count - 1);
-			Transform tempTransform = cardTransforms[cardTransforms.Count - 1];
+			Transform lastTransform = cardTransforms[cardTransforms.Count - 1];
 			cardTransforms.RemoveAt(cardTransforms.Count - 1);
-			ReleaseGameObject(tempTransform.gameObject);
+			ReleaseGameObject(lastTransform.gameObject);
 		}
 
 	}
