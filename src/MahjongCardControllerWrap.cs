@@ -137,8 +137,8 @@ public class MahjongCardControllerWrap
 			MahjongCardController mahjongCardController = (MahjongCardController)LuaInterface.ToLua.CheckObject(L, 1, typeof(MahjongCardController));
 			// CheckString rejects nil. Scripts that have no name must pass a string rather than
 			// nothing.
-			string param = LuaInterface.ToLua.CheckString(L, 2);
-			mahjongCardController.AddSecondCardName(param);
+			string cardName = LuaInterface.ToLua.CheckString(L, 2);
+			mahjongCardController.AddSecondCardName(cardName);
 			result = 0;
 		}
 		catch (Exception e)
@@ -175,7 +175,7 @@ public class MahjongCardControllerWrap
 		int result;
 		try
 		{
-			// Four stack slots: the component, then index, secondName and isGaijiang.
+			// Four stack slots: the component, then index, cardName and isShow.
 			LuaInterface.ToLua.CheckArgsCount(L, 4);
 			MahjongCardController mahjongCardController = (MahjongCardController)LuaInterface.ToLua.CheckObject(L, 1, typeof(MahjongCardController));
 			// luaL_checknumber returns a double, and the int cast truncates toward zero. A Lua
@@ -183,11 +183,11 @@ public class MahjongCardControllerWrap
 			// to land on the intended slot. Lua indexes from 1; this value is passed through as
 			// is, with no shift to 0-based.
 			int index = (int)LuaInterface.LuaDLL.luaL_checknumber(L, 2);
-			string secondName = LuaInterface.ToLua.CheckString(L, 3);
+			string cardName = LuaInterface.ToLua.CheckString(L, 3);
 			// luaL_checkboolean requires a real boolean. Passing nil or a number here raises an
 			// error instead of being treated as false.
-			bool isGaijiang = LuaInterface.LuaDLL.luaL_checkboolean(L, 4);
-			mahjongCardController.SetCard(index, secondName, isGaijiang);
+			bool isShow = LuaInterface.LuaDLL.luaL_checkboolean(L, 4);
+			mahjongCardController.SetCard(index, cardName, isShow);
 			result = 0;
 		}
 		catch (Exception e)
@@ -208,10 +208,10 @@ public class MahjongCardControllerWrap
 			int index = (int)LuaInterface.LuaDLL.luaL_checknumber(L, 2);
 			// A null Transform from the component is pushed as nil, so Lua callers should test the
 			// result before using it.
-			Transform index2 = mahjongCardController.GetIndex(index);
+			Transform card = mahjongCardController.GetIndex(index);
 			// The cast to UnityEngine.Object picks the Push overload that maps a destroyed Unity
 			// object to nil, rather than pushing a stale userdata.
-			LuaInterface.ToLua.Push(L, (UnityEngine.Object)index2);
+			LuaInterface.ToLua.Push(L, (UnityEngine.Object)card);
 			// One return value: the Transform, or nil.
 			result = 1;
 		}
@@ -231,10 +231,10 @@ public class MahjongCardControllerWrap
 			LuaInterface.ToLua.CheckArgsCount(L, 3);
 			MahjongCardController mahjongCardController = (MahjongCardController)LuaInterface.ToLua.CheckObject(L, 1, typeof(MahjongCardController));
 			string name = LuaInterface.ToLua.CheckString(L, 2);
-			// Truncated to int like the other indices. This picks which operate parent the
-			// material change applies to.
-			int parentIndex = (int)LuaInterface.LuaDLL.luaL_checknumber(L, 3);
-			mahjongCardController.ChangeOperateCardsMaterial(name, parentIndex);
+			// Truncated to int like the other indices. This is the material index that
+			// the matching tiles get.
+			int index = (int)LuaInterface.LuaDLL.luaL_checknumber(L, 3);
+			mahjongCardController.ChangeOperateCardsMaterial(name, index);
 			result = 0;
 		}
 		catch (Exception e)
@@ -253,8 +253,8 @@ public class MahjongCardControllerWrap
 			LuaInterface.ToLua.CheckArgsCount(L, 3);
 			MahjongCardController mahjongCardController = (MahjongCardController)LuaInterface.ToLua.CheckObject(L, 1, typeof(MahjongCardController));
 			string name = LuaInterface.ToLua.CheckString(L, 2);
-			int parentIndex = (int)LuaInterface.LuaDLL.luaL_checknumber(L, 3);
-			mahjongCardController.ChangeHuaCardsMaterial(name, parentIndex);
+			int index = (int)LuaInterface.LuaDLL.luaL_checknumber(L, 3);
+			mahjongCardController.ChangeHuaCardsMaterial(name, index);
 			result = 0;
 		}
 		catch (Exception e)
@@ -293,8 +293,8 @@ public class MahjongCardControllerWrap
 		{
 			LuaInterface.ToLua.CheckArgsCount(L, 2);
 			MahjongCardController mahjongCardController = (MahjongCardController)LuaInterface.ToLua.CheckObject(L, 1, typeof(MahjongCardController));
-			int index = (int)LuaInterface.LuaDLL.luaL_checknumber(L, 2);
-			mahjongCardController.ChangeLastCardIndex(index);
+			int subValue = (int)LuaInterface.LuaDLL.luaL_checknumber(L, 2);
+			mahjongCardController.ChangeLastCardIndex(subValue);
 			result = 0;
 		}
 		catch (Exception e)
@@ -314,8 +314,8 @@ public class MahjongCardControllerWrap
 			MahjongCardController mahjongCardController = (MahjongCardController)LuaInterface.ToLua.CheckObject(L, 1, typeof(MahjongCardController));
 			// Narrowed from the Lua double to float, so very large or very precise values lose
 			// precision before they reach the component.
-			float to = (float)LuaInterface.LuaDLL.luaL_checknumber(L, 2);
-			mahjongCardController.SendCard(to);
+			float time = (float)LuaInterface.LuaDLL.luaL_checknumber(L, 2);
+			mahjongCardController.SendCard(time);
 			result = 0;
 		}
 		catch (Exception e)
@@ -333,11 +333,11 @@ public class MahjongCardControllerWrap
 		{
 			LuaInterface.ToLua.CheckArgsCount(L, 3);
 			MahjongCardController mahjongCardController = (MahjongCardController)LuaInterface.ToLua.CheckObject(L, 1, typeof(MahjongCardController));
-			int fromIndex = (int)LuaInterface.LuaDLL.luaL_checknumber(L, 2);
-			float to = (float)LuaInterface.LuaDLL.luaL_checknumber(L, 3);
+			int endIndex = (int)LuaInterface.LuaDLL.luaL_checknumber(L, 2);
+			float time = (float)LuaInterface.LuaDLL.luaL_checknumber(L, 3);
 			// MoveCard is a C# iterator. Calling it here only creates the enumerator; none of its
 			// body runs until something iterates it.
-			System.Collections.IEnumerator o = mahjongCardController.MoveCard(fromIndex, to);
+			System.Collections.IEnumerator o = mahjongCardController.MoveCard(endIndex, time);
 			// The enumerator is handed to Lua as userdata. The script must start it as a
 			// coroutine, for example through StartCoroutine, or the move never happens.
 			LuaInterface.ToLua.Push(L, o);
@@ -507,9 +507,9 @@ public class MahjongCardControllerWrap
 		{
 			LuaInterface.ToLua.CheckArgsCount(L, 3);
 			MahjongCardController mahjongCardController = (MahjongCardController)LuaInterface.ToLua.CheckObject(L, 1, typeof(MahjongCardController));
-			int parentIndex = (int)LuaInterface.LuaDLL.luaL_checknumber(L, 2);
+			int index = (int)LuaInterface.LuaDLL.luaL_checknumber(L, 2);
 			string cardName = LuaInterface.ToLua.CheckString(L, 3);
-			mahjongCardController.SetXiaoHuCard(parentIndex, cardName);
+			mahjongCardController.SetXiaoHuCard(index, cardName);
 			result = 0;
 		}
 		catch (Exception e)
@@ -528,9 +528,9 @@ public class MahjongCardControllerWrap
 			// ShowHuCard is overloaded in C#, so this wrapper picks the overload by argument count
 			// and types itself, instead of using CheckArgsCount. The component in slot 1 counts
 			// toward the total.
-			int num = LuaInterface.LuaDLL.lua_gettop(L);
+			int count = LuaInterface.LuaDLL.lua_gettop(L);
 			// Two slots: component and cardName. This calls the single-argument overload.
-			if (num == 2 && LuaInterface.TypeChecker.CheckTypes(L, 1, typeof(MahjongCardController), typeof(string)))
+			if (count == 2 && LuaInterface.TypeChecker.CheckTypes(L, 1, typeof(MahjongCardController), typeof(string)))
 			{
 				// ToObject skips validation because CheckTypes has already confirmed the types. In
 				// this branch a nil component is not caught here, and would fail inside the call.
@@ -539,25 +539,25 @@ public class MahjongCardControllerWrap
 				mahjongCardController.ShowHuCard(cardName);
 				result = 0;
 			}
-			else if (num == 3 && LuaInterface.TypeChecker.CheckTypes(L, 1, typeof(MahjongCardController), typeof(string), typeof(bool)))
+			else if (count == 3 && LuaInterface.TypeChecker.CheckTypes(L, 1, typeof(MahjongCardController), typeof(string), typeof(bool)))
 			{
-				MahjongCardController mahjongCardController2 = (MahjongCardController)LuaInterface.ToLua.ToObject(L, 1);
-				string cardName2 = LuaInterface.ToLua.ToString(L, 2);
+				MahjongCardController mahjongCardController = (MahjongCardController)LuaInterface.ToLua.ToObject(L, 1);
+				string cardName = LuaInterface.ToLua.ToString(L, 2);
 				// lua_toboolean follows Lua truthiness, so anything other than nil and false
 				// counts as true. Unlike the check functions, it never raises an error.
-				bool isMine = LuaInterface.LuaDLL.lua_toboolean(L, 3);
-				mahjongCardController2.ShowHuCard(cardName2, isMine);
+				bool isShowAnim = LuaInterface.LuaDLL.lua_toboolean(L, 3);
+				mahjongCardController.ShowHuCard(cardName, isShowAnim);
 				result = 0;
 			}
-			else if (num == 4 && LuaInterface.TypeChecker.CheckTypes(L, 1, typeof(MahjongCardController), typeof(string), typeof(int), typeof(bool)))
+			else if (count == 4 && LuaInterface.TypeChecker.CheckTypes(L, 1, typeof(MahjongCardController), typeof(string), typeof(int), typeof(bool)))
 			{
-				MahjongCardController mahjongCardController3 = (MahjongCardController)LuaInterface.ToLua.ToObject(L, 1);
-				string cardName3 = LuaInterface.ToLua.ToString(L, 2);
+				MahjongCardController mahjongCardController = (MahjongCardController)LuaInterface.ToLua.ToObject(L, 1);
+				string cardName = LuaInterface.ToLua.ToString(L, 2);
 				// lua_tonumber does not check the type, and the int cast truncates. The type check
 				// above is what ensures a number is there.
-				int parentIndex = (int)LuaInterface.LuaDLL.lua_tonumber(L, 3);
-				bool isMine2 = LuaInterface.LuaDLL.lua_toboolean(L, 4);
-				mahjongCardController3.ShowHuCard(cardName3, parentIndex, isMine2);
+				int index = (int)LuaInterface.LuaDLL.lua_tonumber(L, 3);
+				bool isShowAnim = LuaInterface.LuaDLL.lua_toboolean(L, 4);
+				mahjongCardController.ShowHuCard(cardName, index, isShowAnim);
 				result = 0;
 			}
 			else
@@ -598,14 +598,14 @@ public class MahjongCardControllerWrap
 		int result;
 		try
 		{
-			// Four slots: component, cardName, index and isGaijiang. The order differs from
+			// Four slots: component, cardName, index and showAnim. The order differs from
 			// SetCard, where the index comes before the name.
 			LuaInterface.ToLua.CheckArgsCount(L, 4);
 			MahjongCardController mahjongCardController = (MahjongCardController)LuaInterface.ToLua.CheckObject(L, 1, typeof(MahjongCardController));
 			string cardName = LuaInterface.ToLua.CheckString(L, 2);
 			int index = (int)LuaInterface.LuaDLL.luaL_checknumber(L, 3);
-			bool isGaijiang = LuaInterface.LuaDLL.luaL_checkboolean(L, 4);
-			mahjongCardController.ShowHuaAnim(cardName, index, isGaijiang);
+			bool showAnim = LuaInterface.LuaDLL.luaL_checkboolean(L, 4);
+			mahjongCardController.ShowHuaAnim(cardName, index, showAnim);
 			result = 0;
 		}
 		catch (Exception e)
@@ -644,10 +644,10 @@ public class MahjongCardControllerWrap
 			MahjongCardController mahjongCardController = (MahjongCardController)LuaInterface.ToLua.CheckObject(L, 1, typeof(MahjongCardController));
 			string cardName = LuaInterface.ToLua.CheckString(L, 2);
 			int index = (int)LuaInterface.LuaDLL.luaL_checknumber(L, 3);
-			bool isGaijiang = LuaInterface.LuaDLL.luaL_checkboolean(L, 4);
+			bool showAnim = LuaInterface.LuaDLL.luaL_checkboolean(L, 4);
 			// Like MoveCard, this only creates the enumerator. The hua animation waits only while
 			// the caller keeps iterating it as a coroutine.
-			System.Collections.IEnumerator o = mahjongCardController.WaitShowHuaAnim(cardName, index, isGaijiang);
+			System.Collections.IEnumerator o = mahjongCardController.WaitShowHuaAnim(cardName, index, showAnim);
 			LuaInterface.ToLua.Push(L, o);
 			result = 1;
 		}
@@ -725,21 +725,21 @@ public class MahjongCardControllerWrap
 		try
 		{
 			// Eight slots: the component followed by seven arguments. Order matters because
-			// strings and numbers are checked by position: anim, particle, two card names, count,
-			// parentIndex, isAnGang.
+			// strings and numbers are checked by position: four card names, direction, type,
+			// showAnim.
 			LuaInterface.ToLua.CheckArgsCount(L, 8);
 			MahjongCardController mahjongCardController = (MahjongCardController)LuaInterface.ToLua.CheckObject(L, 1, typeof(MahjongCardController));
-			string operateAnim = LuaInterface.ToLua.CheckString(L, 2);
-			string operateParticle = LuaInterface.ToLua.CheckString(L, 3);
-			// The two names are forwarded in this order, so swapping them in a script swaps them
-			// in the component as well.
-			string name = LuaInterface.ToLua.CheckString(L, 4);
-			string name2 = LuaInterface.ToLua.CheckString(L, 5);
-			// Count is truncated to int. A fractional count from Lua is rounded down toward zero.
-			int count = (int)LuaInterface.LuaDLL.luaL_checknumber(L, 6);
-			int parentIndex = (int)LuaInterface.LuaDLL.luaL_checknumber(L, 7);
-			bool isAnGang = LuaInterface.LuaDLL.luaL_checkboolean(L, 8);
-			mahjongCardController.ShowOperateAnimationFour(operateAnim, operateParticle, name, name2, count, parentIndex, isAnGang);
+			string cardName1 = LuaInterface.ToLua.CheckString(L, 2);
+			string cardName2 = LuaInterface.ToLua.CheckString(L, 3);
+			// The last two names are forwarded in this order, so swapping them in a script swaps
+			// them in the component as well.
+			string cardName3 = LuaInterface.ToLua.CheckString(L, 4);
+			string cardName4 = LuaInterface.ToLua.CheckString(L, 5);
+			// Direction is truncated to int. A fractional direction from Lua is rounded down toward zero.
+			int direction = (int)LuaInterface.LuaDLL.luaL_checknumber(L, 6);
+			int type = (int)LuaInterface.LuaDLL.luaL_checknumber(L, 7);
+			bool showAnim = LuaInterface.LuaDLL.luaL_checkboolean(L, 8);
+			mahjongCardController.ShowOperateAnimationFour(cardName1, cardName2, cardName3, cardName4, direction, type, showAnim);
 			result = 0;
 		}
 		catch (Exception e)
@@ -755,17 +755,17 @@ public class MahjongCardControllerWrap
 		int result;
 		try
 		{
-			// Seven slots: the same shape as ShowOperateAnimationFour, but with a single card
-			// name.
+			// Seven slots: the same shape as ShowOperateAnimationFour, but with three card
+			// names.
 			LuaInterface.ToLua.CheckArgsCount(L, 7);
 			MahjongCardController mahjongCardController = (MahjongCardController)LuaInterface.ToLua.CheckObject(L, 1, typeof(MahjongCardController));
-			string operateAnim = LuaInterface.ToLua.CheckString(L, 2);
-			string operateParticle = LuaInterface.ToLua.CheckString(L, 3);
-			string cardName = LuaInterface.ToLua.CheckString(L, 4);
-			int count = (int)LuaInterface.LuaDLL.luaL_checknumber(L, 5);
-			int parentIndex = (int)LuaInterface.LuaDLL.luaL_checknumber(L, 6);
-			bool isAnGang = LuaInterface.LuaDLL.luaL_checkboolean(L, 7);
-			mahjongCardController.ShowOperateAnimation(operateAnim, operateParticle, cardName, count, parentIndex, isAnGang);
+			string cardName1 = LuaInterface.ToLua.CheckString(L, 2);
+			string cardName2 = LuaInterface.ToLua.CheckString(L, 3);
+			string cardName3 = LuaInterface.ToLua.CheckString(L, 4);
+			int direction = (int)LuaInterface.LuaDLL.luaL_checknumber(L, 5);
+			int type = (int)LuaInterface.LuaDLL.luaL_checknumber(L, 6);
+			bool showAnim = LuaInterface.LuaDLL.luaL_checkboolean(L, 7);
+			mahjongCardController.ShowOperateAnimation(cardName1, cardName2, cardName3, direction, type, showAnim);
 			result = 0;
 		}
 		catch (Exception e)
