@@ -64,8 +64,8 @@ public class MahjongCentralControllerWrap
 			// Lua passes a double, and the cast truncates toward zero: 2.9 becomes 2 and -1.5
 			// becomes -1. A value outside the int range gives an unspecified result, so callers
 			// must pass whole numbers in range.
-			int num = (int)LuaInterface.LuaDLL.luaL_checknumber(L, 2);
-			mahjongCentralController.Init(num);
+			int dongIndex = (int)LuaInterface.LuaDLL.luaL_checknumber(L, 2);
+			mahjongCentralController.Init(dongIndex);
 			result = 0;
 		}
 		catch (System.Exception e)
@@ -130,8 +130,8 @@ public class MahjongCentralControllerWrap
 			MahjongCentralController mahjongCentralController = (MahjongCentralController)LuaInterface.ToLua.CheckObject(L, 1, typeof(MahjongCentralController));
 			// The same conversion rules apply as in StartLighting. Passing a fractional value
 			// drops the fraction.
-			int index = (int)LuaInterface.LuaDLL.luaL_checknumber(L, 2);
-			mahjongCentralController.StartCountdown(index);
+			int countdown = (int)LuaInterface.LuaDLL.luaL_checknumber(L, 2);
+			mahjongCentralController.StartCountdown(countdown);
 			result = 0;
 		}
 		catch (System.Exception e)
@@ -175,7 +175,7 @@ public class MahjongCentralControllerWrap
 			// UnityEngine.Object's overloaded == is used, so a destroyed component compares equal
 			// to nil or to another destroyed reference. Comparing the raw C# references would miss
 			// this.
-			bool b = @x == y;
+			bool b = x == y;
 			LuaInterface.LuaDLL.lua_pushboolean(L, b);
 			result = 1;
 		}

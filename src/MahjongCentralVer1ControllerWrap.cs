@@ -43,8 +43,8 @@ public class MahjongCentralVer1ControllerWrap
 			MahjongCentralVer1Controller mahjongCentralVer1Controller = (MahjongCentralVer1Controller)ToLua.CheckObject(L, 1, typeof(MahjongCentralVer1Controller));
 			// Lua numbers arrive as doubles, and the cast truncates toward zero: 2.7 becomes 2 and
 			// -1.5 becomes -1.
-			int lightingColor = (int)LuaDLL.luaL_checknumber(L, 2);
-			mahjongCentralVer1Controller.Init(lightingColor);
+			int dongIndex = (int)LuaDLL.luaL_checknumber(L, 2);
+			mahjongCentralVer1Controller.Init(dongIndex);
 			// The result is the number of values returned to Lua, and a void call returns none.
 			result = 0;
 		}
@@ -65,8 +65,8 @@ public class MahjongCentralVer1ControllerWrap
 		{
 			ToLua.CheckArgsCount(L, 2);
 			MahjongCentralVer1Controller mahjongCentralVer1Controller = (MahjongCentralVer1Controller)ToLua.CheckObject(L, 1, typeof(MahjongCentralVer1Controller));
-			int lightingColor = (int)LuaDLL.luaL_checknumber(L, 2);
-			mahjongCentralVer1Controller.StartLighting(lightingColor);
+			int index = (int)LuaDLL.luaL_checknumber(L, 2);
+			mahjongCentralVer1Controller.StartLighting(index);
 			result = 0;
 		}
 		catch (Exception ex)
@@ -102,8 +102,8 @@ public class MahjongCentralVer1ControllerWrap
 		{
 			ToLua.CheckArgsCount(L, 2);
 			MahjongCentralVer1Controller mahjongCentralVer1Controller = (MahjongCentralVer1Controller)ToLua.CheckObject(L, 1, typeof(MahjongCentralVer1Controller));
-			int lightingColor = (int)LuaDLL.luaL_checknumber(L, 2);
-			mahjongCentralVer1Controller.ResetCenterLightingMat(lightingColor);
+			int index = (int)LuaDLL.luaL_checknumber(L, 2);
+			mahjongCentralVer1Controller.ResetCenterLightingMat(index);
 			result = 0;
 		}
 		catch (Exception ex)
@@ -121,9 +121,9 @@ public class MahjongCentralVer1ControllerWrap
 		{
 			ToLua.CheckArgsCount(L, 2);
 			MahjongCentralVer1Controller mahjongCentralVer1Controller = (MahjongCentralVer1Controller)ToLua.CheckObject(L, 1, typeof(MahjongCentralVer1Controller));
-			// Truncated like the lighting colour, so a countdown of 9.9 starts at 9.
-			int num = (int)LuaDLL.luaL_checknumber(L, 2);
-			mahjongCentralVer1Controller.StartCountdown(num);
+			// Truncated like the index, so a countdown of 9.9 starts at 9.
+			int countdown = (int)LuaDLL.luaL_checknumber(L, 2);
+			mahjongCentralVer1Controller.StartCountdown(countdown);
 			result = 0;
 		}
 		catch (Exception ex)
@@ -160,9 +160,9 @@ public class MahjongCentralVer1ControllerWrap
 			ToLua.CheckArgsCount(L, 2);
 			// ToObject does not check the type, so nil reaches the cast as null, and a value that
 			// is not a UnityEngine.Object throws InvalidCastException.
-			UnityEngine.Object @object = (UnityEngine.Object)ToLua.ToObject(L, 1);
-			UnityEngine.Object object2 = (UnityEngine.Object)ToLua.ToObject(L, 2);
-			bool b = @object == object2;
+			UnityEngine.Object arg0 = (UnityEngine.Object)ToLua.ToObject(L, 1);
+			UnityEngine.Object arg1 = (UnityEngine.Object)ToLua.ToObject(L, 2);
+			bool b = arg0 == arg1;
 			LuaDLL.lua_pushboolean(L, b);
 			// One boolean is left on the stack for Lua.
 			result = 1;
