@@ -86,8 +86,8 @@ public class MahjongHandAnimControllerWrap
 			// The Unity type is checked here, before the controller method runs, so a wrong
 			// argument type becomes a Lua error and never reaches SetChuPai.
 			Transform cardTran = (Transform)ToLua.CheckUnityObject(L, 2, typeof(Transform));
-			int index = (int)LuaDLL.luaL_checknumber(L, 3);
-			mahjongHandAnimController.SetChuPai(cardTran, index);
+			int type = (int)LuaDLL.luaL_checknumber(L, 3);
+			mahjongHandAnimController.SetChuPai(cardTran, type);
 			result = 0;
 		}
 		catch (Exception e)
@@ -106,10 +106,10 @@ public class MahjongHandAnimControllerWrap
 			ToLua.CheckArgsCount(L, 3);
 			MahjongHandAnimController mahjongHandAnimController = (MahjongHandAnimController)ToLua.CheckObject(L, 1, typeof(MahjongHandAnimController));
 			// ChuPai takes the same argument shape as SetChuPai: controller, a Transform and an
-			// integer index truncated from the Lua number.
+			// integer type truncated from the Lua number.
 			Transform tran = (Transform)ToLua.CheckUnityObject(L, 2, typeof(Transform));
-			int index = (int)LuaDLL.luaL_checknumber(L, 3);
-			mahjongHandAnimController.ChuPai(tran, index);
+			int type = (int)LuaDLL.luaL_checknumber(L, 3);
+			mahjongHandAnimController.ChuPai(tran, type);
 			result = 0;
 		}
 		catch (Exception e)
@@ -129,11 +129,11 @@ public class MahjongHandAnimControllerWrap
 			// ToObject is used rather than CheckObject, so __eq accepts any two values. A value
 			// that is not a UnityEngine.Object fails the cast, and the catch turns that into a Lua
 			// error.
-			UObject uObject = (UObject)ToLua.ToObject(L, 1);
-			UObject uObject2 = (UObject)ToLua.ToObject(L, 2);
+			UObject arg0 = (UObject)ToLua.ToObject(L, 1);
+			UObject arg1 = (UObject)ToLua.ToObject(L, 2);
 			// Both operands are typed as UObject, so this is Unity's overloaded ==. A destroyed
 			// Unity object compares equal to null here, unlike a plain reference comparison.
-			bool b = uObject == uObject2;
+			bool b = arg0 == arg1;
 			LuaDLL.lua_pushboolean(L, b);
 			result = 1;
 		}
