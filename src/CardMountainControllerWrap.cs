@@ -154,10 +154,10 @@ public class CardMountainControllerWrap
 		try
 		{
 			ToLua.CheckArgsCount(L, 2);
-			UnityEngine.Object object2 = (UnityEngine.Object)ToLua.ToObject(L, 1);
-			UnityEngine.Object object3 = (UnityEngine.Object)ToLua.ToObject(L, 2);
+			UnityEngine.Object arg0 = (UnityEngine.Object)ToLua.ToObject(L, 1);
+			UnityEngine.Object arg1 = (UnityEngine.Object)ToLua.ToObject(L, 2);
 			// Unity's overloaded equality also treats a destroyed object as equal to nil.
-			bool b = object2 == object3;
+			bool b = arg0 == arg1;
 			LuaDLL.lua_pushboolean(L, b);
 			result = 1;
 		}

@@ -222,11 +222,11 @@ public class MahjongSeaControllerWrap
 		try
 		{
 			ToLua.CheckArgsCount(L, 2);
-			UnityEngine.Object object2 = (UnityEngine.Object)ToLua.ToObject(L, 1);
-			UnityEngine.Object object3 = (UnityEngine.Object)ToLua.ToObject(L, 2);
+			UnityEngine.Object arg0 = (UnityEngine.Object)ToLua.ToObject(L, 1);
+			UnityEngine.Object arg1 = (UnityEngine.Object)ToLua.ToObject(L, 2);
 			// A destroyed controller compares equal to nil here, because UnityEngine.Object
 			// equality is used.
-			bool b = object2 == object3;
+			bool b = arg0 == arg1;
 			LuaDLL.lua_pushboolean(L, b);
 			result = 1;
 		}
